@@ -1,0 +1,12 @@
+namespace CommonLib
+{
+	public class Mouse
+	{
+		public enum State
+		{
+			Default,
+			Over,
+			Press
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace MiscCtrl
+{
+    partial class ImagesList
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
