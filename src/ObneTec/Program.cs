@@ -24,7 +24,7 @@ namespace ObneTec
 
             fMain fm = new fMain();
 
-            Application.Run(new fMain());
+            Application.Run(fm);
         }
     }
 }
