@@ -6,7 +6,6 @@ using System.Drawing;
 using CommonType;
 using DataBaseLib;
 using BradaTra;
-using BradaTra.Agenda;
 
 namespace AgendaCtrl
 {

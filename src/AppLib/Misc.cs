@@ -19,7 +19,7 @@ namespace AppLib
         /// </summary>
         public static bool IsDevSession()
         {
-            if (Application.ExecutablePath.IndexOf(@"\bin\Debug") != -1 || Application.ExecutablePath.IndexOf(@"\bin\x86\Debug") != -1 || Application.ExecutablePath.IndexOf(@"\bin\x86\Release") != -1)
+            if (System.Windows.Forms.Application.ExecutablePath.IndexOf(@"\bin\Debug") != -1 || System.Windows.Forms.Application.ExecutablePath.IndexOf(@"\bin\x86\Debug") != -1 || System.Windows.Forms.Application.ExecutablePath.IndexOf(@"\bin\x86\Release") != -1)
                 return true;
 
             return false;

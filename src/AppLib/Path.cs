@@ -43,9 +43,9 @@ namespace AppLib
 
         public static string Software()
         {
-            string Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            string Path = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             if (Misc.IsDevSession())
-                Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath).Replace(@"\bin\Debug", "").Replace(@"\bin\x86\Debug", "").Replace(@"\bin\x86\Release", "");
+                Path = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath).Replace(@"\bin\Debug", "").Replace(@"\bin\x86\Debug", "").Replace(@"\bin\x86\Release", "");
 
             return Path + @"\";
         }
@@ -65,12 +65,12 @@ namespace AppLib
         /// </summary>
         public static string Data(Path.DataLocationDir aDataLoc, string aDataDir, bool aCreateIfNotExist)
         {
-            string Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
+            string Path = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             // A dev session overrides the chosen location and uses the project folder, whatever
             // aDataLoc says.
             if (Misc.IsDevSession())
             {
-                Path = System.IO.Path.GetDirectoryName(Application.ExecutablePath).Replace(@"\bin\Debug", "").Replace(@"\bin\x86\Debug", "").Replace(@"\bin\x86\Release", "") + @"\";
+                Path = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath).Replace(@"\bin\Debug", "").Replace(@"\bin\x86\Debug", "").Replace(@"\bin\x86\Release", "") + @"\";
                 Misc.CreateWarnningTextFile(Path, "");
             }
             else if (aDataLoc == DataLocationDir.Application)
@@ -195,7 +195,7 @@ namespace AppLib
                 LocalDataPath += CommonLib.Strings.AccentReplace(SoftwareDesc.SoftDataDirName + @"\");
                 // Dots are removed and the long version string is cut out, so the folder stays the
                 // same across versions; this replaces the Documents path built just above.
-                LocalDataPath = Application.LocalUserAppDataPath.Replace(".", "").Replace(SoftwareDesc.GetLongVersionString().Replace(".", ""), "");
+                LocalDataPath = System.Windows.Forms.Application.LocalUserAppDataPath.Replace(".", "").Replace(SoftwareDesc.GetLongVersionString().Replace(".", ""), "");
                 CommonLib.Directories.CreateIfNotExist(LocalDataPath);
                 Misc.CreateWarnningTextFile(LocalDataPath, SoftwareDesc.SoftName);
             }

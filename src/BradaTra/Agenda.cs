@@ -2,8 +2,8 @@ using AppLib;
 using CommonLib;
 using Time = CommonLib.DatesTimes.Time;
 using DataBaseLib;
-using DataBaseLib.DB;
-using DataBaseLib.Sql.SQLite;
+using static DataBaseLib.DB;
+using static DataBaseLib.Sql.SQLite;
 using GfxLib;
 using NetLib;
 using System;
@@ -235,7 +235,7 @@ namespace BradaTra
 
         _Ctrl.FirstHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "FirstHour", 6);
         _Ctrl.LastHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "LastHour", 22);
-        _Ctrl.WorkAreaVisible = BDObject.GetBoolValue(AppData.Id_File, Tags.Agenda.ToString(), "WorkHour", true);
+        _Ctrl.WorkAreaVisible = BDObject.GetBoolValue(AppData.Id_File, Tags.Agenda.ToString(), "WorkHourVisible", true);
         _Ctrl.WorkAreaFirstHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "FirstWorkHour", 8);
         _Ctrl.WorkAreaLastHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "LastWorkHour", 18);
 
@@ -267,7 +267,7 @@ namespace BradaTra
       {
         _Ctrl.FirstHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "FirstHour", 6);
         _Ctrl.LastHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "LastHour", 22);
-        _Ctrl.WorkAreaVisible = BDObject.GetBoolValue(AppData.Id_File, Tags.Agenda.ToString(), "WorkHour", true);
+        _Ctrl.WorkAreaVisible = BDObject.GetBoolValue(AppData.Id_File, Tags.Agenda.ToString(), "WorkHourVisible", true);
         _Ctrl.WorkAreaFirstHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "FirstWorkHour", 8);
         _Ctrl.WorkAreaLastHour = BDObject.GetIntValue(AppData.Id_File, Tags.Agenda.ToString(), "LastWorkHour", 18);
 
@@ -2196,12 +2196,12 @@ namespace BradaTra
         DateTime l_EndDate = DatesTimes.GetLastDayOfWeek(aDate);
 
         object l_Value = Command.ExeScalar(
-          "SELECT [AGENDA].[StartDate]", //SELECT
-          "FROM [AGENDA]", //FROM
-          "WHERE [AGENDA].[Id_File]=" + AppData.Id_File.ToString() + " AND " +
+          "[AGENDA].[StartDate]", //SELECT
+          "[AGENDA]", //FROM
+          "[AGENDA].[Id_File]=" + AppData.Id_File.ToString() + " AND " +
           Date.CompareExpression("[AGENDA].[StartDate]", ">=", l_StartDate) + " AND " +
           Date.CompareExpression("[AGENDA].[StartDate]", "<=", l_EndDate), //WHERE
-          "ORDER BY strftime('%H%M', [AGENDA].[StartDate])"); //ORDER BY
+          "strftime('%H%M', [AGENDA].[StartDate])"); //ORDER BY
 
         if (l_Value != DBNull.Value && l_Value != null)
         {
@@ -2398,8 +2398,8 @@ namespace BradaTra
         l_MDE.AddInReport(l_XmlReportName, "FrxFileName", l_FrxFileName);
         l_MDE.AddInReport(l_XmlReportName, "ReportName", l_ReportTitle);
         l_MDE.AddInReport(l_XmlReportName, "DataSet", "dsAGENDA");
-        l_MDE.AddInDataSet(l_XmlReportName, "dsDAYSSTRING", "WhereCommand", "WHERE " + l_WhereCommand);
-        l_MDE.AddInDataSet(l_XmlReportName, "dsDAYSSTRING", "OrderByCommand", "ORDER BY " + l_OrderByCommand);
+        l_MDE.AddInDataSet(l_XmlReportName, "dsAGENDA", "WhereCommand", "WHERE " + l_WhereCommand);
+        l_MDE.AddInDataSet(l_XmlReportName, "dsAGENDA", "OrderByCommand", "ORDER BY " + l_OrderByCommand);
         l_MDE.AddInReport(l_XmlReportName, "Parameter", "CurrencySymbol", CommonLib.Culture.CurrencySymbolString);
         l_MDE.AddInReport(l_XmlReportName, "Parameter", "ProductInfos", ReportLib.Strings.ProductInfos);
         l_MDE.AddInReport(l_XmlReportName, "Parameter", "Title", l_ReportTitle);

@@ -9,9 +9,8 @@ using System.Windows.Forms;
 using System.Linq;
 using GfxLib;
 using System.Threading;
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using Newtonsoft.Json;
-using DataBaseLib.Biz;
 using System.Drawing.Drawing2D;
 using System.Management;
 using Screen = GfxLib.Screen;
@@ -170,7 +169,7 @@ public partial class AgendaEventToolTip : Form
             {
                 int RepeatValue = Convert.ToInt32(DataSet.GetField("Repeat_Value"));
 
-                if (Convert.ToInt32(DataSet.GetField("Repeat_Unit")) != (int)Agenda.Types.RepeatUnit.Item.Unit_Once)
+                if (Convert.ToInt32(DataSet.GetField("Repeat_Unit")) != (int)Agenda.Types.RepeatUnit.Item.Date)
                 {
                     Repeat = "tous les ";
 

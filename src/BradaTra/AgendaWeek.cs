@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using AppLib;
-using AppLib.ORM;
 using GlassCtrl;
-using Agenda;
+using static BradaTra.Agenda;
 using BradaTra.Components;
 using MiscCtrl;
 
@@ -56,7 +55,7 @@ namespace BradaTra
 
             AgendaWeekEventsCtrl.AnniversaryVisible = ShowAnniversary;
 
-            FrenchScoolHolidays.Check(this);
+            Agenda.FrenchScoolHolidays.Check(this);
 
             // Day lists and categories are registered for the current data file before the refresh
             // below draws them.

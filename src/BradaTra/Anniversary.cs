@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 using CommonLib;
 using ReportLib;
-using DataBaseLib.DB;
-using DataBaseLib.Sql.SQLite;
+using static DataBaseLib.DB;
+using static DataBaseLib.Sql.SQLite;
 
 namespace BradaTra
 {
@@ -176,7 +176,7 @@ namespace BradaTra
                 mDataExchange.AddInDataSet(sReportId, "dsEVENTS", "WhereCommand", "WHERE " + sWhere);
                 mDataExchange.AddInDataSet(sReportId, "dsEVENTS", "OrderByCommand", "ORDER BY " + sOrderBy);
                 mDataExchange.AddInReport(sReportId, "Parameter", "CurrencySymbol", Culture.CurrencySymbolString);
-                mDataExchange.AddInReport(sReportId, "Parameter", "ProductInfos", Strings.ProductInfos);
+                mDataExchange.AddInReport(sReportId, "Parameter", "ProductInfos", ReportLib.Strings.ProductInfos);
                 mDataExchange.AddInReport(sReportId, "Parameter", "Title", sReportName);
                 string str = mDataExchange.XmlToString();
                 mDataExchange.Dispose();

@@ -394,7 +394,7 @@ namespace ChartCtrl
 				Graph.Axis.X.DrawScale(e, this.Series, AxisRectangle, _Percent3D * AZoom, ScaleXValue, _XAxis, ref XScaleSize, AZoom);
 
 				// dessin des series
-				if (ChartType == TChartType.Line)
+				if (ChartType == TChartType.LineShadow)
 				{
 					Chart.DrawLineShadow(e, this.Series, AxisRectangle, _Percent3D * AZoom, ScaleXValue, _XAxis, ScaleYValue, _YAxis, AZoom);
 				}
@@ -480,7 +480,7 @@ namespace ChartCtrl
 		public void SaveToFile(string AFileName)
 		{
 			// The image is saved at zoom 1, so the file matches the on-screen size.
-			DrawChartImage(new Size(this.ClientSize.Width, this.ClientSize.Height), 1).Save(AFileName);
+			DrawChartImage(new Size(this.ClientSize.Width, this.ClientSize.Height), 1).Save(AFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
 		}
 
 		public void Print()

@@ -6,10 +6,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using ChartCtrl.Data;
+using static ChartCtrl.Data;
 using ChartCtrl.Graphic;
 using GfxLib;
-using GfxLib.Screen;
+using static GfxLib.Screen;
 
 namespace ChartCtrl {
     [Designer("System.Windows.Forms.Design.ParentControlDesigner, System.Design", typeof(System.ComponentModel.Design.IDesigner))]
@@ -467,6 +467,9 @@ namespace ChartCtrl {
                 _pieChart.ShadowStyle = _ShadowStyle;
                 _pieChart.HighlightedIndex = _HighlightedIndex;
                 _pieChart.Draw(e);
+                if (AZoom == 1) {
+                    PieChartRect = GraphRectangle;
+                }
 
                 // The font is set after Draw because only PlaceTexts uses it; a zoomed size keeps
                 // labels in proportion for printed images.
@@ -668,6 +671,18 @@ namespace ChartCtrl {
 
                 Invalidate();
             }
+            else if (_pieChart != null) {
+                // Survol : la tranche sous la souris est mise en valeur et son info-bulle affichée.
+                int index = _pieChart.FindPieSliceUnderPoint(new PointF(e.X, e.Y));
+                if (index != _HighlightedIndex) {
+                    _HighlightedIndex = index;
+                    if (index >= 0 && _toolTipTexts != null && index < _toolTipTexts.Length)
+                        _toolTip.SetToolTip(this, _toolTipTexts[index]);
+                    else
+                        _toolTip.RemoveAll();
+                    Invalidate();
+                }
+            }
         }
 
         protected override void OnMouseDown(MouseEventArgs e) {
@@ -697,7 +712,7 @@ namespace ChartCtrl {
         public void SaveToFile(string AFileName) {
             // The file is rendered at zoom 1, the same size as on screen.
             Image img = DrawChartImage(new Size(this.ClientSize.Width,this.ClientSize.Height),1);
-            img.Save(AFileName);
+            img.Save(AFileName, System.Drawing.Imaging.ImageFormat.Jpeg);
         }
 
         public void Print() {

@@ -5,15 +5,10 @@ namespace CommonForm {
     using System.Windows.Forms;
 
     using AppLib;
-    using AppLib.Messages;
-    using GfxLib.Helpers;
-    using GfxLib.Helpers.IO;
 
     using DataBaseLib;
-    using DataBaseLib.DB;
-    using DataBaseLib.Households;
-    using DataBaseLib.Trash;
-    using IOLib.DBF;
+    using static DataBaseLib.DB;
+    using static DataBaseLib.Trash;
 
     using peldenex.Components;
 

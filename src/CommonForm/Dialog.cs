@@ -1065,19 +1065,22 @@ namespace CommonForm
 			/// The popup is centred over ParentForm. For example, a 800x600 parent at (100,50) and
 			/// a 200x100 popup give Left = 100 + 300 = 400 and Top = 50 + 250 = 300. If ParentForm
 			/// is null, the exception is swallowed and no popup appears. The abort raised by Hide
-			/// also lands in this catch.
+			/// also lands in this catch, and the finally closes the popup (an aborted ShowDialog
+			/// leaves it on screen otherwise).
 			/// </summary>
 			public static void ThreadProcess()
 			{
+				CommonForm.Wait Wait = null;
 				try
 				{
-				CommonForm.Wait Wait = new CommonForm.Wait();
+				Wait = new CommonForm.Wait();
 				Wait.Message = MessageInfo;
 				Wait.Left = ParentForm.Left + (ParentForm.Width - Wait.Width) / 2;
 				Wait.Top = ParentForm.Top + (ParentForm.Height - Wait.Height) / 2;
 				Wait.ShowDialog();
 				}
 				catch (Exception) {}
+				finally { if (Wait != null) Wait.Dispose(); }
 			}
 
 			// Use C# destructor syntax for finalization code.

@@ -6,14 +6,11 @@ using System.Resources;
 
 using GfxLib;
 using CommonLib;
-using DBCtrl;
 using MiscCtrl;
 using GlassCtrl;
 using AppLib;
 using HtmlLib;
-using FileCompressLib;
 using CommonForm;
-using Dialog;
 
 namespace CommonForm
 {

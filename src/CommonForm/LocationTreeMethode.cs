@@ -17,7 +17,7 @@ namespace CommonForm
             if (F.ShowDialog() == DialogResult.OK)
             {
 
-                Result = false;
+                Result = true;
             }
 
             // A form shown with ShowDialog is hidden, not disposed, when it closes, so it is

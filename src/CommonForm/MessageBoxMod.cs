@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AppLib;
-using GfxLib.Screen.Scale;
+using static GfxLib.Screen.Scale;
 using RegistryLib;
 
 namespace CommonForm

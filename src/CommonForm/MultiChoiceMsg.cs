@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GfxLib.Screen.Scale;
+using static GfxLib.Screen.Scale;
 
 namespace CommonForm
 {

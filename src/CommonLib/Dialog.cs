@@ -172,7 +172,7 @@ namespace CommonLib
 			SaveFileDialog dlg = new SaveFileDialog();
 			
 			dlg.Title = "Enregistrer une image sous ...";
-			dlg.InitialDirectory = Application.StartupPath;
+			dlg.InitialDirectory = System.Windows.Forms.Application.StartupPath;
 			dlg.Filter = "Fichiers Jpeg|*.JPG";
 			dlg.FileName = FileName;
 			dlg.FilterIndex = 1;
@@ -244,7 +244,7 @@ namespace CommonLib
 			SaveFileDialog dlg = new SaveFileDialog();
 			
 			dlg.Title = "Enregistrer le PDF sous ...";
-			dlg.InitialDirectory = Application.StartupPath;
+			dlg.InitialDirectory = System.Windows.Forms.Application.StartupPath;
 			dlg.Filter = "Fichiers PDF (Portable Document Format) |*.pdf";
 			dlg.FileName = FileName;
 			dlg.FilterIndex = 1;
@@ -301,7 +301,7 @@ namespace CommonLib
 			SaveFileDialog dlg = new SaveFileDialog();
 			
 			dlg.Title = "Enregistrer le fichier texte sous ...";
-			dlg.InitialDirectory = Application.StartupPath;
+			dlg.InitialDirectory = System.Windows.Forms.Application.StartupPath;
 			dlg.Filter = "Fichier texte (TXT)|*.txt"
 				+ "|Fichiers texte (CSV)|*.csv";
 			dlg.FileName = FileName;

@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Drawing;
 using GfxLib;
-using GfxLib.Screen;
-using WinFormatting.Graphics.Controls.Outils;
 
 
 
@@ -375,7 +373,7 @@ namespace CustomGrid
 			Font font = new Font(e.CellStyle.Font.Name, e.CellStyle.Font.Size + (e.CellStyle.Font.Size == 8 ? 0.5F : 0), e.CellStyle.Font.Style);
 			if (e.RowIndex >= 0)
 			{
-				GfxLib.Draw.TextRectWithShadow(e.Graphics, s, GfxLib.Screen.Scale.Factor.ToFont(font), c, Color.FromArgb(20, Color.Black), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + GfxLib.Screen.Scale.Factor.ToInt(2), e.CellBounds.Width - GfxLib.Screen.Scale.Factor.ToInt(2), e.CellBounds.Height - GfxLib.Screen.Scale.Factor.ToInt(4)), WinFormatting.Graphics.Controls.Outils.Tools.DataGridViewContentAlignmentToContentAlignment(e.CellStyle.Alignment), this._TextRendering, this._TextTrimming);
+				GfxLib.Draw.TextRectWithShadow(e.Graphics, s, GfxLib.Screen.Scale.Factor.ToFont(font), c, Color.FromArgb(20, Color.Black), 1, new Rectangle(e.CellBounds.Left, e.CellBounds.Top + GfxLib.Screen.Scale.Factor.ToInt(2), e.CellBounds.Width - GfxLib.Screen.Scale.Factor.ToInt(2), e.CellBounds.Height - GfxLib.Screen.Scale.Factor.ToInt(4)), CustomGrid.Tools.DataGridViewContentAlignmentToContentAlignment(e.CellStyle.Alignment), this._TextRendering, this._TextTrimming);
 			}
 			else
 			{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data.Common;
 using CommonLib;
 using AppLib;
-using DB;
+using static DataBaseLib.DB;
 using System.Data.SQLite;
 using System.IO;
 
@@ -23,7 +23,7 @@ namespace DataBaseLib
                     { 
                         // The document copy's file name is looked for directly in the user's temp
                         // folder.
-                        aFile = Path.GetTempPath() + aFile;
+                        aFile = System.IO.Path.GetTempPath() + aFile;
                         if (File.Exists(aFile))
                         {
                             // Clears read-only and other attributes, because File.Delete refuses

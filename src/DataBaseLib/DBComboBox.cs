@@ -4,15 +4,15 @@ using System.IO;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-using DB;
+using static DataBaseLib.DB;
 using XmlLib;
 using MiscCtrl;
 using CommonLib;
 using CommonForm;
-using static DB.Connection;
-using static DB.Tools;
-using static DB.Direct;
-using static DB.Command;
+using static DataBaseLib.DB.Connection;
+using static DataBaseLib.DB.Tools;
+using static DataBaseLib.DB.Direct;
+using static DataBaseLib.DB.Command;
 
 namespace DataBaseLib
 {
@@ -83,7 +83,7 @@ namespace DataBaseLib
                     // Empty lines are stripped before the list is joined, and quotes are doubled
                     // by Strings.DoubleQuote, but AField itself goes into the SQL unchanged and
                     // must be a real column of COMBOITEMS.
-                    SQLiteCommand cmd = new SQLiteCommand(@"UPDATE COMBOITEMS SET " + AField + "='" + Strings.DoubleQuote(StringsArray.ToString(StringsArray.RemoveEmptyString(AValue))) + "' WHERE Id_File=" + AFileId.ToString());
+                    SQLiteCommand cmd = new SQLiteCommand(@"UPDATE COMBOITEMS SET " + AField + "='" + CommonLib.Strings.DoubleQuote(StringsArray.ToString(StringsArray.RemoveEmptyString(AValue))) + "' WHERE Id_File=" + AFileId.ToString());
                     cmd.Connection = DBConnection;
                     cn.Open();
                     cmd.ExecuteNonQuery();

@@ -3,12 +3,12 @@ using System;
 using System.Data.SQLite;
 using System.Windows.Forms;
 
-using DB;
+using static DataBaseLib.DB;
 using MiscCtrl;
-using static DB.Connection;
-using static DB.Tools;
-using static DB.Direct;
-using static DB.Command;
+using static DataBaseLib.DB.Connection;
+using static DataBaseLib.DB.Tools;
+using static DataBaseLib.DB.Direct;
+using static DataBaseLib.DB.Command;
 
 using CommonLib;
 

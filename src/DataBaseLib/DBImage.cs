@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using DB;
-using static DB.Connection;
-using static DB.Tools;
-using static DB.Direct;
-using static DB.Command;
+using static DataBaseLib.DB;
+using static DataBaseLib.DB.Connection;
+using static DataBaseLib.DB.Tools;
+using static DataBaseLib.DB.Direct;
+using static DataBaseLib.DB.Command;
 
 using CommonForm;
 using static CommonLib.Files;

@@ -2,13 +2,13 @@ using System;
 using System.Linq;
 using System.Drawing;
 
-using DB;
+using static DataBaseLib.DB;
 using MiscCtrl;
 using GfxLib;
-using static DB.Connection;
-using static DB.Tools;
-using static DB.Direct;
-using static DB.Command;
+using static DataBaseLib.DB.Connection;
+using static DataBaseLib.DB.Tools;
+using static DataBaseLib.DB.Direct;
+using static DataBaseLib.DB.Command;
 
 using CommonLib;
 
@@ -294,7 +294,7 @@ namespace DataBaseLib
                                 case 2: img = Resources.GetImageResource("Resources.Images.LocationTree.stage.ico"); break;
                                 case 3: img = Resources.GetImageResource("Resources.Images.LocationTree.room.ico"); break;
                             }
-                            qyTree.SetField("NodeImg", DBImage.GetMiniImg(Tree.FormatIcon(img)));
+                            qyTree.SetField("NodeImg", DBImage.GetMiniImg(GfxLib.Tree.FormatIcon(img)));
                             img.Dispose();
                             break;
                         }

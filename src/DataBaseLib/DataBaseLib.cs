@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using CommonLib;
 using GfxLib;
+using DataGridView = System.Windows.Forms.DataGridView;
 
 namespace DataBaseLib
     {

@@ -5,9 +5,9 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using DB;
-using static DB.Connection;
-using static DB.Command;
+using static DataBaseLib.DB;
+using static DataBaseLib.DB.Connection;
+using static DataBaseLib.DB.Command;
 using CommonLib;
 using static CommonLib.Files;
 using PdfLib;

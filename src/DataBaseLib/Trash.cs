@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using XmlLib;
-using Sql.SQLite;
+using static DataBaseLib.Sql.SQLite;
 
 namespace DataBaseLib
 {

@@ -5,7 +5,6 @@ using AppLib;
 using CommonLib;
 using CommonForm;
 using System.Globalization;
-using CommonLib.Compatibility;
 using DataBaseLib;
 
 namespace DataBaseLib
@@ -125,7 +124,7 @@ namespace DataBaseLib
                 foreach (string value in LstScripts.Lines)
                 {
                     // Keeps the UI responsive while a long script runs.
-                    Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
                     if (go)
                     {
                         // Lines whose trimmed text starts with "//" are skipped entirely,
@@ -201,13 +200,13 @@ namespace DataBaseLib
                                 {
                                     if (frm.Visible)
                                     {
-                                        Application.DoEvents();
+                                        System.Windows.Forms.Application.DoEvents();
                                         // Each IncWaitMsg advances the bar by one; there are more
                                         // IncWaitMsg lines than the StartWaitMsg count, this
                                         // throws because Value may not exceed Maximum.
                                         frm.ProgressBar1.Value = frm.ProgressBar1.Value + 1;
                                         frm.Refresh();
-                                        Application.DoEvents();
+                                        System.Windows.Forms.Application.DoEvents();
                                     }
                                 }
                                 if (value.IndexOf("StopWaitMsg") > -1)

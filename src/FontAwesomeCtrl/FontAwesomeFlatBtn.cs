@@ -6,7 +6,7 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using GfxLib;
 using FontAwesome.Sharp;
-using Ctrls.Properties;
+using static Ctrls.Properties;
 
 namespace FontAwesomeCtrl
 {

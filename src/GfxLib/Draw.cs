@@ -10,9 +10,9 @@ namespace GfxLib
     /// Static helpers only; every method draws straight onto the Graphics it is given and changes
     /// its TextRenderingHint where text is drawn.
     /// </summary>
-    public class Draw
+    public static class Draw
     {
-        public static void Rectangle(Graphics g, Rectangle aRect, System.Drawing.Color aColor, System.Drawing.Color aBorderColor, int aBorderWidth)
+        public static void Rectangle(Graphics g, Rectangle aRect, System.Drawing.Color aColor, System.Drawing.Color aBorderColor, int aBorderWidth = 1)
         {
             Draw.Rectangle(g, aRect, new System.Drawing.SolidBrush(aColor), aBorderColor, aBorderWidth);
         }
@@ -21,7 +21,7 @@ namespace GfxLib
         /// The border is drawn first so the fill then covers its inner half. Any aBorderWidth of
         /// zero or less draws no border.
         /// </summary>
-        public static void Rectangle(Graphics g, Rectangle aRect, System.Drawing.Brush aBrush, System.Drawing.Color aBorderColor, int aBorderWidth)
+        public static void Rectangle(Graphics g, Rectangle aRect, System.Drawing.Brush aBrush, System.Drawing.Color aBorderColor, int aBorderWidth = 1)
         {
             if (aBorderWidth > 0)
             {
@@ -325,7 +325,7 @@ namespace GfxLib
         /// Same as TextWithShadow, but the ContentAlignment sets both the horizontal position and
         /// the vertical position inside _Rect. A _ShadowDepth of 0 skips the shadow entirely.
         /// </summary>
-        public static void TextRectWithShadow(Graphics e, string _Text, Font _Font, System.Drawing.Color _TextColor, System.Drawing.Color _ShadowColor, int _ShadowDepth, Rectangle _Rect, ContentAlignment _ContentAlignment, TextRenderingHint _TextRendering, StringTrimming _TextTrimming)
+        public static void TextRectWithShadow(this Graphics e, string _Text, Font _Font, System.Drawing.Color _TextColor, System.Drawing.Color _ShadowColor, int _ShadowDepth, Rectangle _Rect, ContentAlignment _ContentAlignment, TextRenderingHint _TextRendering, StringTrimming _TextTrimming = StringTrimming.EllipsisCharacter)
         {
             //' Text inside a rectangle with a shadow
 
@@ -389,7 +389,7 @@ namespace GfxLib
         /// StringFormat alignment places the text around the anchor: Center centres it on the point
         /// and Far ends it there. No wrapping takes place.
         /// </summary>
-        public static void Text(Graphics e, string _Text, Font _Font, System.Drawing.Color _TextColor, System.Drawing.Color _ShadowColor, int _ShadowDepth, Point _Point, ContentAlignment _ContentAlignment, TextRenderingHint _TextRendering, StringTrimming _TextTrimming)
+        public static void Text(Graphics e, string _Text, Font _Font, System.Drawing.Color _TextColor, System.Drawing.Color _ShadowColor, int _ShadowDepth, Point _Point, ContentAlignment _ContentAlignment, TextRenderingHint _TextRendering, StringTrimming _TextTrimming = StringTrimming.EllipsisCharacter)
         {
             //' Text
 

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using CommonLib;
-using static GfxLib.Carte;
 using static GfxLib.Draw;
 using static GfxLib.Misc;
 using static GfxLib.Screen;

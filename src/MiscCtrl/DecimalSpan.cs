@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GfxLib.Screen;
 
 namespace MiscCtrl
 {
@@ -62,11 +61,11 @@ namespace MiscCtrl
         /// The getter returns the value as given, while the field's width gets Scale.Factor.ToInt
         /// of it. Reading the property back therefore does not give the on-screen width.
         /// </summary>
-        public int MinEdWidth { get { return _MinEdWidth; } set { _MinEdWidth = value; this.EdNum_Min.Width = Scale.Factor.ToInt(value); } }
-        public int MinEdLeft { get { return _MinEdLeft; } set { _MinEdLeft = value; this.EdNum_Min.Left = Scale.Factor.ToInt(value); } }
-        public int MaxEdWidth { get { return _MaxEdWidth; } set { _MaxEdWidth = value; this.EdNum_Max.Width = Scale.Factor.ToInt(value); } }
-        public int MaxEdLeft { get { return _MaxEdLeft; } set { _MaxEdLeft = value; this.EdNum_Max.Left = Scale.Factor.ToInt(value); } }
-        public int OperatorLabLeft { get { return _OperatorLabLeft; } set { _OperatorLabLeft = value; this.Lab_Operator.Left = Scale.Factor.ToInt(value); } }
+        public int MinEdWidth { get { return _MinEdWidth; } set { _MinEdWidth = value; this.EdNum_Min.Width = GfxLib.Screen.Scale.Factor.ToInt(value); } }
+        public int MinEdLeft { get { return _MinEdLeft; } set { _MinEdLeft = value; this.EdNum_Min.Left = GfxLib.Screen.Scale.Factor.ToInt(value); } }
+        public int MaxEdWidth { get { return _MaxEdWidth; } set { _MaxEdWidth = value; this.EdNum_Max.Width = GfxLib.Screen.Scale.Factor.ToInt(value); } }
+        public int MaxEdLeft { get { return _MaxEdLeft; } set { _MaxEdLeft = value; this.EdNum_Max.Left = GfxLib.Screen.Scale.Factor.ToInt(value); } }
+        public int OperatorLabLeft { get { return _OperatorLabLeft; } set { _OperatorLabLeft = value; this.Lab_Operator.Left = GfxLib.Screen.Scale.Factor.ToInt(value); } }
 
         /// <summary>
         /// Keeps the lower bound at or below the upper one by raising the upper bound to match. For

@@ -10,9 +10,9 @@ using System.Windows.Forms;
 using System.Xml;
 
 using AppLib;
-using CommonLib.DatesTimes;
+using static CommonLib.DatesTimes;
 using DataBaseLib;
-using DataBaseLib.Sql.SQLite;
+using static DataBaseLib.Sql.SQLite;
 using CommonType;
 using CommonLib;
 using GfxLib;

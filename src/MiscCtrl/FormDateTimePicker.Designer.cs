@@ -14,7 +14,7 @@ namespace MiscCtrl
         private System.Windows.Forms.ToolTip ToolTip_Std;
         private System.Windows.Forms.Panel Pan_Line;
         public System.Windows.Forms.Panel Pan_SelectDate;
-        private LabelPlus Lab_Value;
+        protected LabelPlus Lab_Value;
         private WebFlatBtn Btn_SelectDate;
 
         /// <summary> 
@@ -448,7 +448,7 @@ namespace MiscCtrl
         private void Ctrl_Load(object sender, EventArgs e)
         {
             this.Btn_SelectDate.Width = 25;
-            this.Btn_SelectDate.Height = DateTime_Value.Width;
+            this.Btn_SelectDate.Height = DateTime_Value.Height;
 
             //Dimensionne hauteur à l'objet Textbox (_AutoResize)
             this.Height = this.Btn_SelectDate.Height - 2;

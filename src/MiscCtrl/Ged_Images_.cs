@@ -6,13 +6,13 @@ using System.Data.SQLite;
 using System.IO;
 using System.Xml;
 using System.ComponentModel;
-using MiscCtrl.Ctrls.Properties;
-using DataBaseLib.DB;
+using static Ctrls.Properties;
+using static DataBaseLib.DB;
 using CommonLib;
 using ReportLib;
 using GfxLib;
 using DataBaseLib;
-using CommonForm.Dialog;
+using static CommonForm.Dialog;
 
 
 namespace MiscCtrl
@@ -695,7 +695,7 @@ namespace MiscCtrl
                 Bitmap NewImage = new Bitmap(System.Drawing.Image.FromStream(Flux1));
                 // The thumbnail is fitted one pixel inside ThumbsSize: 139 x 139 for the default
                 // 140 x 140. It is stored as BMP in ImgMini, while the full image stays a file.
-                Bitmap ResizedImage = GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
+                Bitmap ResizedImage = (Bitmap)GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
                 ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
                 byte[] Buffer = Flux.GetBuffer();
                 Flux1.Dispose();
@@ -791,7 +791,7 @@ namespace MiscCtrl
                         {
                             MemoryStream Flux = new MemoryStream();
                             Bitmap NewImage = new Bitmap(GfxLib.Misc.GetTempImageFileName());
-                            Bitmap ResizedImage = GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
+                            Bitmap ResizedImage = (Bitmap)GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
                             ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
                             byte[] Buffer = Flux.GetBuffer();
                             string Sql = "";

@@ -8,9 +8,9 @@ using System.Diagnostics;
 using System.ComponentModel;
 using CommonLib;
 using CompressLib;
-using CommonForm.Dialog;
-using DataBaseLib.GED;
-using DataBaseLib.DB;
+using static CommonForm.Dialog;
+using static DataBaseLib.GED;
+using static DataBaseLib.DB;
 using PdfLib;
 
 namespace MiscCtrl

@@ -3,8 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Ctrls.Properties;
+using static Ctrls.Properties;
 using GfxLib;
+using BlinkState = MiscCtrl.ImageBtn.BlinkState;
 
 namespace MiscCtrl
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GfxLib;
-using static GfxLib.Carte;
 using static GfxLib.Draw;
 using static GfxLib.Misc;
 using static GfxLib.Screen;

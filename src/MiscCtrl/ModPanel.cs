@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 using GfxLib;
-using Ctrls.Properties;
+using static Ctrls.Properties;
 
 namespace MiscCtrl
 {

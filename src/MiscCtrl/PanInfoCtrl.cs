@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using GfxLib;
-using GfxLib.Screen;
 
 namespace MiscCtrl
 {

@@ -24,9 +24,11 @@ namespace MiscCtrl
 
             if (Win32.NativeMethods.IsVistaOrLater && VistaStyle)
             {
-                // The extended style is read and a bit set in a local copy.
+                // The extended style is read, a bit set, and written back (TVM_SETEXTENDEDSTYLE,
+                // 0x112C: wParam is the mask, lParam the value).
                 int style = Win32.NativeMethods.SendMessage(Handle, Win32.NativeMethods.TVM_GETEXTENDEDSTYLE, 0, 0);
                 style = style | 32;
+                Win32.NativeMethods.SendMessage(Handle, 0x112C, style, style);
 
                 // The "explorer" theme gives the modern Explorer look.
                 Win32.NativeMethods.SetWindowTheme(this.Handle, "explorer", null);

@@ -16,12 +16,11 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using DataBaseLib;
 using GfxLib;
-using ConfigData;
 
 
 namespace MiscCtrl
 {
-    public class UserFileListCtrl : UserControl
+    public partial class UserFileListCtrl : UserControl
     {
         public struct ItemObject
         {

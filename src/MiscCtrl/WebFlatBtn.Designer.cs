@@ -5,7 +5,7 @@ namespace MiscCtrl
 	using System.Drawing.Drawing2D;
 	using System.Drawing.Text;
 	using System.Windows.Forms;
-	using Ctrls.Properties;
+	using static Ctrls.Properties;
 
 	public partial class WebFlatBtn : UserControl
 	{

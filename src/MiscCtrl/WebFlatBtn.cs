@@ -7,7 +7,7 @@ namespace MiscCtrl
 	using System.Drawing.Text;
 	using System.Windows.Forms;
 	using System.Drawing.Design;
-	using Ctrls.Properties;
+	using static Ctrls.Properties;
 
 	public partial class WebFlatBtn : UserControl
 	{

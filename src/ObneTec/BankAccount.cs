@@ -6,7 +6,7 @@ using DataBaseLib;
 using Financial;
 using System.Collections.Generic;
 using System.Data;
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using AppLib;
 
 namespace ObneTec
@@ -66,7 +66,7 @@ namespace ObneTec
             // Path example for Id 7: "<images dir>BankAccount7.jpg", which must match the name
             // used when the picture is saved.
             Files.DeleteExistingFile(Location.DataImagesPath() + BankAccount.ToString() + _Id.ToString() + ".jpg");
-            MiscCtrl.Ged_Images.Delete(_Id, BankAccount.Tag());
+            MiscCtrl.Ged_Images_.Delete(_Id, BankAccount.Tag());
             MiscCtrl.Ged_Files.Delete(_Id, BankAccount.Tag());
         }
 
@@ -394,7 +394,7 @@ namespace ObneTec
                     SQLWhere += " AND [BANKOPERATION].[Checked]=1";
                 }
                 // Parentheses keep the OR from escaping the Deleted, account and Checked filters.
-                SQLWhere += " AND ([BANKOPERATION].[Balance]=1 OR " + Sql.SQLite.Date.CompareExpression("[BANKOPERATION].[OperationDate]", "<=", _Date) + ")";
+                SQLWhere += " AND ([BANKOPERATION].[Balance]=1 OR " + DataBaseLib.Sql.SQLite.Date.CompareExpression("[BANKOPERATION].[OperationDate]", "<=", _Date) + ")";
 
                 object oResult = DB.Command.ExeScalar("SUM([BANKOPERATION].[OperationAmount])", "[BANKOPERATION] LEFT JOIN [BANKACCOUNT] ON  [BANKACCOUNT].[Id] = [BANKOPERATION].[Id_Bank]", SQLWhere, "");
                 if (oResult != DBNull.Value && oResult != null)
@@ -552,7 +552,7 @@ namespace ObneTec
                 }
                 if (ADate != DateTime.MinValue)
                 {
-                    sWhere += " AND " + Sql.SQLite.Date.CompareExpression("[BANKOPERATION].[OperationDate]", "<=", ADate);
+                    sWhere += " AND " + DataBaseLib.Sql.SQLite.Date.CompareExpression("[BANKOPERATION].[OperationDate]", "<=", ADate);
                 }
                 if (aExcludeBalance)
                 {

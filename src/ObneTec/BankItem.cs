@@ -1,6 +1,6 @@
 using DataBaseLib;
-using DataBaseLib.DB;
-using Sql;
+using static DataBaseLib.DB;
+using static ObneTec.Sql;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,7 +8,6 @@ using System.Xml;
 using System.Data;
 using System.Data.SQLite;
 using System.Data.Common;
-using XmlXsltLib;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;

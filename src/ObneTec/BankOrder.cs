@@ -542,7 +542,7 @@ namespace ObneTec
 					(
 						"SELECT COUNT([BANKORDER].[Id]) " + ObneTec.Sql.Expression.Order.Command.From.ToString()
 						+ "WHERE "
-						+ "[BANKORDER].[Deleted]=0 AND [BANKORDER].[Id_File]=" + ObneTec.AppLib.AppData.Id_File.ToString() +
+						+ "[BANKORDER].[Deleted]=0 AND [BANKORDER].[Id_File]=" + AppLib.AppData.Id_File.ToString() +
 						((_Expression != "") ? " AND " + _Expression : "")
 					);
 					if (_O != null && _O != System.DBNull.Value)

@@ -275,7 +275,7 @@ namespace ObneTec
 
 		public static int getRowsCount(string expression = "")
 		{
-			string _Expression = "[BANKSCHEDULE].[Deleted]=0 AND [BANKSCHEDULE].[Id_File]=" + ObneTec.AppLib.AppData.Id_File.ToString();
+			string _Expression = "[BANKSCHEDULE].[Deleted]=0 AND [BANKSCHEDULE].[Id_File]=" + AppLib.AppData.Id_File.ToString();
 			return DataBaseLib.DB.Command.getRowsCount("[BANKSCHEDULE]", _Expression + ((expression != "") ? " AND " + expression : ""));
 		}
 
@@ -318,7 +318,7 @@ namespace ObneTec
 					(
 						"SELECT COUNT([BANKSCHEDULE].[Id]) " + ObneTec.Sql.Expression.Schedule.Command.From.ToString()
 						+ "WHERE "
-						+ "[BANKSCHEDULE].[Deleted]=0 AND [BANKSCHEDULE].[Id_File]=" + ObneTec.AppLib.AppData.Id_File.ToString() +
+						+ "[BANKSCHEDULE].[Deleted]=0 AND [BANKSCHEDULE].[Id_File]=" + AppLib.AppData.Id_File.ToString() +
 						((_Expression != "") ? " AND " + _Expression : "")
 					);
 

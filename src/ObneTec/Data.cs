@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using CommonLib;
 
 namespace ObneTec

@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Ctrls = MiscCtrl;
-using DataBaseLib = UserFileMod.Components;
 using System.Collections.Generic;
 using System.Drawing;
-using BankOperation = BankOperationMod.Components;
 using System.Data.SQLite;
 
 namespace ObneTec
@@ -19,11 +16,11 @@ namespace ObneTec
         // Variables privées
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ProgressBar progressBar1;
-        private Ctrls.LabelPlus labelPlus3;
-        private Ctrls.LabelPlus lab_InfoText;
+        private MiscCtrl.LabelPlus labelPlus3;
+        private MiscCtrl.LabelPlus lab_InfoText;
         private System.Windows.Forms.Timer Timer_Update;
         private System.Windows.Forms.Panel panel2;
-        private Ctrls.LabelPlus Lab_Chrono;
+        private MiscCtrl.LabelPlus Lab_Chrono;
         private System.Windows.Forms.Timer Timer_Chrono;
 
 	    /// <summary>

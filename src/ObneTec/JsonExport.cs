@@ -1,15 +1,11 @@
 using CommonForm;
 using CommonLib;
-using CommonLib.UI;
-using FastReport.Design.PageDesigners.Code;
-using ObneTec.Classes;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using static Maxi.Types;
 using SQLiteLib = System.Data.SQLite;
 
 namespace ObneTec

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using AppLib;
 using GfxLib;
 using SplashLib;
+using Application = System.Windows.Forms.Application;
 
 namespace ObneTec
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using AppLib;
 using DataBaseLib;
-using IO;
 using RegistryLib;
 using XmlLib;
 

@@ -7,7 +7,7 @@ using CommonForm;
 using CommonLib;
 using DataBaseLib;
 using ReportLib;
-using Sql;
+using static ObneTec.Sql;
 
 // Création des états
 public class Reports

@@ -13,40 +13,40 @@ namespace ObneTec
 
         public static void Init()
         {
-            Data.Price = SoftwareDesc.GetPriceWithCurrencySymbol();
-            Data.SoftwareName = SoftwareDesc.SoftName;
-            Data.SoftwareVersion = SoftwareDesc.GetShortVersionString();
-            Data.RegistrationUrl = SoftwareDesc.WebSite;
+            SharewareLib.Data.Price = SoftwareDesc.GetPriceWithCurrencySymbol();
+            SharewareLib.Data.SoftwareName = SoftwareDesc.SoftName;
+            SharewareLib.Data.SoftwareVersion = SoftwareDesc.GetShortVersionString();
+            SharewareLib.Data.RegistrationUrl = SoftwareDesc.WebSite;
 
             // A single entry with MaxRecord -1 and an empty table name, so no table is given a
             // record limit here.
-            Data.Limitation = new LimitationStruct[1];
-            Data.Limitation[0].MaxRecord = -1;
-            Data.Limitation[0].TableName = "";
-            Data.Limitation[0].Text = "";
+            SharewareLib.Data.Limitation = new LimitationStruct[1];
+            SharewareLib.Data.Limitation[0].MaxRecord = -1;
+            SharewareLib.Data.Limitation[0].TableName = "";
+            SharewareLib.Data.Limitation[0].Text = "";
 
             // Data.csk must have room for at least 17 characters. Each index is copied one at a
             // time, and a shorter buffer throws IndexOutOfRangeException.
-            Data.csk[0] = SerialCheckKeyPlaceholder[0];
-            Data.csk[1] = SerialCheckKeyPlaceholder[1];
-            Data.csk[2] = SerialCheckKeyPlaceholder[2];
-            Data.csk[3] = SerialCheckKeyPlaceholder[3];
-            Data.csk[4] = SerialCheckKeyPlaceholder[4];
-            Data.csk[5] = SerialCheckKeyPlaceholder[5];
-            Data.csk[6] = SerialCheckKeyPlaceholder[6];
-            Data.csk[7] = SerialCheckKeyPlaceholder[7];
-            Data.csk[8] = SerialCheckKeyPlaceholder[8];
-            Data.csk[9] = SerialCheckKeyPlaceholder[9];
-            Data.csk[10] = SerialCheckKeyPlaceholder[10];
-            Data.csk[11] = SerialCheckKeyPlaceholder[11];
-            Data.csk[12] = SerialCheckKeyPlaceholder[12];
-            Data.csk[13] = SerialCheckKeyPlaceholder[13];
-            Data.csk[14] = SerialCheckKeyPlaceholder[14];
-            Data.csk[15] = SerialCheckKeyPlaceholder[15];
-            Data.csk[16] = SerialCheckKeyPlaceholder[16];
+            SharewareLib.Data.csk[0] = SerialCheckKeyPlaceholder[0];
+            SharewareLib.Data.csk[1] = SerialCheckKeyPlaceholder[1];
+            SharewareLib.Data.csk[2] = SerialCheckKeyPlaceholder[2];
+            SharewareLib.Data.csk[3] = SerialCheckKeyPlaceholder[3];
+            SharewareLib.Data.csk[4] = SerialCheckKeyPlaceholder[4];
+            SharewareLib.Data.csk[5] = SerialCheckKeyPlaceholder[5];
+            SharewareLib.Data.csk[6] = SerialCheckKeyPlaceholder[6];
+            SharewareLib.Data.csk[7] = SerialCheckKeyPlaceholder[7];
+            SharewareLib.Data.csk[8] = SerialCheckKeyPlaceholder[8];
+            SharewareLib.Data.csk[9] = SerialCheckKeyPlaceholder[9];
+            SharewareLib.Data.csk[10] = SerialCheckKeyPlaceholder[10];
+            SharewareLib.Data.csk[11] = SerialCheckKeyPlaceholder[11];
+            SharewareLib.Data.csk[12] = SerialCheckKeyPlaceholder[12];
+            SharewareLib.Data.csk[13] = SerialCheckKeyPlaceholder[13];
+            SharewareLib.Data.csk[14] = SerialCheckKeyPlaceholder[14];
+            SharewareLib.Data.csk[15] = SerialCheckKeyPlaceholder[15];
+            SharewareLib.Data.csk[16] = SerialCheckKeyPlaceholder[16];
 
             // Loaded last, after the name, version, price and check characters are set in Data.
-            Data.SerialKey = Key.Load();
+            SharewareLib.Data.SerialKey = Key.Load();
         }
     }
 }

@@ -4,11 +4,12 @@ using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using AppLib;
-using DataBaseLib.DB;
-using DataBaseLib.Sql.SQLite;
+using static DataBaseLib.DB;
+using static DataBaseLib.Sql.SQLite;
 using Newtonsoft.Json;
 using WebSocketSharp;
 using WebSocketSharp.Server;
+using Guid = System.Guid;
 
 namespace ObneTec
 {
@@ -3581,12 +3582,14 @@ namespace ObneTec
             //---------------------------
             public static void Add(string _Value)
             {
+                if (LogFile == null) { Init(); }
                 LogFile.Add("[" + DateTime.Now.ToString() + "]  " + _Value);
             } //---------------------------
 
             //---------------------------
             public static void Error(string _Value)
             {
+                if (LogFile == null) { Init(); }
                 LogFile.Add("[" + DateTime.Now.ToString() + "]  ERROR => " + _Value);
             } //---------------------------
         } //===========================================

@@ -95,5 +95,23 @@ namespace ObneTec
             Quarterly,
             Yearly
         }
+
+        // Valeurs écrites dans la sauvegarde JSON (application mobile).
+        public enum AvatarTypes
+        {
+            Letter,
+            Picture
+        }
+
+        public enum BankItemType
+        {
+            Item
+        }
+
+        public enum OrderType
+        {
+            // Même numéro que BankOrder.Type.Credit, stocké dans [BANKORDER].[OrderType].
+            CreditOrder = 2
+        }
     }
 }

@@ -12,7 +12,6 @@ using System.Globalization;
 using ObneTec.Components;
 using SmartTabsControls;
 using MiscCtrl;
-using CustomControls;
 using GlassCtrl;
 
 namespace ObneTec

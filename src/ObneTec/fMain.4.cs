@@ -9,9 +9,6 @@ using System.Net.NetworkInformation;
 using System.Resources;
 using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
-using FastReport;
-using FastReport.Data;
-using FastReport.Export.Pdf;
 using GlassCtrl;
 namespace ObneTec
 {

@@ -1,7 +1,3 @@
-using FastReport.Bars;
-using FastReport.Design;
-using ObneTec.Libraries.GestionPreferences;
-using PdfiumViewer;
 using System;
 using System.Data.SQLite;
 using System.Drawing;

@@ -1,15 +1,11 @@
 using AdsLib;
 using AppLib;
 using CommonForm;
-using CommonForm.Dialog;
 using CommonLib;
 using DataBaseLib;
-using ObneTec.Properties;
-using ObneTec.ReportForm;
-using ObneTec.SearchForm;
 using NetLib;
 using PrintersLib;
-using ReportLib.FastReportCtrl;
+using static ReportLib.FastReportCtrl;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;

@@ -107,7 +107,7 @@ namespace PrintersLib
         {
             if (!SharewareLib.Key.IsShareware() || AppLib.AppData.bart)
             {
-                Dialog.BtnText = "Ok";
+                CommonLib.Dialog.BtnText = "Ok";
             }
         }
 

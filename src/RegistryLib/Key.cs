@@ -29,8 +29,8 @@ namespace RegistryLib
     /// </summary>
     public static void Create(string _Key)
     {
-      Microsoft.Win32.RegistryKey akey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\", true);
-      akey.CreateSubKey(_Key);
+      // CreateSubKey makes Software itself too, which a fresh profile may not have yet.
+      Microsoft.Win32.RegistryKey akey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\" + _Key);
       akey.Close();
     }
 

@@ -8,7 +8,7 @@ using System.Xml;
 using System.IO;
 using AppLib;
 using DataBaseLib;
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using CommonLib;
 using CommonForm;
 using ReportLib;

@@ -36,7 +36,7 @@ namespace SLib
 
     public static void SRK()
     {
-      CommonForm.RegistrationEnterSerialKey __dlg = new CommonForm.RegistrationEnterSerialKey();
+      CommonForm.RegistrationSerialKey __dlg = new CommonForm.RegistrationSerialKey();
       __dlg.ShowDialog();
       __dlg.Dispose();
     }

@@ -11,6 +11,7 @@ using NetLib;
 using SharewareLib;
 using XmlLib;
 using Path = AppLib.Path;
+using Strings = CommonLib.Strings;
 
 namespace SLib
 {
@@ -341,7 +342,7 @@ namespace SLib
                     StringsArray.ToString(Internet.GetIPaddresses("")) + "&pk=" +
                     CryptoString.UnCrypt(pk.Get()) + "&sk=" + ask + "&WinFormCaption=" + WinForm.Caption +
                     "&StringsIsEmpty=" + Strings.IsEmpty("").ToString() + "&WinFormMainColor=" +
-                    WinForm.MainColor.ToString() + "&DialogBtnText=" + Dialog.BtnText + "&DBDirectIsEmpty=" +
+                    WinForm.MainColor.ToString() + "&DialogBtnText=" + CommonLib.Dialog.BtnText + "&DBDirectIsEmpty=" +
                     DB.Direct.IsEmpty("").ToString() + "&test_Length=" + test_Length.ToString() +
                     "&test_SoftRef=" + test_SoftRef.ToString() + "&test_CommonChar=" +
                     test_CommonChar.ToString() + "&test_CustomerId=" + test_CustomerId.ToString() +
@@ -443,7 +444,7 @@ namespace SLib
                     StringsArray.ToString(Internet.GetIPaddresses("")) + "&pk=" +
                     CryptoString.UnCrypt(pk.Get()) + "&sk=" + ask + "&WinFormCaption=" + WinForm.Caption +
                     "&StringsIsEmpty=" + Strings.IsEmpty("").ToString() + "&WinFormMainColor=" +
-                    WinForm.MainColor.ToString() + "&DialogBtnText=" + Dialog.BtnText + "&DBDirectIsEmpty=" +
+                    WinForm.MainColor.ToString() + "&DialogBtnText=" + CommonLib.Dialog.BtnText + "&DBDirectIsEmpty=" +
                     DB.Direct.IsEmpty("").ToString() + "&test_Length=" + test_Length.ToString() +
                     "&test_SoftRef=" + test_SoftRef.ToString() + "&test_CommonChar=" +
                     test_CommonChar.ToString() + "&test_CustomerId=" + test_CustomerId.ToString() +
@@ -584,7 +585,7 @@ namespace SLib
                     StringsArray.ToString(Internet.GetIPaddresses("")) + "&pk=" + CryptoString.UnCrypt(pk.Get()) +
                     "&sk=" + _sk + "&WinFormCaption=" + WinForm.Caption + "&StringsIsEmpty=" +
                     Strings.IsEmpty("").ToString() + "&WinFormMainColor=" + WinForm.MainColor.ToString() +
-                    "&DialogBtnText=" + Dialog.BtnText + "&DBDirectIsEmpty=" + DB.Direct.IsEmpty("").ToString() +
+                    "&DialogBtnText=" + CommonLib.Dialog.BtnText + "&DBDirectIsEmpty=" + DB.Direct.IsEmpty("").ToString() +
                     "&test_Length=" + test_Length.ToString() + "&test_SoftRef=" + test_SoftRef.ToString() +
                     "&test_CommonChar=" + test_CommonChar.ToString() + "&test_CustomerId=" +
                     test_CustomerId.ToString() + "&test_ZipSum=" + test_ZipSum.ToString() + "&test_Online=" +
@@ -817,7 +818,7 @@ namespace SLib
                     System.TimeZoneInfo.Local.StandardName + "&pk=" + CryptoString.UnCrypt(pk.Get()) +
                     "&WinFormCaption=" + WinForm.Caption + "&StringsIsEmpty=" +
                     Strings.IsEmpty("").ToString() + "&WinFormMainColor=" + WinForm.MainColor.ToString() +
-                    "&DialogBtnText=" + Dialog.BtnText + "&DBDirectIsEmpty=" + DB.Direct.IsEmpty("")
+                    "&DialogBtnText=" + CommonLib.Dialog.BtnText + "&DBDirectIsEmpty=" + DB.Direct.IsEmpty("")
                     .ToString() + "&ErrorMsg=" + _ErrorMsg, false);
             }
         }

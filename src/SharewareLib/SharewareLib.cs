@@ -107,6 +107,19 @@ namespace SharewareLib
 
     public class Demo
     {
+        // Index des limites (Data.Limitation) par genre.
+        public enum eeKindLimitType { RdvCounter = 0 }
+
+        public static bool CanAdd(eeKindLimitType _Kind)
+        {
+            return CanAdd((int)_Kind);
+        }
+
+        public static void NotCanAddMsg(eeKindLimitType _Kind)
+        {
+            NotCanAddMsg((int)_Kind);
+        }
+
         public static void Menu(ToolStripMenuItem AMenu)
         {
             if (Key.IsShareware() == true) { AMenu.Visible = true; }

@@ -1,4 +1,4 @@
-using GfxLib.Screen.Scale;
+using static GfxLib.Screen.Scale;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using CommonLib.DatesTimes;
+using static CommonLib.DatesTimes;
 using GfxLib;
 using Screen = GfxLib.Screen;
 

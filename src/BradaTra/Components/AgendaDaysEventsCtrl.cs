@@ -6,7 +6,6 @@ using Collections=System.Collections;
 using ComponentModel=System.ComponentModel;
 using Windows=System.Windows.Forms;
 using Data=System.Data;
-using DesignerCommand = System.Windows.Forms.Design.DesignerActionMethodItem;
 
 namespace BradaTra.Components
 {

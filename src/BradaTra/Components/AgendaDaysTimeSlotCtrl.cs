@@ -10,9 +10,9 @@ using System.Windows.Forms;
 using System.Xml;
 
 using GfxLib;
-using GfxLib.Screen;
+using static GfxLib.Screen;
 using CommonLib;
-using CommonLib.DatesTimes;
+using static CommonLib.DatesTimes;
 using DataBaseLib;
 
 #endregion

@@ -1,5 +1,4 @@
 using GfxLib;
-using Ctrls.Properties;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

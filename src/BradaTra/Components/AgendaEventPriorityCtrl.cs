@@ -1,5 +1,4 @@
 using GfxLib;
-using Ctrls.Properties;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
@@ -8,7 +7,7 @@ using DataBaseLib;
 
 using System.Data.SQLite;
 
-using Agenda;
+using static BradaTra.Agenda;
 
 namespace BradaTra.Components
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using Agenda;
+using static BradaTra.Agenda;
 using CommonLib;
 using DataBaseLib;
 using GfxLib;
@@ -1286,7 +1286,7 @@ namespace BradaTra.Components
 										AnniversaryImage.Width,
 										GetDayBound(vDay).Height)))
 						
-						Anniversary.ListDlg(new DateTime(Year, Month, vDay, 0, 0, 0, 0), true);
+						Anniversary.ListDlg(new DateTime(Year, Month, vDay, 0, 0, 0, 0), true, false);
 					}
 			}
 

@@ -214,9 +214,9 @@ namespace BradaTra.Components
     {
       // In shareware mode adding is blocked once the appointment counter limit is reached. Only
       // the limit message is shown then, and no edit dialog opens.
-      if (SharewareLib.Key.IsShareware() && !SharewareLib.Demo.CanAdd(SharewareLib.Demo.eeKindLimitType.RdvCounter))
+      if (SharewareLib.Key.IsShareware() && !SharewareLib.Demo.CanAdd(0))
       {
-        SharewareLib.Demo.NotCanAddMsg(SharewareLib.Demo.eeKindLimitType.RdvCounter);
+        SharewareLib.Demo.NotCanAddMsg(0);
         SharewareLib.Dialog.Message();
       }
       else

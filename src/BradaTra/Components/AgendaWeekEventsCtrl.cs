@@ -3,16 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GlassCtrl;
-using BradaTra.LibEvent;
-using WinSpecAlert;
-using GfxLib.TextRender;
-using CommonLib.WinForm;
-using CommonLib.Xml;
-using CommonLib.File;
-using BradaTra.ControlsWin;
-using BradaTra.Ctrl.WinForm.MiscCtrl;
-using WinSpecAlert.Options;
-using GfxLib.Screen.Scale;
+using static CommonLib.WinForm;
 
 namespace BradaTra.Components
 {

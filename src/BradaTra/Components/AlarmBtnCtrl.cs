@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBaseLib;
-using Alarm;
 
 namespace BradaTra.Components
 {
@@ -456,7 +455,7 @@ namespace BradaTra.Components
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlarmBtnCtrl));
             this.ToolTip_Std = new System.Windows.Forms.ToolTip(this.components);
-            this.Btn = new BradaTra.MiscCtrl.ImageBtn();
+            this.Btn = new MiscCtrl.ImageBtn();
             this.Timer_Refresh = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 

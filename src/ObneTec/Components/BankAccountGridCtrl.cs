@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using CommonLib;
 using System.Data;
 using AppLib;
-using Types = BankAccount.Types;
+using Types = ObneTec.Types;
 using DataBaseLib;
 
 namespace ObneTec.Components

@@ -13,10 +13,10 @@ using System.Drawing.Drawing2D;
 using AppLib;
 using CommonLib;
 using GfxLib;
-using Reports;
-using Sql;
-using DataBaseLib.DB;
-using Ctrls.Properties;
+using static ObneTec.Reports;
+using static ObneTec.Sql;
+using static DataBaseLib.DB;
+using static Ctrls.Properties;
 using MiscCtrl;
 
 #endregion

@@ -4,25 +4,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
-using Saraff.Twain;
 
-using Types = AppLib.Types;
+using Types = ObneTec.Types;
 using DataGrid = DataBaseLib.DataGrid;
 
 
-using ObneTec.Main;
 using DataBaseLib;
 using MiscCtrl;
-using DataBaseLib.Types;
-using QueryLib;
 using CommonLib;
-using AppLib.Models.Tva;
-using DataBaseLib.SQLite;
 using System.Data.SQLite;
-using ObneTec.Components.Parameters;
 using Newtonsoft.Json.Linq;
-using DataBaseLib.Sql;
-using static ObneTec.Data.Twain.TwainScanFileInfo;
 using System.Linq;
 
 namespace ObneTec.Components

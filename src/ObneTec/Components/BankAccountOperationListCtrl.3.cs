@@ -2,8 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using DataBaseLib.DB;
-using GfxLib.Screen;
+using static DataBaseLib.DB;
+using static GfxLib.Screen;
 using System.Linq;
 
 namespace ObneTec.Components

@@ -6,9 +6,8 @@ using System.Data;
 using System.Collections.Generic;
 using CustomGrid;
 using DataBaseLib;
-using DataBaseLib.DB;
+using static DataBaseLib.DB;
 using CommonLib;
-using Sql;
 using GfxLib;
 using DataGrid = DataBaseLib.DataGrid;
 

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using DataBaseLib.DB;
-using GfxLib.Screen.Scale;
-using CommonLib.WinForm;
+using static DataBaseLib.DB;
+using static GfxLib.Screen.Scale;
+using static CommonLib.WinForm;
 using DataBaseLib;
 using CustomGrid;
 using AppLib;
@@ -31,10 +31,10 @@ namespace ObneTec.Components
 
 		private QueryDataSet Query_List = new QueryDataSet();
 
-		private ControlState AddControlState = new ControlState( enabled:true, visible:true);
-		private ControlState EditControlState = new ControlState( enabled:true, visible:true);
-		private ControlState DeleteControlState = new ControlState( enabled:true, visible:true);
-		private ControlState ReportListControlState = new ControlState( enabled:true, visible:true);
+		private ControlState AddControlState = new ControlState(true, true);
+		private ControlState EditControlState = new ControlState(true, true);
+		private ControlState DeleteControlState = new ControlState(true, true);
+		private ControlState ReportListControlState = new ControlState(true, true);
 
 		[Description("Menu")]
 		private bool _ShowContextMenuStrip = true;

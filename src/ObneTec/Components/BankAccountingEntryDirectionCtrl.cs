@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static BankOperation;
-using GfxLib.Screen;
+using static ObneTec.BankOperation;
+using static GfxLib.Screen;
 using MiscCtrl;
 
 namespace ObneTec.Components

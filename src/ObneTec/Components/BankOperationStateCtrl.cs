@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static Types;
+using static ObneTec.Types;
 using MiscCtrl;
-using GfxLib.Screen;
+using static GfxLib.Screen;
 
 namespace ObneTec.Components
 {

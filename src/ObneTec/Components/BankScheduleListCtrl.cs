@@ -8,16 +8,16 @@ using CommonLib;
 using CustomGrid;
 using DataBaseLib;
 using GfxLib;
-using ObneTec.Dialog;
-using ObneTec.Properties;
-using ObneTec.Sql;
-using ObneTec.Sql.Expression;
+using static ObneTec.Dialog;
+using static ObneTec.Properties;
+using static ObneTec.Sql;
+using static ObneTec.Sql.Expression;
 using MiscCtrl;
 using DataGrid = DataBaseLib.DataGrid;
 
 namespace ObneTec.Components
 {
-	using Ctrls.Properties;
+	using static Ctrls.Properties;
 
 	public class BankScheduleListCtrl: UserControl
 	{

@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Zones = BradaTra.Agenda.FrenchScoolHolidays.Zones;
+using Zone = BradaTra.Agenda.FrenchScoolHolidays.Zone;
+
+namespace BradaTra
+{
+  /// <summary>
+  /// Vacances scolaires : titre, description et couleur des zones A, B et C, et calendrier des
+  /// périodes (fichier Xml de Agenda.FrenchScoolHolidays), modifiable ou mis à jour par
+  /// téléchargement.
+  /// </summary>
+  public partial class FrenchScoolHolidays : Form
+  {
+    private DataSet CalendarDataSet = new DataSet();
+
+    public FrenchScoolHolidays()
+    {
+      InitializeComponent();
+    }
+
+    private void OnFormLoad(object sender, EventArgs e)
+    {
+      Ed_TitleZA.Text = Zone.GetTitle(Zones.A);
+      Ed_DescriptionZA.Text = Zone.GetDescription(Zones.A);
+      Btn_ColorZA.BackColor = Zone.GetColor(Zones.A);
+      Ed_TitleZB.Text = Zone.GetTitle(Zones.B);
+      Ed_DescriptionZB.Text = Zone.GetDescription(Zones.B);
+      Btn_ColorZB.BackColor = Zone.GetColor(Zones.B);
+      Ed_TitleZC.Text = Zone.GetTitle(Zones.C);
+      Ed_DescriptionZC.Text = Zone.GetDescription(Zones.C);
+      Btn_ColorZC.BackColor = Zone.GetColor(Zones.C);
+
+      LoadCalendar();
+    }
+
+    private void LoadCalendar()
+    {
+      Agenda.FrenchScoolHolidays.CheckDataFileName(Agenda.FrenchScoolHolidays.XmlDataFileName);
+
+      Grid_Periods.DataSource = null;
+      CalendarDataSet.Dispose();
+      CalendarDataSet = new DataSet();
+      CalendarDataSet.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
+      CalendarDataSet.Tables[0].DefaultView.Sort = "Year";
+      Grid_Periods.DataSource = CalendarDataSet.Tables[0].DefaultView;
+
+      if (Grid_Periods.Columns.Contains("Id")) Grid_Periods.Columns["Id"].Visible = false;
+      if (Grid_Periods.Columns.Contains("Add_Date")) Grid_Periods.Columns["Add_Date"].Visible = false;
+      if (Grid_Periods.Columns.Contains("Mod_Date")) Grid_Periods.Columns["Mod_Date"].Visible = false;
+    }
+
+    private void Btn_Color_Click(object sender, EventArgs e)
+    {
+      ColorDialog Dlg = new ColorDialog();
+      Dlg.Color = ((Button)sender).BackColor;
+      if (Dlg.ShowDialog() == DialogResult.OK)
+      {
+        ((Button)sender).BackColor = Dlg.Color;
+      }
+      Dlg.Dispose();
+    }
+
+    private void Btn_Update_Click(object sender, EventArgs e)
+    {
+      if (Agenda.FrenchScoolHolidays.Update(this, true))
+      {
+        LoadCalendar();
+      }
+    }
+
+    private void Btn_Ok_Click(object sender, EventArgs e)
+    {
+      Grid_Periods.EndEdit();
+
+      Zone.SetTitle(Zones.A, Ed_TitleZA.Text);
+      Zone.SetDescription(Zones.A, Ed_DescriptionZA.Text);
+      Zone.SetColor(Zones.A, Btn_ColorZA.BackColor);
+      Zone.SetTitle(Zones.B, Ed_TitleZB.Text);
+      Zone.SetDescription(Zones.B, Ed_DescriptionZB.Text);
+      Zone.SetColor(Zones.B, Btn_ColorZB.BackColor);
+      Zone.SetTitle(Zones.C, Ed_TitleZC.Text);
+      Zone.SetDescription(Zones.C, Ed_DescriptionZC.Text);
+      Zone.SetColor(Zones.C, Btn_ColorZC.BackColor);
+
+      CalendarDataSet.WriteXml(Agenda.FrenchScoolHolidays.XmlDataFileName, XmlWriteMode.WriteSchema);
+
+      DialogResult = DialogResult.OK;
+    }
+
+    private void OnFormClosed(object sender, FormClosedEventArgs e)
+    {
+      CalendarDataSet.Dispose();
+    }
+  }
+}

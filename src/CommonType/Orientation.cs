@@ -1,0 +1,7 @@
+namespace CommonType
+{
+  public class Orientation
+  {
+    public enum Item { Vertical, Horizontal }
+  }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace MiscCtrl
+{
+    /// <summary>
+    /// Liste des douze mois. Value vaut 1 à 12, ou 0 pour l'item vide (AddNullItem) : aucun mois.
+    /// </summary>
+    [ToolboxBitmap(typeof(ComboBox))]
+    public class MonthComboBox : TitleComboBoxCtrl
+    {
+        public event EventHandler SelectionChanged;
+
+        private bool _AddNullItem = false;
+
+        public MonthComboBox() : base()
+        {
+            Name = "MonthComboBox";
+            Title = "Mois";
+            ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            FillList();
+        }
+
+        [Description("Ajoute un item vide en tête de liste (Value = 0)")]
+        public bool AddNullItem
+        {
+            get { return _AddNullItem; }
+            set
+            {
+                int lValue = Value;
+                _AddNullItem = value;
+                FillList();
+                Value = lValue;
+            }
+        }
+
+        [Description("Mois sélectionné (1 à 12, 0 : aucun)")]
+        public int Value
+        {
+            get
+            {
+                int i = ComboBox.SelectedIndex;
+                if (i == -1)
+                    return 0;
+                return _AddNullItem ? i : i + 1;
+            }
+            set
+            {
+                int i = _AddNullItem ? value : value - 1;
+                if (value < 0 || value > 12 || i < 0)
+                    i = -1;
+                ComboBox.SelectedIndex = i;
+            }
+        }
+
+        private void FillList()
+        {
+            Filling = true;
+            ComboBox.Items.Clear();
+            if (_AddNullItem)
+                ComboBox.Items.Add("");
+            TextInfo lTextInfo = CultureInfo.CurrentCulture.TextInfo;
+            for (int m = 1; m <= 12; m++)
+                ComboBox.Items.Add(lTextInfo.ToTitleCase(CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(m)));
+            Filling = false;
+        }
+
+        protected override void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!Filling && SelectionChanged != null)
+                SelectionChanged(this, e);
+        }
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.IO;
+using System.Xml;
+using AppLib;
+using DataBaseLib;
+using Xunit;
+
+namespace ObneTec.Tests
+{
+    /// <summary>
+    /// Couche base de données (P3) : chaque test part d'une base SQLite neuve dans un dossier
+    /// temporaire, créée par DB.Initialization et le script Update/dbUpdateScript.
+    /// </summary>
+    [Collection("Database")]
+    public class P3DataTests
+    {
+        readonly string Dir;
+        static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
+
+        public P3DataTests()
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "p3-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dir);
+            SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
+            AppData.DataLocationDir = AppLib.Path.DataLocationDir.Directory;
+            AppData.DataDirectory = Dir;
+            DB.DataBaseType = TDataBaseType.dbt_Sqlite;
+            DB.Initialization();
+            UpDate.LaunchScript(Script);
+        }
+
+        [Fact]
+        public void FirstStart_CreatesDatabaseFileAndEveryTable_ThenReopensKeepingData()
+        {
+            Assert.True(File.Exists(Location.DataBasePath()));
+            Assert.True(DB.Connection.DBIsOpen());
+            foreach (string t in new[] { "OBJECT_CLASS", "OBJECT_VAL_BINARY", "CUSTOMLAB", "TREE_LOCATION", "DOCUMENTPDF", "AGENDA", "REPORTING_CHART_DATA", "BACKUP" })
+                Assert.True(DB.Tools.TableExistInDataBase(t), t);
+            int id = DB.Tools.AddNewEmptyRecord("AGENDA");
+            Assert.Equal(-1, Convert.ToInt32(DB.Direct.GetField("AGENDA", "Id_Event", id)));
+
+            // 2e lancement : le fichier existe, le script ne recrée rien
+            DB.Initialization();
+            UpDate.LaunchScript(Script);
+            Assert.Equal(1, DB.Command.RecordCount("AGENDA", "Id=" + id));
+        }
+
+        [Fact]
+        public void QueryDataSet_InsertUpdateDeleteThroughPost_WriteTheFromTable()
+        {
+            var q = new DB.QueryDataSet("SELECT * FROM [TREE_CATEGORY] WHERE [Id_File]=7");
+            q.Open();
+            Assert.True(q.IsEmpty());
+            q.Insert();
+            q.SetField("Id_File", "7");
+            q.SetField("NodeTitle", "Maison");
+            q.SetField("Add_Date", new DateTime(2024, 3, 5));
+            q.Post();
+            int id = Convert.ToInt32(q.GetField("Id"));
+            Assert.Equal(id, DB.Command.GetId("TREE_CATEGORY", "NodeTitle='Maison'"));
+
+            // jointure : seule la table de la clause FROM est écrite
+            var j = new DB.QueryDataSet();
+            j.Sql.Lines.Add("SELECT [TREE_CATEGORY].[Id], [TREE_CATEGORY].[NodeTitle], [ITEM].[Title] FROM [TREE_CATEGORY] LEFT JOIN [ITEM] ON [ITEM].[Id_Category]=[TREE_CATEGORY].[Id]");
+            j.Sql.Lines.Add("WHERE [TREE_CATEGORY].[Id]=" + id);
+            j.Open();
+            j.SetField("NodeTitle", "Garage");
+            j.Post();
+            Assert.Equal("Garage", DB.Direct.GetField("TREE_CATEGORY", "NodeTitle", id));
+            Assert.Equal("2024-03-05", Convert.ToString(DB.Command.ExeScalar("SELECT date([Add_Date]) FROM [TREE_CATEGORY] WHERE Id=" + id)));
+
+            j.ReplaceWhereLine("WHERE [TREE_CATEGORY].[Id]=-5");
+            Assert.Equal("[TREE_CATEGORY].[Id]=-5", j.GetWhereLine(true));
+            q.Delete();
+            Assert.Equal(0, DB.Command.RecordCount("TREE_CATEGORY", ""));
+        }
+
+        [Fact]
+        public void SoftDelete_UsesDeleteColumnsForUserFile_DeletedColumnsElsewhere_AndRecycleRestores()
+        {
+            int file = DB.Tools.AddNewEmptyRecord("USERFILE");
+            int item = DB.Tools.AddNewEmptyRecord("ITEM");
+            DB.Command.DeleteTag("USERFILE", file);
+            DB.Command.DeleteTag("ITEM", "Id=" + item);
+            Assert.Equal(1, DB.Command.RecordCount("USERFILE", "[Delete]=1 AND [DeleteDate] IS NOT NULL"));
+            Assert.Equal(1, DB.Command.RecordCount("ITEM", "[Deleted]=1 AND [DeletedDate] IS NOT NULL AND [Mod_Date] IS NOT NULL"));
+
+            DB.Command.RecycleTag("USERFILE", file);
+            Assert.Equal(1, DB.Command.RecordCount("USERFILE", "[Delete]=0 AND [DeleteDate] IS NULL"));
+            Assert.Equal(1, DB.Tools.RecordCount("SELECT Id FROM ITEM WHERE [Deleted]=1"));
+        }
+
+        [Fact]
+        public void PerFileSettings_AreStoredPerFile()
+        {
+            BDObject.SetIntValue(1, "Agenda", "TimeSlot", 30);
+            BDObject.SetStringValue(1, "Agenda", "Keyword", "<a>é</a>");
+            BDObject.SetBoolValue(2, "Agenda", "Visible", true);
+            Assert.Equal(30, BDObject.GetIntValue(1, "Agenda", "TimeSlot", 15));
+            Assert.Equal(15, BDObject.GetIntValue(2, "Agenda", "TimeSlot", 15, false));
+            Assert.Equal("<a>é</a>", BDObject.GetStringValue(1, "Agenda", "Keyword", ""));
+            Assert.True(BDObject.GetBoolValue(2, "Agenda", "Visible", false));
+        }
+
+        [Fact]
+        public void CustomLabels_SetThenGet_AndUnknownColumnGivesEmpty()
+        {
+            DBCustomLab.Set("Lab03", 4, "Garantie");
+            Assert.Equal("Garantie", DBCustomLab.Get("Lab03", 4));
+            Assert.Equal("", DBCustomLab.Get("Lab03", 5));
+            Assert.Equal("", DBCustomLab.Get("NoSuchColumn", 4));
+        }
+
+        [Fact]
+        public void Backup_ThenRestore_BringsBackDatabaseAndImages_AndLogsTheBackup()
+        {
+            int id = DB.Tools.AddNewEmptyRecord("STATUS");
+            DB.Direct.SetField("STATUS", "Title", id, "Avant");
+            Directory.CreateDirectory(Location.DataImagesPath());
+            File.WriteAllText(Location.DataImagesPath() + "Doc1.jpg", "image");
+            string bkp = Path.Combine(Dir, "save.bkp");
+
+            Assert.True(Backup.BackupExe(bkp, false, false));
+            Assert.Equal(1, DB.Command.RecordCount("BACKUP", ""));
+
+            DB.Direct.SetField("STATUS", "Title", id, "Après");
+            File.Delete(Location.DataImagesPath() + "Doc1.jpg");
+            Assert.True(Backup.RestoreExe(bkp));
+
+            Assert.True(DB.Connection.DBIsOpen());
+            Assert.Equal("Avant", DB.Direct.GetField("STATUS", "Title", id));
+            Assert.Equal("image", File.ReadAllText(Location.DataImagesPath() + "Doc1.jpg"));
+        }
+
+        [Fact]
+        public void Compact_KeepsData()
+        {
+            int id = DB.Tools.AddNewEmptyRecord("COMPANY");
+            DB.Direct.SetField("COMPANY", "Title", id, "Banque");
+            Assert.True(DB.Tools.CompactSQLiteDataBase(false));
+            Assert.Equal("Banque", DB.Direct.GetField("COMPANY", "Title", id));
+        }
+
+        [Fact]
+        public void ReportExchangeXml_IsKeyedByLowerCaseName_AndEscapesValues()
+        {
+            var m = new ReportLib.MemoryDataExchange();
+            m.AddReport("BankDetails");
+            m.AddInReport("BankDetails", "ReportName", "Relevé");
+            m.AddInReport("BankDetails", "Parameter", "Title", "A < B & C");
+            m.AddInDataSet("BankDetails", "dsBANKACCOUNT", "WhereCommand", "WHERE [Id]<3");
+            var x = new XmlDocument();
+            x.LoadXml(m.XmlToString());
+            Assert.Equal("Relevé", x.SelectSingleNode("//Report[@name='bankdetails']/ReportName").Attributes["name"].Value);
+            Assert.Equal("A < B & C", x.SelectSingleNode("//Report[@name='bankdetails']/Parameter[@name='Title']").InnerText);
+            Assert.Equal("WHERE [Id]&lt;3", x.SelectSingleNode("//Report[@name='bankdetails']/DataSet[@name='dsBANKACCOUNT']/WhereCommand").InnerXml);
+        }
+    }
+}
