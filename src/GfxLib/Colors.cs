@@ -5,7 +5,7 @@ using System.Globalization;
 namespace GfxLib
 {
     /// <summary>
-    /// Couleurs : intensité, opacité et conversion vers/depuis une chaîne hexadécimale AARRGGBB.
+    /// Couleurs : intensité, opacité et conversion vers/depuis une chaîne "A;R;G;B".
     /// </summary>
     public static class Colors
     {
@@ -30,27 +30,23 @@ namespace GfxLib
 
         public static string ColorToARGBString(Color aColor)
         {
-            return aColor.ToArgb().ToString("X8");
+            return aColor.A + ";" + aColor.R + ";" + aColor.G + ";" + aColor.B;
         }
 
         /// <summary>
-        /// Lit "AARRGGBB" ou "RRGGBB" (un "#" ou "0x" devant est accepté) ; une chaîne illisible
-        /// donne Color.Empty.
+        /// Lit "A;R;G;B" en décimal, la forme des couleurs enregistrées (ObneTec/Properties.cs) ;
+        /// une chaîne illisible donne Color.Empty.
         /// </summary>
         public static Color ARGBStringToColor(string aValue)
         {
-            if (string.IsNullOrWhiteSpace(aValue))
+            string[] lParts = (aValue ?? "").Split(';');
+            int[] lArgb = new int[4];
+            if (lParts.Length != 4)
                 return Color.Empty;
-            string lValue = aValue.Trim();
-            if (lValue.StartsWith("#"))
-                lValue = lValue.Substring(1);
-            else if (lValue.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                lValue = lValue.Substring(2);
-            if (!uint.TryParse(lValue, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint lArgb))
-                return Color.Empty;
-            if (lValue.Length <= 6)
-                lArgb |= 0xFF000000;
-            return Color.FromArgb(unchecked((int)lArgb));
+            for (int i = 0; i < 4; i++)
+                if (!int.TryParse(lParts[i].Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out lArgb[i]) || lArgb[i] < 0 || lArgb[i] > 255)
+                    return Color.Empty;
+            return Color.FromArgb(lArgb[0], lArgb[1], lArgb[2], lArgb[3]);
         }
     }
 }

@@ -57,12 +57,9 @@ namespace MiscCtrl
             get
             {
                 // En saisie libre (DropDown), un nombre tapé compte aussi.
-                if (ComboBox.SelectedIndex == -1 && ComboBox.DropDownStyle != ComboBoxStyle.DropDownList)
-                {
-                    int n;
-                    if (int.TryParse(ComboBox.Text.Trim(), out n))
-                        return n;
-                }
+                int n;
+                if (ComboBox.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(ComboBox.Text.Trim(), out n))
+                    return n;
                 return _Value;
             }
             set
@@ -133,7 +130,7 @@ namespace MiscCtrl
         {
             // Saisie libre : la valeur suit le nombre tapé.
             int n;
-            if (!Filling && ComboBox.SelectedIndex == -1 && int.TryParse(ComboBox.Text.Trim(), out n))
+            if (!Filling && ComboBox.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(ComboBox.Text.Trim(), out n) && n != _Value)
             {
                 _Value = n;
                 OnChange(e);

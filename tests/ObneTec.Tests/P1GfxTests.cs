@@ -118,11 +118,11 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void Colors_ArgbStringRoundTripsAndParsesLeniently()
+        public void Colors_ArgbStringRoundTripsInTheStoredForm()
         {
             var c = Color.FromArgb(128, 10, 200, 30);
             Assert.Equal(c.ToArgb(), GfxLib.Colors.ARGBStringToColor(GfxLib.Colors.ColorToARGBString(c)).ToArgb());
-            Assert.Equal(Color.Red.ToArgb(), GfxLib.Colors.ARGBStringToColor("#FF0000").ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), GfxLib.Colors.ARGBStringToColor("255;255;0;0").ToArgb());
             Assert.Equal(Color.Empty, GfxLib.Colors.ARGBStringToColor("pas une couleur"));
             Assert.Equal(255, GfxLib.Colors.NoTransparency(c).A);
         }

@@ -17,7 +17,7 @@ namespace ObneTec.Tests
     {
         static string TempDir()
         {
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2-" + Guid.NewGuid().ToString("N"));
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
@@ -70,7 +70,7 @@ namespace ObneTec.Tests
         public void RegistrySettingsOnAFreshKey()
         {
             RegistryLib.Source.Type = RegistryLib.ConfigType.Registry;
-            string key = "P2Tests\\" + Guid.NewGuid().ToString("N") + "\\Config";
+            string key = "P2Tests\\" + System.Guid.NewGuid().ToString("N") + "\\Config";
             Assert.Equal("défaut", RegistryLib.Value.Read(key, "Nom", "défaut"));
             RegistryLib.Value.Write(key, "Nom", "Valeur");
             RegistryLib.Value.Write(key, "Nombre", 42);
@@ -155,7 +155,7 @@ namespace ObneTec.Tests
                 + "</DataSet>";
             string query = "<Query>"
                 + "<Line name='1'><FieldName>Title</FieldName><Condition>AND</Condition><Operator>=</Operator><Data>L'impôt</Data></Line>"
-                + "<Line name='2'><FieldName>Amount</FieldName><Condition>AND</Condition><Operator>&amp;gt;</Operator><Data>12,5</Data></Line>"
+                + "<Line name='2'><FieldName>Amount</FieldName><Condition>AND</Condition><Operator>&gt;</Operator><Data>12,5</Data></Line>"
                 + "</Query>";
             Assert.Equal("WHERE [OperationTitle]='L''impôt' AND [OperationAmount]>12.5", DataList.Sql.GetWhereString(model, query, true));
 
@@ -195,7 +195,7 @@ namespace ObneTec.Tests
             SplashLib.Splasher.Show(typeof(CommonForm.Splash));
             SplashLib.Splasher.GaugeValue = 4;
 
-            Func<CommonForm.Splash> find = () => Application.OpenForms.OfType<CommonForm.Splash>().FirstOrDefault();
+            Func<CommonForm.Splash> find = () => System.Windows.Forms.Application.OpenForms.OfType<CommonForm.Splash>().FirstOrDefault();
             CommonForm.Splash splash = null;
             for (int i = 0; i < 100 && (splash == null || (int)splash.Invoke(new Func<int>(() => splash.GaugeValue)) != 4); i++)
             {
@@ -218,13 +218,13 @@ namespace ObneTec.Tests
         public P2DataBaseTests()
         {
             SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2db-" + Guid.NewGuid().ToString("N"));
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2db-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             AppData.DataLocationDir = AppLib.Path.DataLocationDir.Directory;
             AppData.DataDirectory = dir;
             DB.DataBaseType = TDataBaseType.dbt_Sqlite;
             DB.Initialization();
-            UpDate.LaunchScript(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ObneTec.Data).Assembly.Location), "Update", "dbUpdateScript"));
+            UpDate.LaunchScript(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(AppLib.Path).Assembly.Location), "Update", "dbUpdateScript"));
         }
 
         static int Node(string title, int level, int pos)

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using Path = System.IO.Path;
+using Guid = System.Guid;
 using System.Xml;
 using AppLib;
 using DataBaseLib;
@@ -139,6 +141,30 @@ namespace ObneTec.Tests
             DB.Direct.SetField("COMPANY", "Title", id, "Banque");
             Assert.True(DB.Tools.CompactSQLiteDataBase(false));
             Assert.Equal("Banque", DB.Direct.GetField("COMPANY", "Title", id));
+        }
+
+        [Fact]
+        public void ComboBoxLists_AreSavedPerFile_WithoutEmptyOrRepeatedItems()
+        {
+            DBComboBox.Set("BankName", 3, new[] { "Poste", "", "Crédit d'Ouest", "Poste" });
+            string[] items = DBComboBox.Get("BankName", 3);
+            Assert.Contains("Crédit d'Ouest", items);
+            Assert.Single(items, i => i == "Poste");
+            Assert.DoesNotContain("Poste", DBComboBox.Get("BankName", 4));
+        }
+
+        [Fact]
+        public void ScannerSettings_SaveThenLoad()
+        {
+            string key = "P3Test" + Guid.NewGuid().ToString("N");
+            ScannerLib.Config.AppScannerSettings.JpegQuality = 42;
+            ScannerLib.Config.AppScannerSettings.TwainSourceName = "Scanner A";
+            ScannerLib.Config.Save(key);
+            ScannerLib.Config.AppScannerSettings.JpegQuality = 100;
+            ScannerLib.Config.AppScannerSettings.TwainSourceName = "";
+            ScannerLib.Config.Load(key);
+            Assert.Equal(42, ScannerLib.Config.AppScannerSettings.JpegQuality);
+            Assert.Equal("Scanner A", ScannerLib.Config.AppScannerSettings.TwainSourceName);
         }
 
         [Fact]
