@@ -2218,7 +2218,7 @@ namespace BradaTra
       {
         Command.DeleteRecord("AGENDA", aId);
 
-        MiscCtrl.Ged_Images.Delete(aId, Tags.Agenda.Tag());
+        MiscCtrl.Ged_Images_.Delete(aId, Tags.Agenda.Tag());
         MiscCtrl.Ged_Files.Delete(aId, Tags.Agenda.Tag());
       }
 

@@ -45,6 +45,14 @@ namespace GfxLib
             return TextRenderer.MeasureText(aText, aFont).Height;
         }
 
+        /// <summary>
+        /// Hauteur du texte coupé en lignes sur la largeur aWidth.
+        /// </summary>
+        public static int GetTextHeight(string aText, Font aFont, int aWidth)
+        {
+            return TextRenderer.MeasureText(aText, aFont, new Size(aWidth, int.MaxValue), TextFormatFlags.WordBreak).Height;
+        }
+
         public static int GetTextWidth(string aText, Font aFont)
         {
             return TextRenderer.MeasureText(aText, aFont).Width;

@@ -102,6 +102,7 @@ namespace ObneTec
       this.Cb_BankTitle.Location = new System.Drawing.Point(150, 14);
       this.Cb_BankTitle.Name = "Cb_BankTitle";
       this.Cb_BankTitle.Size = new System.Drawing.Size(260, 20);
+      this.Cb_BankTitle.TextChanged += new System.EventHandler(this.ControlChanged);
       // 
       // Lab_BankName
       // 
@@ -115,6 +116,7 @@ namespace ObneTec
       this.Cb_BankName.Location = new System.Drawing.Point(150, 42);
       this.Cb_BankName.Name = "Cb_BankName";
       this.Cb_BankName.Size = new System.Drawing.Size(260, 20);
+      this.Cb_BankName.TextChanged += new System.EventHandler(this.ControlChanged);
       // 
       // Lab_BankAddress
       // 

@@ -2157,9 +2157,9 @@ namespace ObneTec
                             query.SetField("DeletedDate", _DataRow.DeletedDate);
                             query.SetField("BankTitle", _DataRow.Title);
                             query.SetField("BankName", _DataRow.Name);
-                            query.SetField("Address", _DataRow.Address);
-                            query.SetField("IBAN", _DataRow.IBAN);
-                            query.SetField("BIC", _DataRow.BIC);
+                            query.SetField("BankAddress", _DataRow.Address);
+                            query.SetField("BankRIB", _DataRow.IBAN);
+                            query.SetField("BankBIC", _DataRow.BIC);
                             query.SetField("HolderName", _DataRow.HolderName);
                             query.SetField("HolderAddress", _DataRow.HolderAddress);
                             query.SetField("OpenDate", _DataRow.OpenDate);
@@ -2171,8 +2171,7 @@ namespace ObneTec
                             query.SetField("EnableCreditOrder", _DataRow.EnableCreditOrder);
                             query.SetField("EnableDebitOrder", _DataRow.EnableDebitOrder);
                             query.SetField("EnableSchedule", _DataRow.EnableSchedule);
-                            query.SetField("CurrentMonth", _DataRow.CurrentMonth);
-                            query.SetField("CurrentYear", _DataRow.CurrentYear);
+                            query.SetField("Year", _DataRow.CurrentYear);
                             query.SetField("Pos", _DataRow.Pos);
 
                             query.Post();

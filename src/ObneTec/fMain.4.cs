@@ -663,7 +663,7 @@ namespace ObneTec
             this.Btn_Erase_Demo_Data.TextShadowColor = Color.FromArgb(50, 0, 0, 0);
             this.Btn_Erase_Demo_Data.TextShadowDepth = 0;
             this.Btn_Erase_Demo_Data.Visible = false;
-            this.Btn_Erase_Demo_Data.Click += new EventHandler(Menu_Tools_Data_EraseAll_Click);
+            this.Btn_Erase_Demo_Data.Click += new EventHandler(Btn_Erase_Demo_Data_Click);
             this.Shadow_Bottom.BackColor = Color.WhiteSmoke;
             this.Shadow_Bottom.CompositingQuality = CompositingQuality.HighQuality;
             this.Shadow_Bottom.Dock = DockStyle.Top;

@@ -343,7 +343,7 @@ namespace ObneTec
                 {
                     // Deletes all data and not only demo records; the database is then compacted
                     // and the current file closed, because its Id no longer exists.
-                    obnetec.Data.Data.DeleteAll();
+                    ObneTec.Data.DeleteAll();
                     DataBaseLib.DB.Tools.CompactSQLiteDataBase(false);
                     CloseFile();
                 }
@@ -378,12 +378,12 @@ namespace ObneTec
                 AppProperties.Set();
                 SetFileProperties();
                 //
-                obnetec.Data.BankSchedule.AutomaticTasks(AppData.Id_File);
-                obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Debit);
-                obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Credit);
+                ObneTec.BankSchedule.AutomaticTasks(AppData.Id_File);
+                ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Debit);
+                ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Credit);
             }
             //
-            if (obnetec.Data.Properties.BankEntryList.DateSort.Get() == 2) // Ascendant
+            if (ObneTec.Properties.BankEntryList.DateSort.Get() == 2) // Ascendant
             {
                 BankOperationListCtrl.SortFieldDirection = DataSortDirection.Asc;
             }
@@ -490,7 +490,7 @@ namespace ObneTec
 
         private void Menu_File_Properties_Click(object sender, EventArgs e)
         {
-            if (obnetec.Dialog.EnterProperties.Show())
+            if (ObneTec.Dialog.EnterProperties.Show())
             {
                 AppProperties.Set();
                 SetFileProperties();
@@ -500,7 +500,7 @@ namespace ObneTec
 
         private void Menu_File_ColorsSetting_Click(object sender, EventArgs e)
         {
-            if (obnetec.Dialog.ColorsSetting.Show())
+            if (ObneTec.Dialog.ColorsSetting.Show())
             {
                 SetColors();
                 RefreshMainForm();
@@ -520,17 +520,17 @@ namespace ObneTec
 
         private void Menu_Budget_Expense_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankItem.Show(obnetec.Data.BankItem.Type.Item.Expense, false);
+            ObneTec.Dialog.EnterBankItem.Show(ObneTec.BankItem.Type.Item.Expense, false);
         }
 
         private void Menu_Budget_Receipt_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankItem.Show(obnetec.Data.BankItem.Type.Item.Receipt, false);
+            ObneTec.Dialog.EnterBankItem.Show(ObneTec.BankItem.Type.Item.Receipt, false);
         }
 
         private void Menu_Budget_BalanceSheet_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.BalanceSheetViewer.Show();
+            ObneTec.Dialog.BalanceSheetViewer.Show();
         }
 
         private void Menu_Budget_Reporting_Expense_Click(object sender, EventArgs e)
@@ -548,60 +548,60 @@ namespace ObneTec
 
         private void Menu_Order_Debit_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankOrderList.Show(obnetec.Data.BankOrder.Type.Debit);
+            ObneTec.Dialog.EnterBankOrderList.Show(ObneTec.BankOrder.Type.Debit);
             // Both debit and credit automatic tasks run whichever list was edited, so orders
             // changed in the dialog are applied before the refresh.
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Debit);
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Credit);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Debit);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Credit);
             RefreshMainFormOperation(BankAccountListCtrl.Id, true);
         }
 
         private void Menu_Order_Credit_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankOrderList.Show(obnetec.Data.BankOrder.Type.Credit);
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Debit);
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Credit);
+            ObneTec.Dialog.EnterBankOrderList.Show(ObneTec.BankOrder.Type.Credit);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Debit);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Credit);
             RefreshMainFormOperation(BankAccountListCtrl.Id, true);
         }
 
         private void MenuStrip_OrderList_Transferts_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankOrderList.Show(obnetec.Data.BankOrder.Type.Transfert);
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Debit);
-            obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Credit);
+            ObneTec.Dialog.EnterBankOrderList.Show(ObneTec.BankOrder.Type.Transfert);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Debit);
+            ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Credit);
             RefreshMainFormOperation(BankAccountListCtrl.Id, true);
         }
 
         private void Menu_Order_Transfert_Click(object sender, EventArgs e)
         {
-            if (obnetec.Dialog.EnterBankTransfert.Show())
+            if (ObneTec.Dialog.EnterBankTransfert.Show())
             {
-                obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Debit);
-                obnetec.Data.BankOrder.AutomaticTasks(AppData.Id_File, obnetec.Data.BankOrder.Type.Credit);
+                ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Debit);
+                ObneTec.BankOrder.AutomaticTasks(AppData.Id_File, ObneTec.BankOrder.Type.Credit);
                 RefreshMainFormOperation(BankAccountListCtrl.Id, true);
             }
         }
 
         private void Menu_BankSchedule_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.EnterBankScheduleList.Show();
+            ObneTec.Dialog.EnterBankScheduleList.Show();
             // Applies any schedules made due by the dialog before the operations are redrawn.
-            obnetec.Data.BankSchedule.AutomaticTasks(AppData.Id_File);
+            ObneTec.BankSchedule.AutomaticTasks(AppData.Id_File);
             RefreshMainFormOperation(BankAccountListCtrl.Id, true);
         }
 
         private void Btn_BankReconciliation_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.BankReconciliationData.Show(BankAccountListCtrl.Id);
+            ObneTec.Dialog.BankReconciliationData.Show(BankAccountListCtrl.Id);
             RefreshMainFormOperation(BankAccountListCtrl.Id, true);
         }
 
         private void Menu_Search_Click(object sender, EventArgs e)
         {
-            int lId = obnetec.Dialog.BankAccountOperationQueryList.Show(BankAccountListCtrl.Id);
+            int lId = ObneTec.Dialog.BankAccountOperationQueryList.Show(BankAccountListCtrl.Id);
             if (lId != -1)
             {
-                int lBankId = obnetec.Data.BankOperation.GetBankId(lId); // trouve le compte de l'écriture
+                int lBankId = ObneTec.BankOperation.GetBankId(lId); // trouve le compte de l'écriture
                 // When the found operation is in another account, the account list is disabled
                 // while its Id is set, so its SelectionChanged handler skips the reload; this
                 // method refreshes everything itself below.
@@ -613,7 +613,7 @@ namespace ObneTec
                 }
                 BankOperationListCtrl.BankId = BankAccountListCtrl.Id;
                 // Change l'année à afficher dans la combobox
-                BankOperationListCtrl.Year = obnetec.Data.BankOperation.Date.Get(lId).Year;
+                BankOperationListCtrl.Year = ObneTec.BankOperation.Date.Get(lId).Year;
                 //
                 BankOperationListCtrl.Id = lId;
                 BankOperationListCtrl.RefreshList(lId);
@@ -693,7 +693,7 @@ namespace ObneTec
             {
                 lType = Convert.ToInt32(((ToolStripMenuItem)sender).Tag);
             }
-            obnetec.Dialog.BankChartViewer.Show((obnetec.Dialog.BankChartViewer.Type)lType);
+            ObneTec.Dialog.BankChartViewer.Show((ObneTec.Dialog.BankChartViewer.Type)lType);
         }
 
         private void Btn_Reports_MouseClick(object sender, MouseEventArgs e)
@@ -703,7 +703,7 @@ namespace ObneTec
 
         private void Menu_Reports_Custom_Click(object sender, EventArgs e)
         {
-            ReportsTree.Dialog();
+            ReportLib.FastReportCtrl.ReportsTree.Dialog();
         }
 
         private void Menu_Reports_BankAccountList_Click(object sender, EventArgs e)
@@ -723,17 +723,17 @@ namespace ObneTec
 
         private void Menu_Reports_OrderDebitList_Click(object sender, EventArgs e)
         {
-            Reports.BankOrder.List(obnetec.Data.BankOrder.Type.Debit);
+            Reports.BankOrder.List(ObneTec.BankOrder.Type.Debit);
         }
 
         private void Menu_Reports_OrderCreditList_Click(object sender, EventArgs e)
         {
-            Reports.BankOrder.List(obnetec.Data.BankOrder.Type.Credit);
+            Reports.BankOrder.List(ObneTec.BankOrder.Type.Credit);
         }
 
         private void Menu_Reports_OrderTransfertList_Click(object sender, EventArgs e)
         {
-            Reports.BankOrder.List(obnetec.Data.BankOrder.Type.Transfert);
+            Reports.BankOrder.List(ObneTec.BankOrder.Type.Transfert);
         }
 
         private void Menu_Reports_BankSchedule_Click(object sender, EventArgs e)
@@ -756,7 +756,7 @@ namespace ObneTec
             // Example: a soft name "ObneTec" on 5 March 2024 gives
             // OBNETEC_BACKUP_2024_03_05.bkp. The separator replace handles cultures where "/"
             // in the format is changed into another separator.
-            string lFileName = Location.DataBackupPath() + Strings.AccentReplace(AppLib.SoftwareDesc.SoftName).ToUpper().Replace(" ", "_") +
+            string lFileName = DataBaseLib.Location.DataBackupPath() + Strings.AccentReplace(AppLib.SoftwareDesc.SoftName).ToUpper().Replace(" ", "_") +
                 "_BACKUP_" + DateTime.Now.ToString("yyyy_MM_dd").Replace(System.Globalization.DateTimeFormatInfo.CurrentInfo.DateSeparator, "_") + ".bkp";
             EnableFormControls(false);
             try
@@ -799,7 +799,7 @@ namespace ObneTec
         private void Menu_Tools_Backup_Save_Json_Click(object sender, EventArgs e)
         {
             // Same name pattern as the binary backup, but in lower case with a .json extension.
-            BankOperation.Data.Export.Json.Start($"{Location.DataBackupPath()}{Strings.AccentReplace(AppLib.SoftwareDesc.SoftName).ToLower().Replace(" ", "_")}_backup_{DateTime.Now.ToString("yyyy_MM_dd").Replace(System.Globalization.DateTimeFormatInfo.CurrentInfo.DateSeparator, "_")}.json");
+            BankOperation.Data.Export.Json.Start($"{DataBaseLib.Location.DataBackupPath()}{Strings.AccentReplace(AppLib.SoftwareDesc.SoftName).ToLower().Replace(" ", "_")}_backup_{DateTime.Now.ToString("yyyy_MM_dd").Replace(System.Globalization.DateTimeFormatInfo.CurrentInfo.DateSeparator, "_")}.json");
         }
 
         private void Menu_Tools_Backup_Log_Click(object sender, EventArgs e)
@@ -852,7 +852,7 @@ namespace ObneTec
                 EnableFormControls(false);
                 try
                 {
-                    obnetec.Data.Data.DeleteAll();
+                    ObneTec.Data.DeleteAll();
                     DataBaseLib.DB.Tools.CompactSQLiteDataBase(false);
                     CloseFile();
                 }
@@ -893,7 +893,7 @@ namespace ObneTec
 
         private void Menu_Tools_BankBalanceTotal_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.BankBalanceTotal.Show();
+            ObneTec.Dialog.BankBalanceTotal.Show();
         }
 
         private void Menu_Tools_Calc_Click(object sender, EventArgs e)
@@ -913,7 +913,7 @@ namespace ObneTec
 
         private void Menu_Tools_AutoComplete_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.BankAccountingEntryAutoComplete.Show();
+            ObneTec.Dialog.BankAccountingEntryAutoComplete.Show();
             BankOperationListCtrl.UpdateTitleCombobox();
         }
 
@@ -927,7 +927,7 @@ namespace ObneTec
 
         private void Menu_Tools_Import_Qif_Click(object sender, EventArgs e)
         {
-            if (obnetec.Dialog.ImportQif.Show(BankAccountListCtrl.Id))
+            if (ObneTec.Dialog.ImportQif.Show(BankAccountListCtrl.Id))
             {
                 RefreshMainFormOperation(BankAccountListCtrl.Id, true);
             }
@@ -935,7 +935,7 @@ namespace ObneTec
 
         private void Menu_Tools_Import_Ofx_Click(object sender, EventArgs e)
         {
-            if (obnetec.Dialog.ImportOfx.Show(BankAccountListCtrl.Id))
+            if (ObneTec.Dialog.ImportOfx.Show(BankAccountListCtrl.Id))
             {
                 RefreshMainFormOperation(BankAccountListCtrl.Id, true);
             }
@@ -966,12 +966,12 @@ namespace ObneTec
         {
             // The sync dialog opens only if a journal exists or a QR code is forced; otherwise the
             // user is sent to the newer version's page.
-            if (obnetec.Data.Synchronization.Journal.Count() > 0 || obnetec.Data.Properties.Message.Synchronization.ForceQrCode.Get())
+            if (ObneTec.Synchronization.Journal.Count() > 0 || ObneTec.Properties.Message.Synchronization.ForceQrCode.Get())
             {
                 // Data is backed up before synchronising, because the sync can change or delete
                 // files.
-                obnetec.Data.Synchronization.Utils.Backup();
-                obnetec.Dialog.Synchronization1.Show();
+                ObneTec.Synchronization.Utils.Backup();
+                ObneTec.Dialog.Synchronization1.Show();
                 // The sync may have deleted the open file, so it is closed to avoid showing a file
                 // that no longer exists.
                 if (AppData.Id_File != -1 && UserFile.IsDeleted(AppData.Id_File))
@@ -990,7 +990,7 @@ namespace ObneTec
 
         private void Menu_Tools_Synchronization_Journal_Click(object sender, EventArgs e)
         {
-            obnetec.Dialog.SynchronizationList.Show();
+            ObneTec.Dialog.SynchronizationList.Show();
         }
 
         private void BankAccountListCtrl_SelectionChanged(object sender, ObneTec.Components.BankAccountListCtrl.SelectionChangedEventArgs e)
@@ -1001,7 +1001,7 @@ namespace ObneTec
             {
                 // The account's saved filter is loaded before the refresh so the list opens
                 // filtered.
-                obnetec.Data.BankOperation.Filter.Data.Load(e.Id);
+                ObneTec.BankOperation.Filter.Data.Load(e.Id);
                 RefreshMainFormOperation(e.Id, false);
             }
         }
@@ -1021,7 +1021,7 @@ namespace ObneTec
             Lab_BankOperationCount.Text = BankOperationListCtrl.GetRowCount().ToString() + " Opérations";
             // The filter button is checked and blinks while any filter is active, so a partial
             // list can be told apart from the full one.
-            if (obnetec.Data.BankOperation.Filter.Data.IsFiltered())
+            if (ObneTec.BankOperation.Filter.Data.IsFiltered())
             {
                 Btn_BankOperation_Filter.Checked = true;
                 Btn_BankOperation_Filter.ImageBlink = true;

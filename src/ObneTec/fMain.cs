@@ -601,6 +601,8 @@ namespace ObneTec
                 step += "[30]";
                 Timer_Start.Enabled = true;
                 step += "[31]";
+                // Le rappel shareware démarre avec l'application (premier passage après une seconde).
+                Timer_Shareware.Enabled = true;
                 step += "[32]";
                 try
                 {
@@ -742,7 +744,7 @@ namespace ObneTec
 
             // Once registered, the timer is not re-enabled, so reminders stop for the rest of the
             // session.
-            if (Key.IsShareware())
+            if (SharewareLib.Key.IsShareware())
             {
                 // temps d'utilisation trop long
                 if (MinuteCount == SharewareLib.Data.TimeCount)

@@ -17,11 +17,11 @@ namespace ObneTec.Tests
     [Collection("Database")]
     public class P5bCommonFormTests
     {
-        static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
+        static readonly string Script = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
 
         public P5bCommonFormTests()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "p5b-" + Guid.NewGuid().ToString("N"));
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p5b-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
             AppData.DataLocationDir = AppLib.Path.DataLocationDir.Directory;

@@ -16,8 +16,13 @@ namespace ObneTec.Tests
     /// Agenda (P6) : chaque test part d'une base SQLite neuve dans un dossier temporaire.
     /// </summary>
     [Collection("Database")]
-    public class P6AgendaTests
+    public class P6AgendaTests : IDisposable
     {
+        // Les listes par défaut sont lues à côté de l'exe (AppLib.Path.Software), ici le lanceur de tests.
+        static readonly string SeedDir = Path.Combine(AppLib.Path.Software().Replace('\\', '/'), "Ressources", "DataDefault");
+        static readonly string[] Seeds = { "AgendaSaintsDays.xml", "AgendaInfosDays.xml", "AgendaPublicHolidays.xml", "AgendaCategoriesList.xml" };
+        readonly System.Collections.Generic.List<string> Copied = new System.Collections.Generic.List<string>();
+
         static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
         static readonly DateTime Monday = new DateTime(2024, 3, 18);
 
@@ -32,6 +37,20 @@ namespace ObneTec.Tests
             DB.Initialization();
             UpDate.LaunchScript(Script);
             AppData.Id_File = 3;
+
+            string from = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Ressources", "DataDefault");
+            Directory.CreateDirectory(SeedDir);
+            foreach (string f in Seeds)
+                if (!File.Exists(Path.Combine(SeedDir, f)))
+                {
+                    File.Copy(Path.Combine(from, f), Path.Combine(SeedDir, f));
+                    Copied.Add(Path.Combine(SeedDir, f));
+                }
+        }
+
+        public void Dispose()
+        {
+            foreach (string f in Copied) File.Delete(f);
         }
 
         static int AddEvent(DateTime aDate, int aStartHour, int aEndHour, string aTitle)

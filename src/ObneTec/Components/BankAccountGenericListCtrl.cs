@@ -1,4 +1,5 @@
 using DataBaseLib;
+using DataGrid = DataBaseLib.DataGrid;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -279,7 +279,7 @@ namespace ObneTec.Components
                     Check_Checked.Top = DateTime_Checked.Top + (DateTime_Checked.Height - Check_Checked.Height) / 2;
                     DateTime_Checked.Visible = true;
 
-                    left = left + Pan_DateTime_Operation.Width + Scale.Factor.ToInt(1);
+                    left = left + Pan_DateTime_Operation.Width + GfxLib.Screen.Scale.Factor.ToInt(1);
                     Pan_Title.Left = left;
                     Pan_Title.Width = Grid_List.Columns["OperationTitle"].Width - 1;
                     Pan_Title.Top = top1;
@@ -295,7 +295,7 @@ namespace ObneTec.Components
                     SelectItemCtrl.Width = Pan_SelectItemCtrl.Width;
                     SelectItemCtrl.Top = (Pan_SelectItemCtrl.Height - SelectItemCtrl.Height) / 2;
 
-                    left = left + Pan_Title.Width + Scale.Factor.ToInt(1);
+                    left = left + Pan_Title.Width + GfxLib.Screen.Scale.Factor.ToInt(1);
                     Pan_Type.Left = left;
                     Pan_Type.Width = Grid_List.Columns["OperationType"].Width - 1;
                     Pan_Type.Top = top1;
@@ -310,7 +310,7 @@ namespace ObneTec.Components
                     Cb_Reference.Width = Pan_Reference.Width;
                     Cb_Reference.Top = ((Pan_Reference.Height - Cb_Reference.Height) / 2);
 
-                    left = left + Pan_Type.Width + Scale.Factor.ToInt(1);
+                    left = left + Pan_Type.Width + GfxLib.Screen.Scale.Factor.ToInt(1);
                     Pan_Debit.Left = left;
                     Pan_Debit.Width = Grid_List.Columns["Debit"].Width - 2;
                     Pan_Debit.Top = top1;
@@ -320,7 +320,7 @@ namespace ObneTec.Components
                     Btn_Ok.Top = top2;
                     Btn_Ok.Height = hline2;
 
-                    left = left + Pan_Debit.Width + Scale.Factor.ToInt(1);
+                    left = left + Pan_Debit.Width + GfxLib.Screen.Scale.Factor.ToInt(1);
                     Pan_Credit.Left = left;
                     Pan_Credit.Width = Grid_List.Columns["Credit"].Width - 2;
                     Pan_Credit.Top = top1;

@@ -607,7 +607,7 @@ namespace ObneTec.Components
 
 				// Setting Handled stops the grid from drawing over the coloured background with
 				// the Tag cell's own content.
-				Draw.FlatWebCellBackground(e.Graphics, e.CellBounds, lColor, Color.White, false, true);
+				CustomGrid.Draw.FlatWebCellBackground(e.Graphics, e.CellBounds, lColor, Color.White, false, true);
 				e.Handled = true;
 			}
 		}
@@ -664,12 +664,12 @@ namespace ObneTec.Components
 				// The grid stays hidden while columns are set up. Showing it again at the end
 				// raises VisibleChanged, which reapplies the visible columns and the layout.
 				this.Grid_List.Visible = false;
-				Query_List.Sql.Lines.Add(Schedule.Command.Select.ToString());
-				Query_List.Sql.Lines.Add(Schedule.Command.From.ToString());
+				Query_List.Sql.Lines.Add(Sql.Expression.Schedule.Command.Select.ToString());
+				Query_List.Sql.Lines.Add(Sql.Expression.Schedule.Command.From.ToString());
 				// This WHERE line is replaced by RefreshList through ReplaceWhereLine, so the
 				// filter that finally applies is built there.
 				Query_List.Sql.Lines.Add("WHERE [BANKSCHEDULE].[Id_File]=" + AppData.Id_File.ToString());
-				Query_List.Sql.Lines.Add(Schedule.Command.OrderBy.ToString());
+				Query_List.Sql.Lines.Add(Sql.Expression.Schedule.Command.OrderBy.ToString());
 				Query_List.Open();
 
 				//Ajouté explicitement

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DataBaseLib;
+using DataGrid = DataBaseLib.DataGrid;
 using static DataBaseLib.DB;
 using ControlState = Ctrls.Properties.ControlState;
 
