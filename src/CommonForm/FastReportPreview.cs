@@ -755,7 +755,7 @@ namespace CommonForm
                     {
                         // This lets the save dialog finish repainting before the export blocks the
                         // UI thread.
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
 
                         if (AppLib.SoftwareDesc.SoftLicence == TLicence.Shareware &&
                             SharewareLib.Key.IsShareware() &&
@@ -790,7 +790,7 @@ namespace CommonForm
                     OpenFileDlg.FileName = FReport.ReportInfo.Name + "." + _FileExtension;
                     if (OpenFileDlg.ShowDialog() == DialogResult.OK)
                     {
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                         if (AppLib.SoftwareDesc.SoftLicence == TLicence.Shareware &&
                             SharewareLib.Key.IsShareware() &&
                             ReportLib.FastReportCtrl.ReportsTree.ReportExistInTree(System.IO.Path.GetFileNameWithoutExtension(MainReportFileName)) ||
@@ -823,7 +823,7 @@ namespace CommonForm
                     OpenFileDlg.FileName = FReport.ReportInfo.Name + "." + _FileExtension;
                     if (OpenFileDlg.ShowDialog() == DialogResult.OK)
                     {
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                         if (AppLib.SoftwareDesc.SoftLicence == TLicence.Shareware &&
                             SharewareLib.Key.IsShareware() &&
                             ReportLib.FastReportCtrl.ReportsTree.ReportExistInTree(System.IO.Path.GetFileNameWithoutExtension(MainReportFileName)) ||
@@ -855,7 +855,7 @@ namespace CommonForm
                     OpenFileDlg.FileName = FReport.ReportInfo.Name + "." + _FileExtension;
                     if (OpenFileDlg.ShowDialog() == DialogResult.OK)
                     {
-                        Application.DoEvents();
+                        System.Windows.Forms.Application.DoEvents();
                         if (AppLib.SoftwareDesc.SoftLicence == TLicence.Shareware &&
                             SharewareLib.Key.IsShareware() &&
                             ReportLib.FastReportCtrl.ReportsTree.ReportExistInTree(System.IO.Path.GetFileNameWithoutExtension(MainReportFileName)) ||

@@ -27,7 +27,7 @@ namespace CommonForm
     {
       Tree_Reports.BeginUpdate();
       Tree_Reports.Nodes.Clear();
-      string TreeFileName = AppLib.Path.ReportsResources() + ReportLib.FastReportCtrl.Data.ReportsTreeFileName;
+      string TreeFileName = AppLib.Path.ReportsResources() + ReportLib.Data.ReportsTreeFileName;
       if (File.Exists(TreeFileName))
       {
         XmlDocument Doc = new XmlDocument();

@@ -544,6 +544,7 @@ namespace DataBaseLib
             public DataSet DataSet = new DataSet();
             private int Cursor = -1;
             private bool m_Disposed;
+            private bool m_Active;
 
             public QueryDataSet()
             {
@@ -571,6 +572,7 @@ namespace DataBaseLib
                     lAdapter.Fill(Table);
                 }
                 Table.AcceptChanges();
+                m_Active = true;
                 Cursor = RecordCount() > 0 ? 1 : -1;
                 Eof = RecordCount() == 0;
                 Bof = false;
@@ -580,6 +582,15 @@ namespace DataBaseLib
             {
                 DataSet.Clear();
                 Cursor = -1;
+                m_Active = false;
+            }
+
+            /// <summary>
+            /// Vrai entre Open et Close.
+            /// </summary>
+            public bool Active()
+            {
+                return m_Active;
             }
 
             public void Refresh()

@@ -57,14 +57,14 @@ namespace MiscCtrl
             set
             {
                 _CanEdit = value;
-                ComboBox.ContextMenuStrip = value ? Menu_Edit : null;
+                Cb_List.ContextMenuStrip = value ? Menu_Edit : null;
             }
         }
 
         public bool Sorted
         {
-            get { return ComboBox.Sorted; }
-            set { ComboBox.Sorted = value; }
+            get { return Cb_List.Sorted; }
+            set { Cb_List.Sorted = value; }
         }
 
         public bool IsFlat
@@ -73,7 +73,7 @@ namespace MiscCtrl
             set
             {
                 _IsFlat = value;
-                ComboBox.FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
+                Cb_List.FlatStyle = value ? FlatStyle.Flat : FlatStyle.Standard;
             }
         }
 
@@ -86,35 +86,35 @@ namespace MiscCtrl
 
         public string NoSelectionText
         {
-            get { return ComboBox.NoSelectionText; }
-            set { ComboBox.NoSelectionText = value; }
+            get { return Cb_List.NoSelectionText; }
+            set { Cb_List.NoSelectionText = value; }
         }
 
         public Color NoSelectionTextColor
         {
-            get { return ComboBox.NoSelectionTextColor; }
-            set { ComboBox.NoSelectionTextColor = value; }
+            get { return Cb_List.NoSelectionTextColor; }
+            set { Cb_List.NoSelectionTextColor = value; }
         }
 
         public bool NoSelectionVisible
         {
-            get { return ComboBox.NoSelectionTextIfEmpty; }
-            set { ComboBox.NoSelectionTextIfEmpty = value; }
+            get { return Cb_List.NoSelectionTextIfEmpty; }
+            set { Cb_List.NoSelectionTextIfEmpty = value; }
         }
 
         [Browsable(false)]
         public override string Text
         {
-            get { return ComboBox.Text; }
+            get { return Cb_List.Text; }
             set
             {
-                if (ComboBox.Items.Count == 0 && !DesignMode)
+                if (Cb_List.Items.Count == 0 && !DesignMode)
                     RefreshDropDownList();
-                int i = ComboBox.FindStringExact(value);
-                if (i != -1 || ComboBox.DropDownStyle == ComboBoxStyle.DropDownList)
-                    ComboBox.SelectedIndex = i;
+                int i = Cb_List.FindStringExact(value);
+                if (i != -1 || Cb_List.DropDownStyle == ComboBoxStyle.DropDownList)
+                    Cb_List.SelectedIndex = i;
                 else
-                    ComboBox.Text = value;
+                    Cb_List.Text = value;
             }
         }
 
@@ -128,7 +128,7 @@ namespace MiscCtrl
         {
             if (!DB.Connection.DBIsOpen())
                 return;
-            string lText = ComboBox.Text;
+            string lText = Cb_List.Text;
             string[] lItems;
             string[] lField = _DataBaseBuildListField.Split('.');
             if (lField.Length == 2)
@@ -138,22 +138,22 @@ namespace MiscCtrl
             else
                 return;
             Filling = true;
-            ComboBox.BeginUpdate();
-            ComboBox.Items.Clear();
-            ComboBox.Items.AddRange(lItems);
-            ComboBox.EndUpdate();
-            int i = ComboBox.FindStringExact(lText);
-            if (i != -1 || ComboBox.DropDownStyle == ComboBoxStyle.DropDownList)
-                ComboBox.SelectedIndex = i;
+            Cb_List.BeginUpdate();
+            Cb_List.Items.Clear();
+            Cb_List.Items.AddRange(lItems);
+            Cb_List.EndUpdate();
+            int i = Cb_List.FindStringExact(lText);
+            if (i != -1 || Cb_List.DropDownStyle == ComboBoxStyle.DropDownList)
+                Cb_List.SelectedIndex = i;
             else
-                ComboBox.Text = lText;
+                Cb_List.Text = lText;
             Filling = false;
         }
 
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (!DesignMode && ComboBox.Items.Count == 0)
+            if (!DesignMode && Cb_List.Items.Count == 0)
                 RefreshDropDownList();
         }
 
@@ -179,14 +179,14 @@ namespace MiscCtrl
         protected override void ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_ActiveToolTip)
-                ToolTipText = ComboBox.Text;
+                ToolTipText = Cb_List.Text;
             if (!Filling)
                 OnTextChanged(e);
         }
 
         protected override void ComboBox_TextChanged(object sender, EventArgs e)
         {
-            if (!Filling && ComboBox.SelectedIndex == -1)
+            if (!Filling && Cb_List.SelectedIndex == -1)
                 OnTextChanged(e);
         }
     }

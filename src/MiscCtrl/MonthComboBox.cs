@@ -20,7 +20,7 @@ namespace MiscCtrl
         {
             Name = "MonthComboBox";
             Title = "Mois";
-            ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            Cb_List.DropDownStyle = ComboBoxStyle.DropDownList;
             FillList();
         }
 
@@ -42,7 +42,7 @@ namespace MiscCtrl
         {
             get
             {
-                int i = ComboBox.SelectedIndex;
+                int i = Cb_List.SelectedIndex;
                 if (i == -1)
                     return 0;
                 return _AddNullItem ? i : i + 1;
@@ -52,19 +52,19 @@ namespace MiscCtrl
                 int i = _AddNullItem ? value : value - 1;
                 if (value < 0 || value > 12 || i < 0)
                     i = -1;
-                ComboBox.SelectedIndex = i;
+                Cb_List.SelectedIndex = i;
             }
         }
 
         private void FillList()
         {
             Filling = true;
-            ComboBox.Items.Clear();
+            Cb_List.Items.Clear();
             if (_AddNullItem)
-                ComboBox.Items.Add("");
+                Cb_List.Items.Add("");
             TextInfo lTextInfo = CultureInfo.CurrentCulture.TextInfo;
             for (int m = 1; m <= 12; m++)
-                ComboBox.Items.Add(lTextInfo.ToTitleCase(CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(m)));
+                Cb_List.Items.Add(lTextInfo.ToTitleCase(CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(m)));
             Filling = false;
         }
 

@@ -58,7 +58,7 @@ namespace MiscCtrl
             {
                 // En saisie libre (DropDown), un nombre tapé compte aussi.
                 int n;
-                if (ComboBox.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(ComboBox.Text.Trim(), out n))
+                if (Cb_List.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(Cb_List.Text.Trim(), out n))
                     return n;
                 return _Value;
             }
@@ -88,11 +88,11 @@ namespace MiscCtrl
         private void FillList()
         {
             Filling = true;
-            ComboBox.Items.Clear();
+            Cb_List.Items.Clear();
             for (int n = _MinValue; n <= _MaxValue; n++)
-                ComboBox.Items.Add(GetItemText(n));
+                Cb_List.Items.Add(GetItemText(n));
             if (_ZeroItemText != "" && (0 < _MinValue || 0 > _MaxValue))
-                ComboBox.Items.Add(_ZeroItemText);
+                Cb_List.Items.Add(_ZeroItemText);
             Filling = false;
             SelectValue();
         }
@@ -101,8 +101,8 @@ namespace MiscCtrl
         {
             if (n >= _MinValue && n <= _MaxValue)
                 return n - _MinValue;
-            if (n == 0 && _ZeroItemText != "" && ComboBox.Items.Count > _MaxValue - _MinValue + 1)
-                return ComboBox.Items.Count - 1;
+            if (n == 0 && _ZeroItemText != "" && Cb_List.Items.Count > _MaxValue - _MinValue + 1)
+                return Cb_List.Items.Count - 1;
             return -1;
         }
 
@@ -110,9 +110,9 @@ namespace MiscCtrl
         {
             Filling = true;
             int i = IndexOfValue(_Value);
-            ComboBox.SelectedIndex = i;
-            if (i == -1 && ComboBox.DropDownStyle != ComboBoxStyle.DropDownList)
-                ComboBox.Text = _Value.ToString();
+            Cb_List.SelectedIndex = i;
+            if (i == -1 && Cb_List.DropDownStyle != ComboBoxStyle.DropDownList)
+                Cb_List.Text = _Value.ToString();
             Filling = false;
         }
 
@@ -120,7 +120,7 @@ namespace MiscCtrl
         {
             if (Filling)
                 return;
-            int i = ComboBox.SelectedIndex;
+            int i = Cb_List.SelectedIndex;
             if (i != -1)
                 _Value = i <= _MaxValue - _MinValue ? _MinValue + i : 0;
             OnChange(e);
@@ -130,7 +130,7 @@ namespace MiscCtrl
         {
             // Saisie libre : la valeur suit le nombre tapé.
             int n;
-            if (!Filling && ComboBox.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(ComboBox.Text.Trim(), out n) && n != _Value)
+            if (!Filling && Cb_List.DropDownStyle != ComboBoxStyle.DropDownList && int.TryParse(Cb_List.Text.Trim(), out n) && n != _Value)
             {
                 _Value = n;
                 OnChange(e);

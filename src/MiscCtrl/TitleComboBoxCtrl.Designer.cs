@@ -16,21 +16,21 @@ namespace MiscCtrl
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.ComboBox = new MiscCtrl.ModComboBox();
+            this.Cb_List = new MiscCtrl.ModComboBox();
             this.Lab_Title = new System.Windows.Forms.Label();
             this.ToolTip_Std = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
             // 
-            // ComboBox
+            // Cb_List
             // 
-            this.ComboBox.Dock = System.Windows.Forms.DockStyle.Top;
-            this.ComboBox.Font = new System.Drawing.Font("Arial", 8.25F);
-            this.ComboBox.Location = new System.Drawing.Point(0, 15);
-            this.ComboBox.Name = "ComboBox";
-            this.ComboBox.Size = new System.Drawing.Size(150, 21);
-            this.ComboBox.TabIndex = 1;
-            this.ComboBox.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
-            this.ComboBox.TextChanged += new System.EventHandler(this.ComboBox_TextChanged);
+            this.Cb_List.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Cb_List.Font = new System.Drawing.Font("Arial", 8.25F);
+            this.Cb_List.Location = new System.Drawing.Point(0, 15);
+            this.Cb_List.Name = "Cb_List";
+            this.Cb_List.Size = new System.Drawing.Size(150, 21);
+            this.Cb_List.TabIndex = 1;
+            this.Cb_List.SelectedIndexChanged += new System.EventHandler(this.ComboBox_SelectedIndexChanged);
+            this.Cb_List.TextChanged += new System.EventHandler(this.ComboBox_TextChanged);
             // 
             // Lab_Title
             // 
@@ -44,7 +44,7 @@ namespace MiscCtrl
             // TitleComboBoxCtrl
             // 
             this.BackColor = System.Drawing.Color.Transparent;
-            this.Controls.Add(this.ComboBox);
+            this.Controls.Add(this.Cb_List);
             this.Controls.Add(this.Lab_Title);
             this.Font = new System.Drawing.Font("Arial", 8.25F);
             this.Name = "TitleComboBoxCtrl";
@@ -52,7 +52,7 @@ namespace MiscCtrl
             this.ResumeLayout(false);
         }
 
-        protected ModComboBox ComboBox;
+        public ModComboBox Cb_List;
         protected System.Windows.Forms.Label Lab_Title;
         private System.Windows.Forms.ToolTip ToolTip_Std;
     }

@@ -36,7 +36,7 @@ namespace MiscCtrl
             {
                 _Appearance = value;
                 if (value == Appearances.OwnerDraw)
-                    ComboBox.DrawMode = DrawMode.OwnerDrawFixed;
+                    Cb_List.DrawMode = DrawMode.OwnerDrawFixed;
             }
         }
 
@@ -68,9 +68,9 @@ namespace MiscCtrl
             set
             {
                 _ReadOnly = value;
-                ComboBox.ReadOnly = value;
-                ComboBox.Enabled = !value;
-                ComboBox.Font = value ? _ReadOnlyFont : _ComboBoxFont;
+                Cb_List.ReadOnly = value;
+                Cb_List.Enabled = !value;
+                Cb_List.Font = value ? _ReadOnlyFont : _ComboBoxFont;
             }
         }
 
@@ -84,26 +84,26 @@ namespace MiscCtrl
         [Description("Texte de l'info-bulle")]
         public string ToolTipText
         {
-            get { return ToolTip_Std.GetToolTip(ComboBox); }
-            set { ToolTip_Std.SetToolTip(ComboBox, value); }
+            get { return ToolTip_Std.GetToolTip(Cb_List); }
+            set { ToolTip_Std.SetToolTip(Cb_List, value); }
         }
 
         public DrawMode ComboBoxDrawMode
         {
-            get { return ComboBox.DrawMode; }
-            set { ComboBox.DrawMode = value; }
+            get { return Cb_List.DrawMode; }
+            set { Cb_List.DrawMode = value; }
         }
 
         public ComboBoxStyle ComboBoxDropDownStyle
         {
-            get { return ComboBox.DropDownStyle; }
-            set { ComboBox.DropDownStyle = value; }
+            get { return Cb_List.DropDownStyle; }
+            set { Cb_List.DropDownStyle = value; }
         }
 
         public FlatStyle ComboBoxFlatStyle
         {
-            get { return ComboBox.FlatStyle; }
-            set { ComboBox.FlatStyle = value; }
+            get { return Cb_List.FlatStyle; }
+            set { Cb_List.FlatStyle = value; }
         }
 
         public Font ComboBoxFont
@@ -114,8 +114,8 @@ namespace MiscCtrl
 
         public int ComboBoxItemHeight
         {
-            get { return ComboBox.ItemHeight; }
-            set { ComboBox.ItemHeight = value; }
+            get { return Cb_List.ItemHeight; }
+            set { Cb_List.ItemHeight = value; }
         }
 
         protected virtual void ComboBox_SelectedIndexChanged(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace MiscCtrl
         public YesNoComboBox() : base()
         {
             Name = "YesNoComboBox";
-            ComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            Cb_List.DropDownStyle = ComboBoxStyle.DropDownList;
             FillList();
         }
 
@@ -59,7 +59,7 @@ namespace MiscCtrl
         [Browsable(false)]
         public override string Text
         {
-            get { return ComboBox.Text; }
+            get { return Cb_List.Text; }
             set
             {
                 if (value == YesText)
@@ -74,11 +74,11 @@ namespace MiscCtrl
         private void FillList()
         {
             Filling = true;
-            ComboBox.Items.Clear();
-            ComboBox.Items.Add(YesText);
-            ComboBox.Items.Add(NoText);
+            Cb_List.Items.Clear();
+            Cb_List.Items.Add(YesText);
+            Cb_List.Items.Add(NoText);
             if (_ShowNone)
-                ComboBox.Items.Add(NoneText);
+                Cb_List.Items.Add(NoneText);
             Filling = false;
             SelectValue();
         }
@@ -88,9 +88,9 @@ namespace MiscCtrl
             Filling = true;
             switch (_Value)
             {
-                case Logical.Item.Yes: ComboBox.SelectedIndex = 0; break;
-                case Logical.Item.No: ComboBox.SelectedIndex = 1; break;
-                default: ComboBox.SelectedIndex = _ShowNone ? 2 : -1; break;
+                case Logical.Item.Yes: Cb_List.SelectedIndex = 0; break;
+                case Logical.Item.No: Cb_List.SelectedIndex = 1; break;
+                default: Cb_List.SelectedIndex = _ShowNone ? 2 : -1; break;
             }
             Filling = false;
         }
@@ -99,7 +99,7 @@ namespace MiscCtrl
         {
             if (Filling)
                 return;
-            switch (ComboBox.SelectedIndex)
+            switch (Cb_List.SelectedIndex)
             {
                 case 0: _Value = Logical.Item.Yes; break;
                 case 1: _Value = Logical.Item.No; break;

@@ -12,7 +12,7 @@ using CommonLib;
 using RegistryLib;
 using GlassCtrl;
 
-using ObneTec.Types;
+using static ObneTec.Types;
 
 namespace ObneTec
 {
@@ -417,7 +417,7 @@ namespace ObneTec
 				{
 					// Lets the window repaint while rows are read; any filter event raised
 					// meanwhile is dropped by the Refreshing guard in RefreshGraph.
-					Application.DoEvents();
+					System.Windows.Forms.Application.DoEvents();
 					if (Dr["StatValue"] != DBNull.Value)
 					{
 						String StatValue = "";

@@ -2,12 +2,11 @@ using System;
 using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
-using System.Management;
 using System.Windows.Forms;
 using Ctrls;
-using Synchronization;
-using Synchronization.Server;
-using Synchronization.Server.ThreadEvent;
+using static ObneTec.Synchronization;
+using static ObneTec.Synchronization.Server;
+using static ObneTec.Synchronization.Server.ThreadEvent;
 using WebSocketSharp;
 using QRCoder;
 using FontAwesome.Sharp;
@@ -332,12 +331,12 @@ namespace ObneTec
                     Misc.MyDebug("DIRECTION: " + SynchroDirection.ToString().ToUpper());
                     Misc.MyDebug("e.SynchroDirection= " + e.SynchroDirection.ToString());
                     // The animation is touched only when the direction changes. The desktop icon
-                    // sits on the left and the mobile on the right, so Ascendant runs left to
-                    // right.
+                    // sits on the left and the mobile on the right, so ServerToClient (desktop to
+                    // mobile) runs left to right.
                     if (e.SynchroDirection != SynchroDirection)
                     {
                         SynchroDirection = e.SynchroDirection;
-                        if (SynchroDirection == Directions.Ascendant)
+                        if (SynchroDirection == Directions.ServerToClient)
                         {
                             HorizontalShapeAnim.Direction = MiscCtrl.HorizontalShapeAnim.AnimDirections.lefttoright;
                         }

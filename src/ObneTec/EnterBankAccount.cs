@@ -107,7 +107,7 @@ namespace ObneTec
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Deleted", Id_BankAccount, false);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Year", Id_BankAccount, DateTime.Now.Year);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Pos", Id_BankAccount, _Pos);
-        DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "IdKey", Id_BankAccount, Guid.NewGuid().ToString());
+        DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "IdKey", Id_BankAccount, System.Guid.NewGuid().ToString());
       }
       DataBaseLib.DB.QueryDataSet _Query = new DataBaseLib.DB.QueryDataSet();
       _Query.Sql.Lines.Add("SELECT * FROM [BANKACCOUNT] WHERE [BANKACCOUNT].[Id]=" + Id_BankAccount.ToString());

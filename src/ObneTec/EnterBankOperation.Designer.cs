@@ -198,7 +198,8 @@ namespace ObneTec
       this.SelectItemCtrl.Location = new System.Drawing.Point(130, 180);
       this.SelectItemCtrl.Name = "SelectItemCtrl";
       this.SelectItemCtrl.Size = new System.Drawing.Size(300, 28);
-      this.SelectItemCtrl.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.SelectItemCtrl_AfterSelect);
+      this.SelectItemCtrl.BeforeSelect += new System.EventHandler(this.SelectItemCtrl_BeforeSelect);
+      this.SelectItemCtrl.AfterSelect += new System.EventHandler(this.SelectItemCtrl_AfterSelect);
       // 
       // Check_Checked
       // 

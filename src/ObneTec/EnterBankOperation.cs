@@ -225,6 +225,16 @@ namespace ObneTec
       }
     }
 
+    /// <summary>
+    /// Le montant saisi est enregistré avant le choix du poste, pour que la ventilation parte du
+    /// montant courant.
+    /// </summary>
+    private void SelectItemCtrl_BeforeSelect(object sender, EventArgs e)
+    {
+      BankOperation.Edit(Id_BankOperation, Date_Operation.Value, Cb_Title.Text, Cb_Reference.Text, Cb_Type.Text, Amount(),
+          Check_Checked.Checked, Check_Checked.Checked ? (object)Date_Checked.Value : DBNull.Value);
+    }
+
     private void SelectItemCtrl_AfterSelect(object sender, EventArgs e)
     {
       SetSelectItemCtrlProperties();

@@ -1,11 +1,5 @@
 using GlassCtrl;
 using ObneTec.Components;
-using ObneTec.Database;
-using ObneTec.Dialogs;
-using ObneTec.Forms.Bank;
-using ObneTec.Forms.BankStatement;
-using ObneTec.Forms.TrialBalance;
-using ObneTec.Forms.Wallets;
 using MiscCtrl;
 using System;
 using System.Windows.Forms;
@@ -13,7 +7,6 @@ using System.Windows.Forms;
 namespace ObneTec {
 	public partial class SynchronizationList : Form {
 		public int Id = -1;
-		public ListForm.Type ListType = ListForm.Type.List;
 		private bool Loading = true;
 
 		public SynchronizationList() {

@@ -78,7 +78,7 @@ namespace XmlLib
 
         public static bool DataExist(string aXml, string aName)
         {
-            return FindByName(Load(aXml), aName) != null;
+            return ColumnNameExist(aXml, aName);
         }
 
         public static bool DataExist(string aXml, string aAttr, string aValue)

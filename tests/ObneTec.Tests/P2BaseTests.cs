@@ -13,6 +13,8 @@ using Time = CommonLib.DatesTimes.Time;
 namespace ObneTec.Tests
 {
     /// <summary>Bibliothèques de base (P2) : dates, réglages, dossiers, zip, HTML, requêtes, journal, écran de démarrage.</summary>
+    // Même collection que les tests qui changent SoftwareDesc, AppData et RegistryLib.Source.
+    [Collection("Database")]
     public class P2BaseTests
     {
         static string TempDir()
@@ -70,7 +72,7 @@ namespace ObneTec.Tests
         public void RegistrySettingsOnAFreshKey()
         {
             RegistryLib.Source.Type = RegistryLib.ConfigType.Registry;
-            string key = "P2Tests\\" + System.Guid.NewGuid().ToString("N") + "\\Config";
+            string key = "P2Tests\\" + System.Guid.NewGuid().ToString("N");
             Assert.Equal("défaut", RegistryLib.Value.Read(key, "Nom", "défaut"));
             RegistryLib.Value.Write(key, "Nom", "Valeur");
             RegistryLib.Value.Write(key, "Nombre", 42);
@@ -78,6 +80,7 @@ namespace ObneTec.Tests
             Assert.Equal("Valeur", RegistryLib.Value.Read(key, "Nom", ""));
             Assert.Equal(42, RegistryLib.Value.Read(key, "Nombre", 0));
             Assert.True(RegistryLib.Value.Read(key, "Actif", false));
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\" + key);
         }
 
         [Fact]
@@ -162,6 +165,24 @@ namespace ObneTec.Tests
             string sort = DataList.GetDefaultSortXml(new[,] { { "Amount", "DESC" }, { "Title", "" } });
             Assert.Equal("ORDER BY [OperationAmount] DESC, [OperationTitle]", DataList.Sql.GetSortString(model, sort, "[Id]"));
             Assert.Equal("ORDER BY [Id]", DataList.Sql.GetSortString(model, "", "[Id]"));
+        }
+
+        [Fact]
+        public void ColumnsDataModel()
+        {
+            string xml = "<Columns>\n<Column name='Ref'>\n<Value>CB 12</Value>\n</Column>\n</Columns>";
+            XmlLib.DataModel.SetData("Columns", "Column", ref xml, "Title", "Value", "Loyer & charges");
+            XmlLib.DataModel.SetData("Columns", "Column", ref xml, "Ref", "Value", "CB 13");
+            Assert.Equal(new[] { "Ref", "Title" }, XmlLib.DataModel.GetNameList(xml));
+            Assert.Equal("Loyer & charges", XmlLib.DataModel.GetData(xml, "Title", "Value"));
+            Assert.Equal("Ref", XmlLib.DataModel.GetData(xml.Replace("<Value>CB 13", "<Name>Ref</Name><Value>CB 13"), "Value", "Name", "CB 13"));
+            Assert.Equal("", XmlLib.DataModel.GetData(xml, "Absent", "Value"));
+            Assert.True(XmlLib.DataModel.DataExist(xml, "Value", "CB 13"));
+            Assert.False(XmlLib.DataModel.ColumnNameExist(xml, "Absent"));
+
+            string fields = XmlLib.DataModel.FromStringList(new[] { "Date", "Montant" }, "FieldName");
+            Assert.Equal("Montant", XmlLib.DataModel.GetData(fields, "2", "FieldName"));
+            Assert.Equal("<Columns>\n</Columns>", XmlLib.DataModel.FromStringList(null, "FieldName"));
         }
 
         [Fact]

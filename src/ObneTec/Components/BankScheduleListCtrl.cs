@@ -880,7 +880,7 @@ namespace ObneTec.Components
 			// tested again before opening the dialog.
 			if (ControlEditState.Enabled && ControlEditState.Visible)
 			{
-				if (EnterBankSchedule.Show(Id))
+				if (Dialog.EnterBankSchedule.Show(Id))
 				{
 					// Id is read again after the dialog closes to reselect the same row after the
 					// refresh.
