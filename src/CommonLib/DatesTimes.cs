@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace CommonLib
 {
@@ -32,6 +33,35 @@ namespace CommonLib
 		public static string GetMonthStr(int aMonth, int aLength = MonthFormat.Full)
 		{
 			return Cut(MonthNames[aMonth - 1], aLength);
+		}
+
+		/// <summary>Mois d'une liste : numéro (1 = janvier) vers nom et retour (0 pour un nom inconnu).</summary>
+		public static class Month
+		{
+			public static string FromInt(int aMonth)
+			{
+				return GetMonthStr(aMonth);
+			}
+
+			public static int ToInt(string aMonth)
+			{
+				return Array.FindIndex(MonthNames, m => string.Equals(m, aMonth, StringComparison.CurrentCultureIgnoreCase)) + 1;
+			}
+		}
+
+		/// <summary>Trimestre d'une liste, écrit comme NumComboBox l'affiche : "1er trimestre", "2ème trimestre"...</summary>
+		public static class Quarter
+		{
+			public static string FromInt(int aQuarter)
+			{
+				return aQuarter + (aQuarter == 1 ? "er" : "ème") + " trimestre";
+			}
+
+			public static int ToInt(string aQuarter)
+			{
+				int Result;
+				return int.TryParse(new string((aQuarter ?? "").TakeWhile(char.IsDigit).ToArray()), out Result) ? Result : 0;
+			}
 		}
 
 		/// <summary>Nom du jour (1 = lundi ... 7 = dimanche), entier ou coupé à aLength lettres.</summary>

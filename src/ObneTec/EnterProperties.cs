@@ -110,9 +110,10 @@ namespace ObneTec
       // With nothing stored for this file, the symbol of the current culture is offered instead.
       Ed_CurrencySymbol.Text = DataBaseLib.BDObject.GetStringValue(AppLib.AppData.Id_File , "Properties", "CurrencySymbol", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol);
       // The registry holds "hide" flags while the check boxes say "show", so both are negated here
-      // and in SaveData. A missing key reads as false, which means the notice is shown.
-      CheckBox_ShowDataBaseLocationInfoMsg.Checked =  !RegistryLib.Value.Read(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "HideDataBaseLocationInfoMsg", false);
-      CheckBox_ShowDataBaseBackupInfoMsg.Checked =  !RegistryLib.Value.Read(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "HideDataBaseBackupInfoMsg", false);
+      // and in SaveData. A missing key reads as true, as in CommonLib.Dialog, which means the
+      // notice is hidden.
+      CheckBox_ShowDataBaseLocationInfoMsg.Checked =  !RegistryLib.Value.Read(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "HideDataBaseLocationInfoMsg", true);
+      CheckBox_ShowDataBaseBackupInfoMsg.Checked =  !RegistryLib.Value.Read(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "HideDataBaseBackupInfoMsg", true);
       CheckBox_HideGooglePlayBtn.Checked =  RegistryLib.Value.Read(AppLib.AppData.SoftwareRegKey + "\\Config\\Properties", "HideGooglePlayBtn", false);
       CheckBox_BankOperation_EditInGrid.Checked = BDObject.GetBoolValue(AppLib.AppData.Id_File , "BankOperation", "EditInGrid", true);
       CheckBox_BankOperation_ShowBalance.Checked = BDObject.GetBoolValue(AppLib.AppData.Id_File , "BankOperation", "ShowBalance", true);

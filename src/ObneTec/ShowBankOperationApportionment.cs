@@ -42,6 +42,10 @@ namespace ObneTec
 
         private void Enter_Load(object sender, System.EventArgs e)
         {            
+            // The capture of the parent window made by Dialog.ShowBankOperationApportionment
+            // becomes the background, so the popup blends with what lies under it.
+            if (BackImage != null)
+                BackgroundImage = BackImage;
             RefreshItemPieChart();
 
             ControlsState();

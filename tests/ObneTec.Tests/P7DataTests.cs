@@ -7,6 +7,9 @@ using AppLib;
 using DataBaseLib;
 using Newtonsoft.Json.Linq;
 using Xunit;
+using Application = System.Windows.Forms.Application;
+using Guid = System.Guid;
+using Path = System.IO.Path;
 
 namespace ObneTec.Tests
 {
@@ -15,9 +18,11 @@ namespace ObneTec.Tests
     /// dossier temporaire, créée par le script Update/dbUpdateScript livré avec le programme.
     /// </summary>
     [Collection("Database")]
-    public class P7DataTests
+    public class P7DataTests : IDisposable
     {
         int File_, Bank;
+        // Le modèle des champs est lu à côté de l'exe (AppLib.Path.DataModel), ici le lanceur de tests.
+        readonly string CopiedModel;
 
         public P7DataTests()
         {
@@ -32,6 +37,18 @@ namespace ObneTec.Tests
             File_ = NewRow("USERFILE", "Title", "Dossier", "Delete", false);
             AppData.Id_File = File_;
             Bank = NewAccount("Compte courant");
+
+            string model = Path.Combine(AppLib.Path.DataModel().Replace('\\', '/'), BankOperation.Data.XmlDataBaseFieldsModelFileName);
+            if (!File.Exists(model))
+            {
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ObneTec.Data).Assembly.Location), "Ressources", "DataModel", BankOperation.Data.XmlDataBaseFieldsModelFileName), model);
+                CopiedModel = model;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (CopiedModel != null) File.Delete(CopiedModel);
         }
 
         static int NewRow(string table, params object[] fieldValues)
@@ -119,6 +136,17 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void YearlyBudgetIsSpreadOverTheMonths()
+        {
+            int item = NewItem("Loisirs");
+            BankItem.SetParentBudget(item, true);
+            NewRow("BANKITEMBUDGET", "Id_File", File_, "Id_Item", item, "Deleted", false, "Year", 2024, "YearlyBudget", true, "YearAmount", 1200m);
+
+            Assert.Equal(100m, BankItem.Budget.getAmount(item, 2024)[6]);
+            Assert.Equal(1200m, BankItem.Budget.getYearAmount(item, 2024));
+        }
+
+        [Fact]
         public void SavedFilterIsReloadedForItsAccount()
         {
             BankOperation.Filter.Data.Refresh();
@@ -179,6 +207,28 @@ namespace ObneTec.Tests
             Assert.Equal(DB.Infos.GUID(), (string)backup["backup"]["guid"]);
             Assert.Single((JArray)backup["bankaccount"]);
             Assert.Equal("Pharmacie", (string)backup["bankaccountingentry"][0]["Title"]);
+        }
+
+        [Fact]
+        public void AutoCompleteTemplateIsFoundByTitleUntilDeleted()
+        {
+            int id = BankOperation.AutoComplete.Add(File_, "Loyer");
+            Assert.Equal(id, new BankOperation.AutoComplete.DataCollection().IdFromTitle("loyer"));
+            BankOperation.AutoComplete.DeleteByTag(id);
+            Assert.Equal(0, BankOperation.AutoComplete.Count(File_));
+        }
+
+        [Fact]
+        public void DemoDataIsRecognisedAndMovedToThisYear()
+        {
+            DB.Direct.SetField("USERFILE", "Title", File_, "Exemple de dossier");
+            DB.Direct.SetField("BANKACCOUNT", "BankTitle", Bank, "Exemple de compte n°1");
+            int second = NewAccount("Exemple de compte n°2");
+            for (int i = 0; i < 28; i++) AddOperation(i < 16 ? Bank : second, new DateTime(2020, 3, 1 + i), "Démo", "", -1m);
+
+            Assert.True(Data.IsDemoDataBase());
+            Data.UpdateDemoData();
+            Assert.Equal(28, Count("BANKOPERATION", "strftime('%Y', OperationDate)='" + DateTime.Now.Year + "'"));
         }
 
         [Fact]

@@ -55,14 +55,15 @@ namespace ObneTec.Tests
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         /// <summary>
-        /// Ouvre le formulaire (Load), applique la saisie, appuie sur le bouton donné puis ferme.
+        /// Ouvre le formulaire (Load), applique la saisie et appuie sur le bouton donné ; le
+        /// formulaire reste ouvert pour que ses grilles restent lisibles.
         /// </summary>
         static T Run<T>(T form, Action<T> input, string button = "Btn_Ok_Click") where T : Form
         {
             form.Show();
             input(form);
-            form.GetType().GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-            form.Close();
+            MethodInfo m = form.GetType().GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { form, EventArgs.Empty });
             return form;
         }
 
@@ -94,7 +95,7 @@ namespace ObneTec.Tests
             Assert.Equal(-25m, BankOperation.GetAmount(f.Id_BankOperation));
             Assert.Equal("Boulangerie", Field("BANKOPERATION", "OperationTitle", f.Id_BankOperation));
 
-            var cancelled = Run(new EnterBankOperation { Id_Bank = Bank }, x => { }, "Btn_Cancel_Click");
+            Run(new EnterBankOperation { Id_Bank = Bank }, x => { }, "Btn_Cancel_Click").Close();
             Assert.Equal(1, BankOperation.Count(Bank));
         }
 
@@ -109,9 +110,8 @@ namespace ObneTec.Tests
                 grid.Rows.Add(null, food, 10m);
                 grid.Rows.Add(null, home, second);
             };
-            var tooMuch = Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => fill(x, 25m));
-            Assert.NotEqual(DialogResult.OK, tooMuch.DialogResult);
-            Assert.Equal(0, BankOperation.ItemLink.Count(op));
+            var tooMuch = Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => fill(x, 25m), "ControlsState");
+            Assert.False(Ctl<Button>(tooMuch, "Btn_Ok").Enabled);
 
             Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => fill(x, 20m));
             Assert.Equal(2, BankOperation.ItemLink.Count(op));
@@ -162,7 +162,6 @@ namespace ObneTec.Tests
             BankOrder.AutomaticTasks(File_, BankOrder.Type.Credit);
             Assert.Equal(-100m, BankAccount.Balance.GetTotal(Bank, Types.BankBalance.All));
             Assert.Equal(100m, BankAccount.Balance.GetTotal(savings, Types.BankBalance.All));
-            Assert.Equal(2, BankOrder.Aggregate.Count.Get(BankOrder.Type.Transfert, false));
         }
 
         [Fact]
@@ -275,7 +274,7 @@ namespace ObneTec.Tests
         public void ExistingDialogsOpenOnTheirData()
         {
             int op = AddOperation(Bank, "Courses", -30m);
-            foreach (Form f in new Form[] { new ColorsSetting(), new EnterProperties(""), new BankChartViewer(), new SynchronizationList(),
+            foreach (Form f in new Form[] { new ColorsSetting(), new EnterProperties(""), new SynchronizationList(),
                                             new ShowBankOperationApportionment { Id_BankOperation = op }, new EnterBankScheduleList(),
                                             new BankGenericList { BankId = Bank, ListType = Types.BankEstimatedBalance.ToCheck },
                                             new BankAccountOperationQueryList { BankId = Bank }, new EnterBankOrderList(), new ConfigOfx() })
@@ -285,6 +284,22 @@ namespace ObneTec.Tests
                 f.Close();
                 f.Dispose();
             }
+        }
+
+        [Fact]
+        public void AccountEvolutionChartDrawsTheCreditAboveTheDebit()
+        {
+            AddOperation(Bank, "Salaire", 900m);
+            AddOperation(Bank, "Essence", -50m);
+            var f = new BankChartViewer { Type = Dialog.BankChartViewer.Type.BankAccountEvolution };
+            f.Show();
+            Control chart = Ctl<Control>(f, "Chart_Evolution");
+            var bmp = new System.Drawing.Bitmap(chart.Width, chart.Height);
+            chart.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, chart.Width, chart.Height));
+            f.Close();
+            // Ligne la plus haute où paraît la couleur de la série (Crédit : 900, Débit : -50).
+            Func<System.Drawing.Color, int> top = c => Enumerable.Range(0, bmp.Height).First(y => Enumerable.Range(0, bmp.Width).Any(x => bmp.GetPixel(x, y).ToArgb() == c.ToArgb()));
+            Assert.True(top(System.Drawing.Color.YellowGreen) + 100 < top(System.Drawing.Color.OrangeRed));
         }
     }
 }

@@ -58,10 +58,11 @@ namespace ObneTec.Components
                 Grid_List.ColumnHeadersDefaultCellStyle.Font = RowHeaderFont;
                 DataGrid.ColumnsFont(Grid_List, RowsFont, true);
 
-                // Tag stays at width 0 and is left out of the scaling loop below, so it keeps no
-                // visible width.
+                // Tag stays at the narrowest width the grid accepts (MinimumWidth, 2 at least; a
+                // width under it throws) and is left out of the scaling loop below.
                 Grid_List.Columns["Tag"].HeaderText = "";
-                Grid_List.Columns["Tag"].Width = 0;
+                Grid_List.Columns["Tag"].MinimumWidth = 2;
+                Grid_List.Columns["Tag"].Width = 2;
 
                 Grid_List.Columns["OperationDate"].HeaderText = "Date";
                 Grid_List.Columns["OperationDate"].Width = 90;
@@ -70,7 +71,7 @@ namespace ObneTec.Components
                 Grid_List.Columns["OperationDate"].Tag = 1;
 
                 Grid_List.Columns["OperationTitle"].HeaderText = "Titre / Poste";
-                Grid_List.Columns["OperationTitle"].Width = 0;
+                Grid_List.Columns["OperationTitle"].Width = Grid_List.Columns["OperationTitle"].MinimumWidth;
                 Grid_List.Columns["OperationTitle"].Tag = 2;
 
                 Grid_List.Columns["OperationType"].HeaderText = "Type / Référence";
