@@ -115,7 +115,7 @@ namespace BradaTra
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
       this.Text = "Calendrier (double-cliquez sur un jour pour le choisir)";
       this.Load += new System.EventHandler(this.OnFormLoad);
-      this.Resize += new System.EventHandler(this.OnFormResize);
+      this.Pan_Months.Resize += new System.EventHandler(this.OnFormResize);
       this.Pan_Top.ResumeLayout(false);
       this.Pan_Months.ResumeLayout(false);
       this.ResumeLayout(false);

@@ -467,8 +467,8 @@ namespace CommonForm
         Code.TableCell(Html,LoanTableDataList[i].MonthlyDue.  ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top",Code.TableDataCellColor,"10","#000000");
         Code.TableCell(Html,LoanTableDataList[i].Redemption.  ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top",Code.TableDataCellColor,"10","#000000");
         Code.TableCell(Html,LoanTableDataList[i].Interest.    ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top",Code.TableDataCellColor,"10","#000000");
-        Code.TableCell(Html,LoanTableDataList[i].CapitalPercentage.ToString("0.00 \\%"),"","center","top",Code.TableDataCellColor,"10","#000000");
-        Code.TableCell(Html,LoanTableDataList[i].InterestPercentage.ToString("0.00 \\%"),"","center","top",Code.TableDataCellColor,"10","#000000");
+        Code.TableCell(Html,(LoanTableDataList[i].CapitalPercentage*100).ToString("0.00 \\%"),"","center","top",Code.TableDataCellColor,"10","#000000");
+        Code.TableCell(Html,(LoanTableDataList[i].InterestPercentage*100).ToString("0.00 \\%"),"","center","top",Code.TableDataCellColor,"10","#000000");
         Code.TableCell(Html,LoanTableDataList[i].Capital.     ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top",Code.TableDataCellColor,"10","#000000");
         Code.TableEndLine(Html);
 
@@ -485,9 +485,9 @@ namespace CommonForm
           Code.TableCell(Html,"<b>"+MonthlyDueSum.        ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top","#DDDDDD","10","#000000");
           Code.TableCell(Html,"<b>"+CapitalRedemptionSum. ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top","#DDDDDD","10","#000000");
           Code.TableCell(Html,"<b>"+InterestSum.          ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top","#DDDDDD","10","#000000");
-          // These are ratios of the year's sums, 0 to 1, formatted with a literal %.
-          Code.TableCell(Html,"<b>"+(CapitalRedemptionSum/MonthlyDueSum).ToString("0.00 \\%"),"","center","top","#DDDDDD","10","#000000");
-          Code.TableCell(Html,"<b>"+(InterestSum/         MonthlyDueSum).ToString("0.00 \\%"),"","center","top","#DDDDDD","10","#000000");
+          // These are ratios of the year's sums, 0 to 1, shown in percent.
+          Code.TableCell(Html,"<b>"+(CapitalRedemptionSum/MonthlyDueSum*100).ToString("0.00 \\%"),"","center","top","#DDDDDD","10","#000000");
+          Code.TableCell(Html,"<b>"+(InterestSum/         MonthlyDueSum*100).ToString("0.00 \\%"),"","center","top","#DDDDDD","10","#000000");
           Code.TableCell(Html,"<b>"+LoanTableDataList[i].Capital.        ToString(Culture.Format.CurrencyString())+"&nbsp;&nbsp;","","right","top","#DDDDDD","10","#000000");
           Code.TableEndLine(Html);
 
@@ -589,7 +589,7 @@ namespace CommonForm
           // example.
           CapitalDue = MonthlyDue - InterestDue;
 
-          // These are fractions of the payment, not percentages, and the two sum to 1.
+          // These are fractions of the payment (the two sum to 1), shown in percent in the table.
           CapitalPart2 = CapitalDue / MonthlyDue;
           InterestPart2 = InterestDue / MonthlyDue;
           CapitalSumPercentage = CapitalSum / ACapital * 100;

@@ -117,12 +117,22 @@ namespace DataBaseLib
                 }
             }
 
+            /// <summary>
+            /// Les clauses se donnent avec ou sans leur mot-clé : les appelants passent les deux formes
+            /// (colonnes nues, ou Select/From/Where des expressions de requête).
+            /// </summary>
             public static object ExeScalar(string ASelect, string ATable, string AWhere, string AOrderBy)
             {
-                string lSql = "SELECT " + ASelect + " FROM " + ATable;
-                if (!string.IsNullOrEmpty(AWhere)) lSql += " WHERE " + AWhere;
-                if (!string.IsNullOrEmpty(AOrderBy)) lSql += " ORDER BY " + AOrderBy;
+                string lSql = Clause("SELECT", ASelect) + " " + Clause("FROM", ATable);
+                if (!string.IsNullOrEmpty(AWhere)) lSql += " " + Clause("WHERE", AWhere);
+                if (!string.IsNullOrEmpty(AOrderBy)) lSql += " " + Clause("ORDER BY", AOrderBy);
                 return ExeScalar(lSql);
+            }
+
+            private static string Clause(string AKeyword, string AText)
+            {
+                AText = AText.Trim();
+                return AText.StartsWith(AKeyword + " ", StringComparison.OrdinalIgnoreCase) ? AText : AKeyword + " " + AText;
             }
 
             /// <summary>
@@ -545,6 +555,8 @@ namespace DataBaseLib
             private int Cursor = -1;
             private bool m_Disposed;
             private bool m_Active;
+            // colonne du résultat -> colonne d'origine et sa table (ex: "[BANKOPERATION].[OperationTitle] as BankOperationTitle")
+            private Dictionary<string, string[]> m_BaseColumns = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase);
 
             public QueryDataSet()
             {
@@ -570,8 +582,22 @@ namespace DataBaseLib
                 using (SQLiteDataAdapter lAdapter = new SQLiteDataAdapter(Sql.ToString(), Connection.DBConnection))
                 {
                     lAdapter.Fill(Table);
+                    m_BaseColumns.Clear();
+                    using (SQLiteDataReader lReader = lAdapter.SelectCommand.ExecuteReader(CommandBehavior.SchemaOnly))
+                    using (DataTable lSchema = lReader.GetSchemaTable())
+                        foreach (DataRow lColumn in lSchema.Rows)
+                            m_BaseColumns[lColumn["ColumnName"].ToString()] = new string[] { lColumn["BaseColumnName"].ToString(), lColumn["BaseTableName"].ToString() };
                 }
                 Table.AcceptChanges();
+                // Rows.Find des listes cherche une ligne par son Id : il devient la clé quand il est unique.
+                // Une ligne ajoutée par Insert y reçoit un Id provisoire négatif, que Post remplace.
+                if (Table.PrimaryKey.Length == 0 && Table.Columns.Contains("Id") && Table.Columns["Id"].DataType == typeof(long) && Table.DefaultView.ToTable(true, "Id").Rows.Count == Table.Rows.Count)
+                {
+                    Table.Columns["Id"].AutoIncrement = true;
+                    Table.Columns["Id"].AutoIncrementSeed = -1;
+                    Table.Columns["Id"].AutoIncrementStep = -1;
+                    Table.PrimaryKey = new DataColumn[] { Table.Columns["Id"] };
+                }
                 m_Active = true;
                 Cursor = RecordCount() > 0 ? 1 : -1;
                 Eof = RecordCount() == 0;
@@ -688,7 +714,8 @@ namespace DataBaseLib
                         if (lValue != DBNull.Value && lColumn.DataType != typeof(object) && lColumn.DataType != lValue.GetType())
                         {
                             // ex: colonne remplie en Int64 par SQLite, valeur int ou decimal
-                            if (!(lValue is byte[])) lValue = Convert.ChangeType(lValue, lColumn.DataType, System.Globalization.CultureInfo.InvariantCulture);
+                            // un texte vient de l'interface (ex: date "05/03/2024", montant "4,20") : culture courante
+                            if (!(lValue is byte[])) lValue = Convert.ChangeType(lValue, lColumn.DataType, lValue is string ? System.Globalization.CultureInfo.CurrentCulture : System.Globalization.CultureInfo.InvariantCulture);
                         }
                         Table.Rows[Cursor - 1][lColumn] = lValue;
                     }
@@ -783,8 +810,16 @@ namespace DataBaseLib
                     List<object> lValues = new List<object>();
                     foreach (DataColumn lColumn in Table.Columns)
                     {
-                        string lName = lColumns.Find(c => string.Equals(c, lColumn.ColumnName, StringComparison.OrdinalIgnoreCase));
-                        if (lName == null || lName.ToUpper() == "ID") continue;
+                        string[] lBase;
+                        string lColumnName = lColumn.ColumnName;
+                        if (m_BaseColumns.TryGetValue(lColumnName, out lBase) && lBase[0] != "")
+                        {
+                            // colonne d'une autre table de la jointure : non écrite
+                            if (!string.Equals(lBase[1], lTable, StringComparison.OrdinalIgnoreCase)) continue;
+                            lColumnName = lBase[0];
+                        }
+                        string lName = lColumns.Find(c => string.Equals(c, lColumnName, StringComparison.OrdinalIgnoreCase));
+                        if (lName == null || lName.ToUpper() == "ID" || lNames.Contains(lName)) continue;
                         if (lRow.RowState == DataRowState.Added)
                         {
                             if (lRow[lColumn] == DBNull.Value) continue;

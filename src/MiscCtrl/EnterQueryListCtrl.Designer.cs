@@ -87,7 +87,7 @@ namespace MiscCtrl
 			this.Cb_Condition.Name = "Cb_Condition";
 			this.Cb_Condition.Size = new System.Drawing.Size(40, 22);
 			this.Cb_Condition.TabIndex = 133;
-			this.Cb_Condition.TextChanged += new System.EventHandler(this.Cb_Data_TextChanged);
+			this.Cb_Condition.SelectedIndexChanged += new System.EventHandler(this.Cb_Data_TextChanged);
 			// 
 			// Lab_Datas
 			// 
@@ -136,7 +136,7 @@ namespace MiscCtrl
 			this.Cb_Operators.Name = "Cb_Operators";
 			this.Cb_Operators.Size = new System.Drawing.Size(40, 22);
 			this.Cb_Operators.TabIndex = 135;
-			this.Cb_Operators.TextChanged += new System.EventHandler(this.Cb_Data_TextChanged);
+			this.Cb_Operators.SelectedIndexChanged += new System.EventHandler(this.Cb_Data_TextChanged);
 			// 
 			// Lab_Fields
 			// 
@@ -409,7 +409,7 @@ namespace MiscCtrl
 			this.Data_StringList.Name = "Data_StringList";
 			this.Data_StringList.Size = new System.Drawing.Size(130, 22);
 			this.Data_StringList.TabIndex = 237;
-			this.Data_StringList.TextChanged += new System.EventHandler(this.Cb_Data_TextChanged);
+			this.Data_StringList.SelectedIndexChanged += new System.EventHandler(this.Cb_Data_TextChanged);
 			// 
 			// Data_Percent
 			// 

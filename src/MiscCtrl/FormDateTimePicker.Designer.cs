@@ -464,7 +464,9 @@ namespace MiscCtrl
                 {
                     DateTime_Value.Format = this.Format;
                     DateTime_Value.CustomFormat = this.CustomFormat;
-                    Lab_Value.Text = DateTime_Value.Text;
+                    // Mono's DateTimePicker gives an empty Text until it has a handle (never while
+                    // hidden in read-only mode), so the label formats the value itself.
+                    Lab_Value.Text = DateTime_Value.Value.ToString(this.Format == System.Windows.Forms.DateTimePickerFormat.Custom ? this.CustomFormat : this.Format == System.Windows.Forms.DateTimePickerFormat.Long ? "D" : this.Format == System.Windows.Forms.DateTimePickerFormat.Time ? "T" : "d");
                     return;
                 }
             }

@@ -881,7 +881,8 @@ namespace MiscCtrl
                     // The orientation follows the image: 3000 x 2000 prints landscape, while 2000
                     // x 3000 and square images print portrait. The Bitmap is disposed before the
                     // preview so the file is not held open.
-                    Bitmap Im = new Bitmap(Filename);
+                    // Read through File (MONO_IOMAP maps the '\\' of the data path), not by GDI+.
+                    Bitmap Im = new Bitmap(new MemoryStream(File.ReadAllBytes(Filename)));
                     string ReportName = "Image_portrait";
                     if (Im.Width > Im.Height) ReportName = "Image_landscape";
 

@@ -62,12 +62,16 @@ namespace MiscCtrl
             set { _XmlDataBaseFieldsModelFilename = value; }
         }
 
-        /// <summary>Modèle des champs : la chaîne donnée, sinon le contenu du fichier.</summary>
+        /// <summary>
+        /// Modèle des champs : la chaîne donnée, sinon le contenu du fichier ; un nom sans dossier
+        /// (BankOperation.Data.XmlDataBaseFieldsModelFileName) est lu dans les modèles du programme.
+        /// </summary>
         private string GetXmlDataBaseFieldsModel()
         {
-            if (_XmlDataBaseFieldsModel != "" || _XmlDataBaseFieldsModelFilename == "" || !File.Exists(_XmlDataBaseFieldsModelFilename))
+            string lFile = Path.GetDirectoryName(_XmlDataBaseFieldsModelFilename) == "" ? AppLib.Path.DataModel() + _XmlDataBaseFieldsModelFilename : _XmlDataBaseFieldsModelFilename;
+            if (_XmlDataBaseFieldsModel != "" || _XmlDataBaseFieldsModelFilename == "" || !File.Exists(lFile))
                 return _XmlDataBaseFieldsModel;
-            return File.ReadAllText(_XmlDataBaseFieldsModelFilename);
+            return File.ReadAllText(lFile);
         }
 
         private void Ed_Keyword_TextChanged(object sender, EventArgs e)

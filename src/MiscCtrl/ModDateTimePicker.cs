@@ -83,7 +83,8 @@ namespace MiscCtrl
 
         private int TitleHeight
         {
-            get { return _HideTitle ? 0 : Lab_Title.Height; }
+            // Lab_Title does not exist yet while the base constructor lays the control out.
+            get { return _HideTitle || Lab_Title == null ? 0 : Lab_Title.Height; }
         }
 
         protected override void OnLoad(EventArgs e)

@@ -271,7 +271,7 @@ namespace ReportLib
 				MainReportName = ds.Tables[0].Rows[0]["Name"].ToString();
 				MainReportFileName = ds.Tables[0].Rows[0]["FileName"].ToString();
 				objXml.Load(xmlReportName);
-				AReport.Load(AppLib.Path.Reports() + MainReportFileName);
+				AReport.Load(GetFrxFilepath(MainReportFileName) + MainReportFileName);
 
 				string[] Nodes = GetNodeAttributeNameList(MainReportName, "DataSet");
 				ReportsDataSource[] anArray;

@@ -82,7 +82,7 @@ namespace FastReport
         {
             Image lImage = Image;
             if (lImage == null && !string.IsNullOrEmpty(ImageLocation) && File.Exists(ImageLocation))
-                lImage = Image.FromFile(ImageLocation);
+                lImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(ImageLocation))); // GDI+ ne suit pas MONO_IOMAP ('\\' des chemins)
             if (lImage == null) return;
             // image entière dans le cadre, proportions gardées
             float lScale = Math.Min(Bounds.Width / lImage.Width, Bounds.Height / lImage.Height);

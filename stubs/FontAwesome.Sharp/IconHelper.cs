@@ -1,5 +1,6 @@
 // Remplaçant de la bibliothèque FontAwesome.Sharp : ToBitmap dessine le glyphe d'un IconChar
-// avec la police Font Awesome de Debian (fonts-font-awesome), chargée par PrivateFontCollection.
+// avec la police Font Awesome de Debian (fonts-font-awesome) : la famille installée, sinon le
+// fichier chargé par PrivateFontCollection (libgdiplus n'en dessine pas les glyphes : carrés vides).
 // Sans cette police, l'image rendue est vide (transparente).
 using System;
 using System.Drawing;
@@ -14,12 +15,19 @@ namespace FontAwesome.Sharp
         public const string FontFile = "/usr/share/fonts/truetype/font-awesome/fontawesome-webfont.ttf";
 
         private static PrivateFontCollection _Fonts;
+        private static FontFamily _Installed;
         private static readonly object _Lock = new object();
 
         private static FontFamily GetFontFamily()
         {
             lock (_Lock)
             {
+                if (_Installed == null)
+                    foreach (FontFamily lInstalled in new InstalledFontCollection().Families)
+                        if (lInstalled.Name == "FontAwesome")
+                            _Installed = lInstalled;
+                if (_Installed != null)
+                    return _Installed;
                 if (_Fonts == null && File.Exists(FontFile))
                 {
                     var lFonts = new PrivateFontCollection();

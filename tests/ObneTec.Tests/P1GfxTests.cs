@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ObneTec.Tests
@@ -164,13 +166,104 @@ namespace ObneTec.Tests
         public void FontAwesomeImage_PaintsTheGlyphInItsColour()
         {
             using (var ctl = new FontAwesomeCtrl.FontAwesomeImage { Size = new Size(48, 48), BackColor = Color.White })
-            using (var bmp = new Bitmap(48, 48))
+            using (Bitmap search = new Bitmap(48, 48), cogs = new Bitmap(48, 48))
             {
-                ctl.IconChar = FontAwesome.Sharp.IconChar.Search;
                 ctl.IconColor = Color.Red;
                 ctl.IconSize = 40;
-                ctl.DrawToBitmap(bmp, new Rectangle(0, 0, 48, 48));
-                Assert.True(Count(bmp, Color.Red, new Rectangle(0, 0, 48, 48), 30) > 50, "glyphe non dessiné");
+                ctl.IconChar = FontAwesome.Sharp.IconChar.Search;
+                ctl.DrawToBitmap(search, new Rectangle(0, 0, 48, 48));
+                ctl.IconChar = FontAwesome.Sharp.IconChar.Cogs;
+                ctl.DrawToBitmap(cogs, new Rectangle(0, 0, 48, 48));
+                Assert.True(Count(search, Color.Red, new Rectangle(0, 0, 48, 48), 30) > 50, "glyphe non dessiné");
+                // Une police sans ces glyphes dessine le même carré vide pour les deux.
+                int differ = 0;
+                for (int x = 0; x < 48; x++)
+                    for (int y = 0; y < 48; y++)
+                        if (!Near(search.GetPixel(x, y), cogs.GetPixel(x, y), 30)) differ++;
+                Assert.True(differ > 100, "les glyphes ne se distinguent pas");
+            }
+        }
+
+        [Fact]
+        public void PieChart_PrintPageFitsTheChartInTheMargins()
+        {
+            using (var pie = NewPie())
+            using (var page = new Bitmap(850, 1100))
+            using (var g = Graphics.FromImage(page))
+            {
+                pie.PieData.Add(new ChartCtrl.Data.PieValue(60, Color.Red, 0, "A", "a"));
+                pie.RefreshPie();
+                g.Clear(Color.White);
+                pie.Background.Color1 = pie.Background.Color2 = Color.Black;
+                var e = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                // Ce que PrintDocument appelle pour la page (Print passe d'abord par le choix de l'imprimante).
+                pie.GetType().GetMethod("printDocument_PrintPage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pie, new object[] { null, e });
+                Assert.False(e.HasMorePages);
+                // Rendu au zoom 3 (900x720), réduit à la largeur des marges (650x520) et centré.
+                Assert.True(Near(page.GetPixel(102, 550), Color.Black, 20));
+                Assert.True(Near(page.GetPixel(747, 550), Color.Black, 20));
+                Assert.True(Near(page.GetPixel(97, 550), Color.White, 5));
+                Assert.True(Near(page.GetPixel(400, 285), Color.White, 5));
+                Assert.True(Near(page.GetPixel(110, 295), Color.Black, 20));
+            }
+        }
+
+        [Fact]
+        public void AlphaTabs_ClickOrLetterSelectsTheLetterTab()
+        {
+            using (var form = new Form { Size = new Size(200, 700) })
+            {
+                var tabs = new SmartTabsControls.AlphaTabsCtrl { Dock = DockStyle.Left, Width = 40 };
+                form.Controls.Add(tabs);
+                string events = "";
+                tabs.AlphaTabChanged += (s, e) => events += e.OldChar + ">" + e.NewChar + ";";
+                form.Show();
+                Application.DoEvents();
+                tabs.SetTabIndexFromLetter("c", true);
+                Assert.Equal("C", tabs.AlphaChar);
+                // Les onglets commencent 5 px plus bas, un par lettre : le 5e est « E ».
+                int y = 5 + tabs.TabSize.Height * 4 + 3;
+                typeof(SmartTabsControls.AlphaTabsCtrl).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(tabs, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 20, y, 0) });
+                Assert.Equal(5, tabs.AlphaTabIndex);
+                Assert.Equal("A>C;C>E;", events);
+                using (var bmp = new Bitmap(tabs.Width, tabs.Height))
+                    tabs.DrawToBitmap(bmp, new Rectangle(0, 0, tabs.Width, tabs.Height));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TabsPanels_SelectNameSlidesThePageIn()
+        {
+            using (var form = new Form { Size = new Size(400, 300) })
+            using (var components = new System.ComponentModel.Container())
+            {
+                // Comme DataSynchronization : pages ajoutées aux contrôles puis à PagesTabs.
+                var panels = new SmartTabsControls.TabsPanels { Dock = DockStyle.Fill };
+                var qrcode = new SmartTabsControls.PageTab(components) { Name = "qrcode" };
+                var synchro = new SmartTabsControls.PageTab(components) { Name = "synchro" };
+                panels.Controls.Add(qrcode);
+                panels.Controls.Add(synchro);
+                panels.PageIndex = 0;
+                panels.PagesTabs.Add(qrcode);
+                panels.PagesTabs.Add(synchro);
+                form.Controls.Add(panels);
+                string events = "";
+                panels.PageChanged += (s, e) => events += e.OldPage + ">" + e.NewPage + ";";
+                form.Show();
+                Application.DoEvents();
+                Assert.False(panels.SelectName("absente"));
+
+                panels.AnimatedPagestransition = SmartTabsControls.TabsPanels.TransitionAnimation.Slide;
+                Assert.True(panels.SelectName("synchro"));
+                Assert.Equal("0>1;", events);
+                Assert.True(synchro.Left > 0, "la page doit arriver de la droite");
+                for (int i = 0; i < 100 && qrcode.Visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(0, synchro.Left);
+                Assert.True(synchro.Visible);
+                Assert.False(qrcode.Visible);
+                form.Close();
             }
         }
 

@@ -208,6 +208,27 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void OfflineUpdateSearchFindsNothing()
+        {
+            Describe();
+            var data = new AppLib.Update.Data();
+            string shown = "";
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                {
+                    shown += f.Text;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { Assert.False(AppLib.Update.SearchUpdateDlg(ref data)); } finally { timer.Dispose(); }
+            Assert.Equal("", data.Url);
+            Assert.Equal("Mise à jour", shown);
+        }
+
+        [Fact]
         public void SplashShowsTheGaugeOnItsOwnThreadAndCloses()
         {
             Describe();
@@ -270,6 +291,26 @@ namespace ObneTec.Tests
             Assert.Equal("Maison\\Étage\\Chambre", Tree.GetPathFromId(1, "TREE_LOCATION", chambre));
             Assert.Equal(cave, Tree.GetIdFromPath(1, "TREE_LOCATION", "Maison\\Cave"));
             Assert.Equal(-1, Tree.GetIdFromPath(1, "TREE_LOCATION", "Maison\\Grenier"));
+        }
+
+        [Fact]
+        public void VersionTableResetsTheLaunchCountOnAnUpgrade()
+        {
+            SoftwareDesc.Initialize("100050", "ObneTec", "", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Shareware, "", "");
+            SLib.DownTable.Create("GSLOP");
+            string first = SLib.DownTable.GetTableName();
+            AppLib.DataBase.Prepare();
+            int launches = Execute.Get();
+            AppLib.DataBase.Prepare();
+            Assert.Equal(launches + 1, Execute.Get());
+
+            // Une version plus récente renomme la table et remet le compte des lancements à zéro.
+            SoftwareDesc.Initialize("100050", "ObneTec", "", "obnetec.exe", "obnetec.db", "", "2.1", "0,00", "", "", TLicence.Shareware, "", "");
+            SLib.DownTable.Create("GSLOP");
+            Assert.NotEqual(first, SLib.DownTable.GetTableName());
+            Assert.Equal(SLib.DownTable.GetSoftwareVersion(), SLib.DownTable.GetTableVersion());
+            Assert.Equal(0, Execute.Get());
+            SoftwareDesc.Initialize("100050", "ObneTec", "", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
         }
     }
 }

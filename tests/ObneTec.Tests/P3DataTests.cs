@@ -2,7 +2,9 @@ using System;
 using System.IO;
 using Path = System.IO.Path;
 using Guid = System.Guid;
+using System.Linq;
 using System.Xml;
+using System.Windows.Forms;
 using AppLib;
 using DataBaseLib;
 using Xunit;
@@ -14,9 +16,10 @@ namespace ObneTec.Tests
     /// temporaire, créée par DB.Initialization et le script Update/dbUpdateScript.
     /// </summary>
     [Collection("Database")]
-    public class P3DataTests
+    public class P3DataTests : IDisposable
     {
         readonly string Dir;
+        readonly System.Collections.Generic.List<string> Copied = new System.Collections.Generic.List<string>();
         static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
 
         public P3DataTests()
@@ -29,6 +32,27 @@ namespace ObneTec.Tests
             DB.DataBaseType = TDataBaseType.dbt_Sqlite;
             DB.Initialization();
             UpDate.LaunchScript(Script);
+        }
+
+        public void Dispose()
+        {
+            foreach (string f in Copied) File.Delete(f);
+        }
+
+        // Les rapports sont lus à côté de l'exe (AppLib.Path.ReportsResources), ici le lanceur de tests.
+        void CopyReports()
+        {
+            string target = AppLib.Path.ReportsResources().Replace('\\', '/');
+            Directory.CreateDirectory(target);
+            foreach (string f in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Script), "..", "Ressources", "Reports")))
+                if (!File.Exists(Path.Combine(target, Path.GetFileName(f)))) { File.Copy(f, Path.Combine(target, Path.GetFileName(f))); Copied.Add(Path.Combine(target, Path.GetFileName(f))); }
+        }
+
+        int Order(int bank, int type, int link, string title)
+        {
+            int id = DB.Tools.AddNewEmptyRecord("BANKORDER");
+            DB.Command.UpdateRecord("BANKORDER", "[Id_File]=1, [Deleted]=0, [Id_Bank]=" + bank + ", [OrderType]=" + type + ", [Id_Order]=" + link + ", [Title]='" + title + "'", "[Id]=" + id);
+            return id;
         }
 
         [Fact]
@@ -180,6 +204,35 @@ namespace ObneTec.Tests
             Assert.Equal("Relevé", x.SelectSingleNode("//Report[@name='bankdetails']/ReportName").Attributes["name"].Value);
             Assert.Equal("A < B & C", x.SelectSingleNode("//Report[@name='bankdetails']/Parameter[@name='Title']").InnerText);
             Assert.Equal("WHERE [Id]&lt;3", x.SelectSingleNode("//Report[@name='bankdetails']/DataSet[@name='dsBANKACCOUNT']/WhereCommand").InnerXml);
+        }
+
+        [Fact]
+        public void TransferOrdersReport_AsTheMenuBuildsIt_IsWrittenToFileWithTheJoinedRows()
+        {
+            CopyReports();
+            AppData.Id_File = 1;
+            int a = DB.Tools.AddNewEmptyRecord("BANKACCOUNT"), b = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            int t = Order(a, 3, -1, "Courant");
+            DB.Command.UpdateRecord("BANKORDER", "[Id_Order]=" + Order(b, 3, t, "Epargne"), "[Id]=" + t);
+            Order(a, 1, -1, "EDF");
+
+            // Reports.BankOrder.List ouvre l'aperçu : on garde ce qu'il reçoit, puis ReportLib l'écrit dans un fichier
+            string name = null, xml = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    if (f is CommonForm.FastReportPreview p && p.Visible) { name = p.XmlReportName; xml = p.XmlDataExchangeString; p.Close(); }
+                    else if (f.Modal && f.Visible) f.Close();
+            };
+            timer.Start();
+            try { ObneTec.Reports.BankOrder.List(ObneTec.BankOrder.Type.Transfert); } finally { timer.Dispose(); }
+
+            string file = Path.Combine(Dir, "virements.xls");
+            ReportLib.FastReportCtrl.ToFile(name, xml, file, ReportLib.Export.Format.Excel, false);
+            string text = File.ReadAllText(file);
+            Assert.Contains("de Courant vers Epargne", text);
+            Assert.DoesNotContain("EDF", text);
         }
     }
 }

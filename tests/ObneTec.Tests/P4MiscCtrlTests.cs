@@ -8,6 +8,7 @@ using Xunit;
 
 namespace ObneTec.Tests
 {
+    [Collection("Database")]   // WinForms de Mono : pas en parallèle des autres fenêtres
     public class P4MiscCtrlTests
     {
         private static T Child<T>(Control aParent) where T : Control
@@ -19,6 +20,11 @@ namespace ObneTec.Tests
                 if (r != null) return r;
             }
             return null;
+        }
+
+        private static void Call(object aObj, string aMethod, params object[] aArgs)
+        {
+            aObj.GetType().GetMethod(aMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(aObj, aArgs);
         }
 
         private static string[] Texts(ComboBox aCombo)
@@ -240,6 +246,81 @@ namespace ObneTec.Tests
             }
         }
 
+        private class Num : MiscCtrl.NumericTextBox
+        {
+            public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }
+            public void Leave() { OnLeave(EventArgs.Empty); }
+        }
+
+        [Fact]
+        public void NumericTextBox_ArrowsStepTheAmountWithinTheBounds()
+        {
+            // Bornes de la simulation de prêt (LoanSimulation.Designer.cs) ; DecimalTextBox montre le symbole.
+            var n = new Num { Symbol = "€", DigitsCount = 2, Minimum = 1000, Maximum = 1500, MinMaxEnabled = true, Increment = 250, UpDownKeyIncrement = true, Value = 1200 };
+            Assert.EndsWith(",00 €", n.Text);
+            n.Key(Keys.Up); n.Key(Keys.Up);
+            Assert.Equal(1500m, n.Value);
+            n.Text = "900,5";
+            n.Leave();
+            Assert.Equal(1000m, n.Value);
+            n.ForceNegativeValue = true; n.MinMaxEnabled = false;
+            n.Text = "12,34"; n.Leave();
+            Assert.Equal(-12.34m, n.Value);
+        }
+
+        [Fact]
+        public void FormDateTimePicker_EmptyValueShowsNothingAndDeleteEmptiesANullableDate()
+        {
+            var d = new MiscCtrl.FormDateTimePicker { Nullable = true, ReadOnly = true };
+            d.Value = DBNull.Value;
+            Assert.Equal(DateTime.MinValue, d.Date);
+            d.Value = new DateTime(2024, 3, 9);
+            Assert.Equal(new DateTime(2024, 3, 9), d.Date);
+            Assert.Contains("2024", Child<MiscCtrl.LabelPlus>(d).Text);
+            Call(d, "DateTime_Value_KeyDown", d, new KeyEventArgs(Keys.Delete));
+            Assert.Equal(DBNull.Value, d.Value);
+            Assert.Equal("", Child<MiscCtrl.LabelPlus>(d).Text);
+        }
+
+        [Fact]
+        public void DateTimeSpan_KeepsTheEndAfterTheStart_AndDecimalSpanKeepsItsBounds()
+        {
+            var s = new MiscCtrl.DateTimeSpan();
+            int n = 0;
+            s.DateChanged += (o, e) => n++;
+            s.MaxDateValue = new DateTime(2024, 3, 10);
+            s.MinDateValue = new DateTime(2024, 3, 12);
+            Assert.Equal(new DateTime(2024, 3, 12), s.MaxDate);
+            s.MaxDateValue = new DateTime(2024, 3, 1);
+            Assert.Equal(new DateTime(2024, 3, 1), s.MinDate);
+            Assert.True(n > 0);
+
+            var d = new MiscCtrl.DecimalSpan { Symbol = "€", MaxValue = 20m };
+            d.MinValue = 50.5m;
+            Assert.Equal(50.5m, d.MaxValue);
+            d.MaxValue = 10m;
+            Assert.Equal(10m, d.MinValue);
+        }
+
+        [Fact]
+        public void KeywordSearchCtrl_SearchesWhenTypingPausesAndWhenCleared()
+        {
+            using (var f = new Form())
+            {
+                var k = new MiscCtrl.KeywordSearchCtrl();
+                f.Controls.Add(k);
+                f.Show();
+                var found = new System.Collections.Generic.List<string>();
+                k.Search += (s, e) => found.Add(k.Text);
+                k.Text = "loyer";
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                while (found.Count == 0 && sw.ElapsedMilliseconds < 5000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(new[] { "loyer" }, found);
+                Call(k, "Btn_Clear_Click", k, EventArgs.Empty);
+                Assert.Equal("", found.Last());
+            }
+        }
+
         [Theory]
         [InlineData(typeof(MiscCtrl.LabelPlus))]
         [InlineData(typeof(MiscCtrl.ImageBtn))]
@@ -261,6 +342,7 @@ namespace ObneTec.Tests
         [InlineData(typeof(MiscCtrl.VerticalTabLabel))]
         [InlineData(typeof(MiscCtrl.ShadowCtrl))]
         [InlineData(typeof(MiscCtrl.SimpleImage))]
+        [InlineData(typeof(MiscCtrl.TopAboutBox))]
         public void DisplayControl_CreatesAndPaints(Type aType)
         {
             using (var f = new Form { Size = new Size(300, 200) })

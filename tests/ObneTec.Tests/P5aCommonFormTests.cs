@@ -7,12 +7,15 @@ using System.Windows.Forms;
 using CommonForm;
 using DataBaseLib;
 using Xunit;
+using System.Drawing;
+using static ObneTec.Tests.P5bCommonFormTests;
 
 namespace ObneTec.Tests
 {
     /// <summary>
     /// Dialogues communs (P5a) : dossiers, emplacement des données, journal des sauvegardes, à
-    /// propos, somme en lettres, écran de démarrage, fenêtres d'attente et de progression. Chaque
+    /// propos, somme en lettres, emprunt, démarrage, attente et progression ; et (P5b) PDF, GED,
+    /// imprimante, filtre d'une grille, import texte. Chaque
     /// test part d'une base neuve dans un dossier temporaire ; les réglages vont sous une clé de
     /// test (SoftName "ObneTecP5aTests").
     /// </summary>
@@ -130,16 +133,45 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void BackupLogListsTheBackupRowsNewestFirst()
+        public void BackupLogListsTheBackupsWrittenByTheBackupNewestFirst()
         {
-            int first = DB.Tools.AddNewEmptyRecord("BACKUP");
-            int last = DB.Tools.AddNewEmptyRecord("BACKUP");
+            string first = Path.Combine(Dir, "a.bkp"), last = Path.Combine(Dir, "b.bkp");
+            Assert.True(DataBaseLib.Backup.BackupExe(first, false, false));
+            Assert.True(DataBaseLib.Backup.BackupExe(last, false, false));
             Shown(new BackupLog(), f =>
             {
                 var grid = Field<DataGridView>(f, "Grid_Log");
                 Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal(last, Convert.ToInt32(grid.Rows[0].Cells["Id"].Value));
-                Assert.Equal(first, Convert.ToInt32(grid.Rows[1].Cells["Id"].Value));
+                Assert.Equal(last, grid.Rows[0].Cells["FileName"].Value);
+                Assert.Equal(new FileInfo(first).Length, Convert.ToInt64(grid.Rows[1].Cells["FileSize"].Value));
+            });
+        }
+
+        [Fact]
+        public void LoanTableGivesTheAnnuityAndItsCapitalShare_SimulationStepsTheDuration()
+        {
+            string page = Path.Combine(Path.GetTempPath(), "VelviRelTempDir", "Html", "index.html");
+            Shown(new LoanSimulation { FormType = CommonForm.Dialog.LoanSimulation.FormType.Table }, f =>
+            {
+                Field<MiscCtrl.NumericTextBox>(f, "Ed_Capital_From").Value = 100000;
+                Field<NumericUpDown>(f, "Ed_Duration_From").Value = 120;
+                Field<MiscCtrl.NumericTextBox>(f, "Ed_Rate_From").Value = 3;
+                string html = File.ReadAllText(page);
+                Assert.Contains("965,61", html);          // mensualité de 100 000 sur 120 mois à 3 %
+                Assert.Contains("74,11 %", html);         // part du capital dans la 1re mensualité
+                Assert.Contains("<b>ANNEE 10", html);
+            });
+            Shown(new LoanSimulation { FormType = CommonForm.Dialog.LoanSimulation.FormType.Simulation }, f =>
+            {
+                Field<MiscCtrl.NumericTextBox>(f, "Ed_Capital_From").Value = 100000;
+                Field<MiscCtrl.NumericTextBox>(f, "Ed_Rate_From").Value = 3;
+                Field<NumericUpDown>(f, "Ed_Duration_From").Value = 120;
+                Field<NumericUpDown>(f, "Ed_Duration_To").Value = 240;
+                Field<NumericUpDown>(f, "Ed_Duration_Stage").Value = 120;
+                Field<RadioButton>(f, "Check_Duration").Checked = true;
+                string html = File.ReadAllText(page);
+                Assert.Contains("965,61", html);
+                Assert.Contains("554,60", html);          // 240 mois
             });
         }
 
@@ -208,6 +240,75 @@ namespace ObneTec.Tests
             Assert.True(CompressLib.Zip.CompressFile(src, zip, 9, true));
             Assert.True(new FileInfo(zip).Length > 0);
             Assert.Empty(Application.OpenForms.OfType<GaugeForm>());
+        }
+
+        [Fact]
+        public void PdfPicker_ReturnsTheChosenDocumentAndTitle()
+        {
+            string pdf = TempFile(".pdf");
+            File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
+            string name = "", title = "";
+            WhileModal(() => Assert.True(CommonForm.Dialog.SelectPdf.Show(CommonForm.Dialog.SelectPdf.Type.Select, ref name, ref title)),
+                       f => { ((SelectPdf)f).SetDocument(pdf); Invoke(f, "Btn_Ok_Click"); });
+            Assert.Equal(pdf, name);
+            Assert.Equal(Path.GetFileNameWithoutExtension(pdf), title);
+        }
+
+        [Fact]
+        public void DocumentManager_ShowsTheImagesOfTheCurrentFile()
+        {
+            var thumb = new MemoryStream();
+            using (var bmp = new Bitmap(8, 8)) bmp.Save(thumb, System.Drawing.Imaging.ImageFormat.Jpeg);
+            foreach (int file in new[] { File_, File_ + 50 })
+                using (var cmd = new System.Data.SQLite.SQLiteCommand("INSERT INTO [DOCUMENTIMG] ([Id_File], [Id_Ref], [Tag], [Title], [ImgMini]) VALUES (" + file + ", 0, 0, 'Facture', @img)", DB.Connection.DBConnection))
+                {
+                    cmd.Parameters.AddWithValue("@img", thumb.ToArray());
+                    cmd.ExecuteNonQuery();
+                }
+            int count = -1;
+            WhileModal(() => CommonForm.Dialog.DocumentManagementSystem.Show(),
+                       f => count = ((MiscCtrl.ImagesListViewer)Find<MiscCtrl.Ged_Images_>(f, "Ged_ImagesCtrl").Controls.Find("ImagesListViewerCtrl", true).Single()).ImagesCount);
+            Assert.Equal(1, count);
+        }
+
+        [Fact]
+        public void PrinterSettings_OpenFromTheMenuPath_AndSayWhenNoPrinterIsInstalled()
+        {
+            string info = null;
+            WhileModal(() => PrintersLib.Config.PrinterConfigDialog(), f => info = Find<Label>(f, "Lab_Info").Text + "|" + Find<Control>(f, "Btn_Ok").Enabled);
+            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0) Assert.Equal("Aucune imprimante n'est installée.|False", info);
+            else Assert.EndsWith("|True", info);
+        }
+
+        [Fact]
+        public void GridFilter_ReturnsTheEditedCriteria()
+        {
+            string[] queries = { "Title=Loyer" };
+            bool change = false;
+            WhileModal(() => change = CommonLib.DataGridView.FilterDlg(new[] { "Titre=Title", "Montant=Amount" }, ref queries), f => Invoke(f, "Btn_Ok_Click"));
+            Assert.True(change);
+            Assert.Equal(new[] { "Title=Loyer" }, queries);
+        }
+
+        [Fact]
+        public void TextImportDialog_MapsTheFileColumnsByTitle_InTheModelThatTheImportReads()
+        {
+            string file = TempFile(".csv");
+            File.WriteAllText(file, "Date;Titre;Montant;Autre\r\n05/03/2024;Boulangerie;-4,20;x\r\n\r\n", System.Text.Encoding.GetEncoding(1252));
+            string model = File.ReadAllText(Path.Combine(Bin, "Ressources", "DataModel", "BankOperationFields.xml"));
+            using (var dlg = new DataImportSelectFieldsList { XmlDataBaseFieldsModelString = model, FileName = file })
+            {
+                dlg.Show();
+                Assert.Equal("Point virgule", Find<ComboBox>(dlg, "Cb_Separator").Text);
+                Invoke(dlg, "Btn_Ok_Click");
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                Assert.Equal(new[] { "Date;Titre;Montant;Autre", "05/03/2024;Boulangerie;-4,20;x" }, dlg.ImportData);
+                Assert.Equal(";", dlg.Separator);
+                var doc = new System.Xml.XmlDocument();
+                doc.LoadXml(dlg.XmlImportModelString);
+                Assert.Equal(new[] { "BankOperationDate=Date", "BankOperationTitle=Titre", "BankOperationAmount=Montant" },
+                             doc.SelectNodes("Columns/Column").Cast<System.Xml.XmlNode>().Select(n => n["FieldName"].InnerText + "=" + n["ImportColumnTitle"].InnerText));
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Path = System.IO.Path;
 using Guid = System.Guid;
@@ -9,6 +11,8 @@ using BradaTra;
 using DataBaseLib;
 using Xunit;
 using Time = CommonLib.DatesTimes.Time;
+using Timer = System.Windows.Forms.Timer;
+using BradaTra.Components;
 
 namespace ObneTec.Tests
 {
@@ -18,7 +22,6 @@ namespace ObneTec.Tests
     [Collection("Database")]
     public class P6AgendaTests : IDisposable
     {
-        // Les listes par défaut sont lues à côté de l'exe (AppLib.Path.Software), ici le lanceur de tests.
         static readonly string SeedDir = Path.Combine(AppLib.Path.Software().Replace('\\', '/'), "Ressources", "DataDefault");
         static readonly string[] Seeds = { "AgendaSaintsDays.xml", "AgendaInfosDays.xml", "AgendaPublicHolidays.xml", "AgendaCategoriesList.xml" };
         readonly System.Collections.Generic.List<string> Copied = new System.Collections.Generic.List<string>();
@@ -38,14 +41,20 @@ namespace ObneTec.Tests
             UpDate.LaunchScript(Script);
             AppData.Id_File = 3;
 
-            string from = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Ressources", "DataDefault");
-            Directory.CreateDirectory(SeedDir);
-            foreach (string f in Seeds)
-                if (!File.Exists(Path.Combine(SeedDir, f)))
-                {
-                    File.Copy(Path.Combine(from, f), Path.Combine(SeedDir, f));
-                    Copied.Add(Path.Combine(SeedDir, f));
-                }
+            // Les listes par défaut et les rapports sont lus à côté de l'exe, ici le lanceur de tests.
+            string res = Path.Combine(Path.GetDirectoryName(Script), "..", "Ressources");
+            CopyInto(Path.Combine(res, "DataDefault"), SeedDir, Seeds);
+            CopyInto(Path.Combine(res, "Reports"), AppLib.Path.ReportsResources().Replace('\\', '/'), Directory.GetFiles(Path.Combine(res, "Reports")).Select(Path.GetFileName).ToArray());
+        }
+
+        void CopyInto(string aFrom, string aTo, string[] aFiles)
+        {
+            Directory.CreateDirectory(aTo);
+            foreach (string f in aFiles.Where(x => !File.Exists(Path.Combine(aTo, x))))
+            {
+                File.Copy(Path.Combine(aFrom, f), Path.Combine(aTo, f));
+                Copied.Add(Path.Combine(aTo, f));
+            }
         }
 
         public void Dispose()
@@ -64,6 +73,49 @@ namespace ObneTec.Tests
         static T Find<T>(Control aParent, string aName) where T : Control
         {
             return (T)aParent.Controls.Find(aName, true)[0];
+        }
+
+        static object Call(object aObject, string aMethod, params object[] aArgs)
+        {
+            MethodInfo m = aObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == aMethod && x.GetParameters().Length == aArgs.Length && (aArgs.Length < 2 || x.GetParameters()[1].ParameterType.IsInstanceOfType(aArgs[1])));
+            try { return m.Invoke(aObject, aArgs); } catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        static void Pump(int aMs)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(aMs); DateTime.Now < end; System.Threading.Thread.Sleep(20)) Application.DoEvents();
+        }
+
+        // Chaque fenêtre modale passe une fois par aOnModal, hors du Tick (ses propres modales passent aussi), puis est fermée.
+        static void WhileModal(Action aAction, Action<Form> aOnModal)
+        {
+            var seen = new System.Collections.Generic.HashSet<Form>();
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && seen.Add(x)).ToList())
+                    f.BeginInvoke((Action)(() => { try { aOnModal(f); } finally { if (f.Visible) f.Close(); } }));
+            };
+            timer.Start();
+            try { aAction(); } finally { timer.Dispose(); }
+        }
+
+        static AgendaDaysEventsCtrl Column(Form aForm, DateTime aDate)
+        {
+            for (int i = 1; i <= 7; i++)
+            {
+                var c = Find<AgendaDaysEventsCtrl>(aForm, "DaysEventsCtrl" + i);
+                if (c.Date.Date == aDate.Date) return c;
+            }
+            return null;
+        }
+
+        static AgendaWeek OpenWeek()
+        {
+            var form = new AgendaWeek { ShowAnniversary = false, ConfigEnabled = true, Size = new System.Drawing.Size(1100, 800) };
+            form.Show(); Pump(300);
+            return form;
         }
 
         [Fact]
@@ -165,11 +217,119 @@ namespace ObneTec.Tests
             form.Close();
             form.Dispose();
 
+            // Les six mois se partagent la largeur du panneau une fois celui-ci placé ; un double-clic choisit le jour.
             var calendar = new AgendaCalandar();
             calendar.Show();
-            Application.DoEvents();
-            calendar.Close();
+            Pump(200);
+            var month = Find<AgendaMonthCalendarCtrl>(calendar, "MonthCtrl1");
+            Assert.True(month.Width > calendar.ClientSize.Width / 8 && month.Height > calendar.ClientSize.Height / 2);
+            Call(month, "OnSelect", new AgendaMonthCalendarCtrl.CtrlEventArgs(Monday));
+            Assert.Equal(DialogResult.OK, calendar.DialogResult);
+            Assert.Equal(Monday, calendar.Date);
             calendar.Dispose();
+        }
+
+        [Fact]
+        public void DraggingAnEvent_MovesIt_AndItsSeriesWhenConfirmed()
+        {
+            DateTime today = DateTime.Now.Date;
+            int id = AddEvent(today, 10, 11, "Cours");
+            int child = AddEvent(today.AddDays(7), 10, 11, "Cours");
+            DB.Direct.SetField("AGENDA", "Id_Event", child, id);
+            var form = OpenWeek();
+            var col = Column(form, today);
+            int x = col.Width / 2, y = 0;
+            for (; y < col.Height && col.MouseEventId != id; y += 2) Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Assert.Equal(id, col.MouseEventId);
+
+            // La poignée du coin haut gauche déplace l'évènement de 80 pixels vers le bas.
+            var r = (System.Drawing.Rectangle)typeof(AgendaDaysEventsCtrl).GetField("MouseEventRect", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(col);
+            Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.None, 0, r.Left + 5, r.Top + 5, 0));
+            Call(col, "OnMouseDown", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 5, r.Top + 5, 0));
+            for (int k = 1; k <= 10; k++) Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.Left, 0, r.Left + 5, r.Top + 5 + k * 8, 0));
+            WhileModal(() => Call(col, "OnMouseUp", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 5, r.Top + 85, 0)), f => f.DialogResult = DialogResult.Yes);
+            form.Dispose();
+
+            DateTime moved = Agenda.Event.GetStartDate(id);
+            Assert.Equal(today, moved.Date);
+            Assert.True(moved.TimeOfDay > new TimeSpan(10, 0, 0));
+            Assert.Equal(moved.AddDays(7), Agenda.Event.GetStartDate(child));
+        }
+
+        [Fact]
+        public void ColumnMenu_DeletesTheSelectedEvent_AfterConfirmation()
+        {
+            DateTime today = DateTime.Now.Date;
+            int id = AddEvent(today, 9, 10, "Annulé");
+            var form = OpenWeek();
+            var col = Column(form, today);
+            col.SelectEvent(id);
+            WhileModal(() => Call(col, "Menu_Delete_Click", null, EventArgs.Empty), f => f.DialogResult = DialogResult.Yes);
+            form.Dispose();
+            Assert.False(Agenda.Exist(id));
+        }
+
+        [Fact]
+        public void AlarmListSearch_BringsTheWeekToTheEvent()
+        {
+            DateTime day = DateTime.Now.Date.AddDays(-10);
+            int id = AddEvent(day, 8, 9, "Rappel");
+            DB.Direct.SetField("AGENDA", "Alarm_Active", id, true);
+            DB.Direct.SetField("AGENDA", "Alarm_Date", id, DateTime.Now.AddMinutes(-5));
+            var form = OpenWeek();
+            var button = Find<AlarmBtnCtrl>(form, "AlarmBtnCtrl");
+            button.RefreshCtrl();
+            Assert.True(button.Enabled);
+            WhileModal(() => Call(button, "Btn_Click", null, EventArgs.Empty), f =>
+            {
+                Find<ListView>(f, "List").Items[0].Selected = true;
+                Call(f, "Btn_Search_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal(id, Column(form, day).EventId);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void WeekReport_ListsTheEventsOfEachDay()
+        {
+            AddEvent(Monday.AddDays(1), 14, 15, "Dentiste");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+            WhileModal(() => Agenda.Reports.Week(Monday), f =>
+            {
+                var p = (CommonForm.FastReportPreview)f;
+                p.Report(p.XmlReportName, p.XmlDataExchangeString, file, p.XmlDataString, ReportLib.Export.Format.Excel, false, "");
+            });
+            string text = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Contains("Semaine n°12", text);
+            Assert.True(text.IndexOf("Mardi 19 mars") < text.IndexOf("Dentiste") && text.IndexOf("Dentiste") < text.IndexOf("Mercredi 20 mars"));
+        }
+
+        [Fact]
+        public void DaysList_RenamesASaint_AndConfigSavesTheHours()
+        {
+            Agenda.DaysString.Default.Add(AppData.Id_File, "AGENDASAINTSDAYS", "AgendaSaintsDays.xml");
+            WhileModal(() => Agenda.DaysString.ListDlg("Liste des saints du jour", "AGENDASAINTSDAYS", false, true, false, true), f =>
+            {
+                if (f is DaysStringList)
+                {
+                    Find<ListView>(f, "List").Items[2].Selected = true;   // 3 janvier
+                    Call(f, "Btn_Edit_Click", null, EventArgs.Empty);
+                }
+                else
+                {
+                    Find<TextBox>(f, "Ed_Title").Text = "Edité";
+                    Find<Button>(f, "Btn_Ok").PerformClick();
+                }
+            });
+            Assert.Equal("Edité", Agenda.SaintsDays.Get(new DateTime(2025, 1, 3)));
+
+            WhileModal(() => BradaTra.Dialog.AgendaConfig.Show(), f =>
+            {
+                Find<NumericUpDown>(f, "Ed_FirstHour").Value = 7;
+                Find<Button>(f, "Btn_Ok").PerformClick();
+            });
+            Assert.Equal(7, Agenda.Properties.Data.TimeSlot.FirstHour.Get());
         }
     }
 }

@@ -68,6 +68,8 @@ namespace ObneTec.Tests
         {
             var list = new BankAccountOperationListCtrl { Dock = DockStyle.Fill, BankId = Bank, Year = Year };
             host.Controls.Add(list);
+            host.Width = 1200;
+            host.Height = 800;
             host.Show();
             list.XmlDataBaseFieldsModel = BankOperation.Data.GetXmlDataBaseFieldsModelString();
             list.CreateDataSet();
@@ -75,8 +77,12 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void MainWindowLoadsOnEmptyDataFolderAndCreatesTheDatabase()
+        public void MainWindowLoadsAndOpensTheDatabaseOfTheDataFolder()
         {
+            // Sous xunit, fMain cherche Update\dbUpdateScript à côté de l'exe du lanceur : le
+            // schéma est donc posé d'abord, dans le dossier que fMain relit au chargement.
+            OpenDataBase();
+            DB.Connection.DBClose();
             using (var f = new fMain())
             {
                 f.Show();
@@ -84,8 +90,7 @@ namespace ObneTec.Tests
                 // La base est créée dans le dossier de données lu par fMain (clé de registre)
                 Assert.StartsWith(Dir, DataBaseLib.Location.DataBasePath());
                 Assert.True(File.Exists(DataBaseLib.Location.DataBasePath()));
-                // Le script de mise à jour a créé les tables sur la base neuve
-                Assert.Equal(0, DB.Command.RecordCount("BANKOPERATION", ""));
+                Assert.Equal(1, DB.Command.RecordCount("BANKACCOUNT", ""));
                 f.Close();
             }
         }

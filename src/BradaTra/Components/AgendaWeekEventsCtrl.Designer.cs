@@ -731,6 +731,8 @@ namespace BradaTra.Components
       // DayTimeScaleCtrl
       // 
       this.DayTimeScaleCtrl.Dock = System.Windows.Forms.DockStyle.Left;
+      this.DayTimeScaleCtrl.HourLineLeftMargin = 30;
+      this.DayTimeScaleCtrl.HalfHourLineLeftMargin = 48;
       this.DayTimeScaleCtrl.Name = "DayTimeScaleCtrl";
       this.DayTimeScaleCtrl.Size = new System.Drawing.Size(64, 566);
       this.DayTimeScaleCtrl.Change += new BradaTra.Components.AgendaDayTimeScaleCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
@@ -745,6 +747,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl1.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl1.Name = "DaysEventsCtrl1";
+      this.DaysEventsCtrl1.ShowHourText = false;
+      this.DaysEventsCtrl1.ShowHalfHourText = false;
       this.DaysEventsCtrl1.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl1.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl1.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -771,6 +775,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl2.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl2.Name = "DaysEventsCtrl2";
+      this.DaysEventsCtrl2.ShowHourText = false;
+      this.DaysEventsCtrl2.ShowHalfHourText = false;
       this.DaysEventsCtrl2.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl2.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl2.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -797,6 +803,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl3.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl3.Name = "DaysEventsCtrl3";
+      this.DaysEventsCtrl3.ShowHourText = false;
+      this.DaysEventsCtrl3.ShowHalfHourText = false;
       this.DaysEventsCtrl3.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl3.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl3.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -823,6 +831,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl4.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl4.Name = "DaysEventsCtrl4";
+      this.DaysEventsCtrl4.ShowHourText = false;
+      this.DaysEventsCtrl4.ShowHalfHourText = false;
       this.DaysEventsCtrl4.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl4.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl4.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -849,6 +859,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl5.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl5.Name = "DaysEventsCtrl5";
+      this.DaysEventsCtrl5.ShowHourText = false;
+      this.DaysEventsCtrl5.ShowHalfHourText = false;
       this.DaysEventsCtrl5.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl5.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl5.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -875,6 +887,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl6.Dock = System.Windows.Forms.DockStyle.Left;
       this.DaysEventsCtrl6.Name = "DaysEventsCtrl6";
+      this.DaysEventsCtrl6.ShowHourText = false;
+      this.DaysEventsCtrl6.ShowHalfHourText = false;
       this.DaysEventsCtrl6.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl6.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl6.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
@@ -901,6 +915,8 @@ namespace BradaTra.Components
       // 
       this.DaysEventsCtrl7.Dock = System.Windows.Forms.DockStyle.Fill;
       this.DaysEventsCtrl7.Name = "DaysEventsCtrl7";
+      this.DaysEventsCtrl7.ShowHourText = false;
+      this.DaysEventsCtrl7.ShowHalfHourText = false;
       this.DaysEventsCtrl7.Size = new System.Drawing.Size(138, 566);
       this.DaysEventsCtrl7.Change += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       this.DaysEventsCtrl7.ChangeEventDate += new BradaTra.Components.AgendaDaysEventsCtrl.ChangeEventDateEventHandler(this.DaysEventsCtrl_ChangeEventDate);
