@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 
 namespace GfxLib
 {
@@ -10,8 +11,11 @@ namespace GfxLib
     {
         public static void BmpFileToJpgFile(string aBmpFileName, string aJpgFileName)
         {
-            using (Image lImage = Image.FromFile(aBmpFileName))
-                lImage.Save(aJpgFileName, ImageFormat.Jpeg);
+            // Par des flux : les chemins à barres obliques inverses du programme passent ainsi par les fichiers.
+            using (FileStream lIn = File.OpenRead(aBmpFileName))
+            using (Image lImage = Image.FromStream(lIn))
+            using (FileStream lOut = File.Create(aJpgFileName))
+                lImage.Save(lOut, ImageFormat.Jpeg);
         }
     }
 }

@@ -45,7 +45,11 @@ namespace ObneTec.Tests
             string target = AppLib.Path.ReportsResources().Replace('\\', '/');
             Directory.CreateDirectory(target);
             foreach (string f in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(Script), "..", "Ressources", "Reports")))
-                if (!File.Exists(Path.Combine(target, Path.GetFileName(f)))) { File.Copy(f, Path.Combine(target, Path.GetFileName(f))); Copied.Add(Path.Combine(target, Path.GetFileName(f))); }
+            {
+                string copy = Path.Combine(target, Path.GetFileName(f));
+                if (!File.Exists(copy)) Copied.Add(copy);
+                File.Copy(f, copy, true);
+            }
         }
 
         int Order(int bank, int type, int link, string title)

@@ -283,11 +283,11 @@ namespace ObneTec.Tests
         [Fact]
         public void GridFilter_ReturnsTheEditedCriteria()
         {
-            string[] queries = { "Title=Loyer" };
+            string[] queries = { "[BANKOPERATION].[OperationTitle]=Loyer" };
             bool change = false;
-            WhileModal(() => change = CommonLib.DataGridView.FilterDlg(new[] { "Titre=Title", "Montant=Amount" }, ref queries), f => Invoke(f, "Btn_Ok_Click"));
+            WhileModal(() => change = CommonLib.DataGridView.FilterDlg(new[] { "Titre=[BANKOPERATION].[OperationTitle]", "Montant=[BANKOPERATION].[OperationAmount]" }, ref queries), f => Invoke(f, "Btn_Ok_Click"));
             Assert.True(change);
-            Assert.Equal(new[] { "Title=Loyer" }, queries);
+            Assert.Equal(new[] { "[BANKOPERATION].[OperationTitle]=Loyer" }, queries);
         }
 
         [Fact]

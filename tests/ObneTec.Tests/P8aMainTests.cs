@@ -44,6 +44,8 @@ namespace ObneTec.Tests
             AppData.Id_File = File_;
             Bank = NewRow("BANKACCOUNT", "Id_File", File_, "Deleted", false, "BankTitle", "Compte courant", "EstimatedDate", DateTime.Today.AddDays(10),
                           "EnableToCheck", true, "EnableCreditOrder", true, "EnableDebitOrder", true, "EnableSchedule", true);
+            // Comme fMain au choix du compte : le filtre des opérations est celui du compte (aucun ici)
+            BankOperation.Filter.Data.Load(Bank);
         }
 
         static int NewRow(string table, params object[] fieldValues)
@@ -85,7 +87,10 @@ namespace ObneTec.Tests
             DB.Connection.DBClose();
             using (var f = new fMain())
             {
-                f.Show();
+                // Une boîte modale au chargement (erreur d'une étape) est fermée et fait échouer le test au lieu de le bloquer
+                string modal = null;
+                P5bCommonFormTests.WhileModal(() => f.Show(), m => modal = m.GetType().Name + " " + m.Text);
+                Assert.Null(modal);
                 Assert.True(DB.Connection.DBIsOpen());
                 // La base est créée dans le dossier de données lu par fMain (clé de registre)
                 Assert.StartsWith(Dir, DataBaseLib.Location.DataBasePath());
