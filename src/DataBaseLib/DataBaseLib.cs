@@ -400,7 +400,7 @@ namespace DataBaseLib
                         }
                     // The named column must exist. Its width is not counted in the sum, so it
                     // takes whatever space is left.
-                    _Grid.Columns[_ColumnResizeName].Width = _Grid.DisplayRectangle.Width - lAllColW + 1;
+                    _Grid.Columns[_ColumnResizeName].Width = Math.Max(_Grid.Columns[_ColumnResizeName].MinimumWidth + 2, _Grid.DisplayRectangle.Width - lAllColW + 1);
                     if (_Grid.BorderStyle == BorderStyle.FixedSingle)
                         {
                         _Grid.Columns[_ColumnResizeName].Width = _Grid.Columns[_ColumnResizeName].Width - 2;

@@ -226,50 +226,53 @@ namespace ObneTec.Tests
                 Assert.Equal(1, list.RowCount);
             }
         }
+
         [Fact]
-        public void ExploreEntries()
+        public void EveryMainWindowEntryReachesItsDialog()
         {
             OpenDataBase();
             DB.Direct.SetField("USERFILE", "AutoOpen", File_, true);
+            // Saisie par la fenêtre d'opération plutôt que dans la grille, pour que Ajouter/Modifier ouvrent un dialogue
             BDObject.SetBoolValue(File_, "BankOperation", "EditInGrid", false);
             AddOperation(DateTime.Today, "Courses", -20m);
             DB.Connection.DBClose();
-            var names = new[] { "Menu_File_Open","Menu_File_Create","Menu_File_Edit","Menu_File_Delete","Menu_File_LaunchWebSite","Menu_File_Properties","Menu_File_ColorsSetting","Menu_File_Printer","Menu_File_Scanner",
-              "MenuStrip_Budget_Expense","MenuStrip_Budget_Receipt","MenuStrip_Budget_BalanceSheet","MenuStrip_OrderList_Debit","MenuStrip_OrderList_Credit","MenuStrip_OrderList_Transferts","MenuStrip_Order_Transfert","Menu_BankSchedule",
-              "Menu_Charts_BankAccountEvolution","Menu_Charts_OperationTypeDistribution","Menu_Charts_ExpenseDistribution","Menu_Charts_ReceiptDistribution","Menu_Charts_ExpenseEvolution","Menu_Charts_ReceiptEvolution",
-              "Menu_Reports_BankAccountList","Menu_Reports_BankDetails","Menu_Reports_BankOperationList","Menu_Reports_CheckStatement","Menu_Reports_OrderDebitList","Menu_Reports_OrderCreditList","Menu_Reports_OrderTransfertList","Menu_Reports_BankSchedule","Menu_Reports_Custom",
-              "Menu_Tools_Backup_Save","Menu_Tools_Backup_Restore","Menu_Tools_Backup_Save_Json","Menu_Tools_Backup_Repare","Menu_Tools_Data_Location","Menu_Tools_Backup_Log","Menu_Tools_Data_EraseAll","Menu_Tools_Trash",
-              "Menu_Tools_Synchronization_Run","Menu_Tools_Synchronization_Journal","Menu_Tools_Ged","Menu_Tools_Loan_Table","Menu_Tools_Loan_Simulation","Menu_Tools_NumberToWords","Menu_Tools_Search",
-              "Menu_Tools_Import_Txt","Menu_Tools_Import_Qif","Menu_Tools_Import_Ofx","Menu_Tools_Export_Txt","Menu_Tools_Export_Qif","Menu_Tools_Export_OFX","Menu_Tools_BankReconciliation","Menu_Tools_BankBalanceTotal","Menu_Tools_AutoComplete",
-              "Menu_Tools_Agenda","Menu_Tools_Calendar","Menu_Registration_Mail","Menu_Registration_Key","Menu_Help_About","Menu_Help_NotShowPromo","Menu_File_AutoOpen",
-              "Btn_Synchronization","Btn_Agenda","Btn_Charts","Btn_BalanceSheet","Btn_Search","Btn_BankSchedule","Btn_BankReconciliation","Btn_Erase_Demo_Data",
-              "Btn_BankAccount_Add","Btn_BankAccount_Edit","Btn_BankAccount_Delete","Btn_BankAccount_BankReconciliation","Btn_BankAccount_BalanceTotal","Btn_BankAccount_Print",
-              "Btn_BankOperation_Add","Btn_BankOperation_Edit","Btn_BankOperation_Delete","Btn_BankOperation_Filter","Btn_BankOperation_Print","Menu_File_Close" };
-            var log = new System.Text.StringBuilder();
+            // Entrée de fMain (menu ou bouton) → fenêtre attendue. Hors test : pages web, programmes externes,
+            // Quitter, et les impressions/agenda qui lisent Ressources\ à côté de l'exe (ici celui du lanceur xunit).
+            var entries = new (string Entry, string Form)[] {
+                ("Menu_File_Open", "OpenUserFile"), ("Menu_File_Create", "EnterUserFile"), ("Menu_File_Delete", "DeleteConfirmMsg"),
+                ("Menu_File_Properties", "EnterProperties"), ("Menu_File_ColorsSetting", "ColorsSetting"), ("Menu_File_Printer", "PrinterConfig"),
+                ("Menu_File_Scanner", "ScannerConfig"), ("MenuStrip_Budget_Expense", "EnterBankItem"), ("Btn_BalanceSheet", "BalanceSheetViewer"),
+                ("MenuStrip_OrderList_Debit", "EnterBankOrderList"), ("MenuStrip_Order_Transfert", "EnterBankTransfert"), ("Btn_BankSchedule", "EnterBankScheduleList"),
+                ("Btn_Charts", "BankChartViewer"), ("Menu_Reports_BankOperationList", "SelectDatePeriod"), ("Menu_Reports_Custom", "ReportsTree"),
+                ("Menu_Tools_Backup_Log", "BackupLog"), ("Menu_Tools_Data_Location", "DataLocation"), ("Menu_Tools_Trash", "DataTrashDlg"),
+                ("Menu_Tools_Synchronization_Journal", "SynchronizationList"), ("Menu_Tools_Ged", "DocumentManagementSystem"), ("Menu_Tools_Loan_Table", "LoanSimulation"),
+                ("Menu_Tools_NumberToWords", "NumberToWords"), ("Btn_Search", "BankAccountOperationQueryList"), ("Menu_Tools_Export_Txt", "DataExportSelectFieldsList"),
+                ("Btn_BankReconciliation", "BankReconciliationData"), ("Menu_Tools_BankBalanceTotal", "BankBalanceTotal"), ("Menu_Tools_AutoComplete", "BankAccountingEntryAutoComplete"),
+                ("Menu_Registration_Mail", "RegistrationOrder"), ("Menu_Help_About", "About"), ("Btn_BankAccount_Add", "EnterBankAccount"),
+                ("Btn_BankAccount_Delete", "DeleteConfirmMsg"), ("Btn_BankOperation_Edit", "EnterBankOperation"), ("Btn_BankOperation_Filter", "BankAccountOperationFilter") };
+            var wrong = new System.Collections.Generic.List<string>();
             using (var f = new fMain())
             {
-                P5bCommonFormTests.WhileModal(() => f.Show(), m => log.AppendLine("LOAD " + m.GetType().FullName + " " + m.Text));
-                log.AppendLine("file=" + AppData.Id_File);
-                foreach (string n in names)
+                P5bCommonFormTests.WhileModal(() => f.Show(), m => wrong.Add("chargement : " + m.GetType().Name));
+                foreach (var (entry, form) in entries)
                 {
-                    var fi = typeof(fMain).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-                    if (fi == null) { log.AppendLine(n + " NOFIELD"); continue; }
-                    object o = fi.GetValue(f);
-                    var got = new System.Collections.Generic.List<string>();
+                    object o = typeof(fMain).GetField(entry, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    var reached = new System.Collections.Generic.List<string>();
                     try
                     {
                         P5bCommonFormTests.WhileModal(() =>
                         {
-                            if (o is ToolStripItem t) { if (n == "Menu_File_AutoOpen") { f.GetType().GetMethod("Menu_File_DropDownOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty }); got.Add("items=" + ((ToolStripMenuItem)t).DropDownItems.Count); ((ToolStripMenuItem)t).DropDownItems[((ToolStripMenuItem)t).DropDownItems.Count-1].PerformClick(); } else t.PerformClick(); }
+                            if (o is ToolStripItem item) item.PerformClick();
                             else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });
-                        }, m => got.Add(m.GetType().FullName + " '" + m.Text + "'" + (m is System.Windows.Forms.Form && m.GetType().Name.Contains("MessageBox") ? " " + string.Join("|", m.Controls.Cast<Control>().Select(c => c.Text)) : "")));
+                        }, m => reached.Add(m.GetType().Name));
                     }
-                    catch (Exception ex) { got.Add("EXC " + (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message + " @ " + ((ex.InnerException ?? ex).StackTrace ?? "").Split('\n').FirstOrDefault()); }
-                    log.AppendLine(n + " -> " + string.Join(" ; ", got));
+                    catch (Exception ex) { reached.Add((ex.InnerException ?? ex).GetType().Name); }
+                    if (!reached.Contains(form)) wrong.Add(entry + " → " + string.Join(", ", reached));
                 }
+                Assert.Equal(1, AppData.Id_File);
                 f.Close();
             }
-            File.WriteAllText("/tmp/menu_explore.txt", log.ToString());
+            Assert.Empty(wrong);
         }
     }
 }

@@ -686,8 +686,9 @@ namespace ObneTec.Components
 
 				// Colonne Tag
 				Grid_List.Columns["Tag"].HeaderText = "";
-				// Tag is left out of the scaling loop below, so its width stays as set here.
-				Grid_List.Columns["Tag"].Width = 0;
+				// Tag is left out of the scaling loop below, so its width stays as set here: the
+				// narrowest the grid accepts (a width under MinimumWidth throws).
+				Grid_List.Columns["Tag"].Width = Grid_List.Columns["Tag"].MinimumWidth;
 
 				// Colonne OperationDate				
 				Grid_List.Columns["OperationDate"].HeaderText = "Date";
