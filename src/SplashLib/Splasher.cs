@@ -1,105 +1,64 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace SplashLib
 {
     /// <summary>
-    /// Montre un écran de démarrage sur son propre thread pendant que le programme se charge. La
-    /// jauge (GaugeMin, GaugeMax, GaugeValue) est passée aux propriétés du même nom de la forme.
+    /// Montre un écran de démarrage pendant que le programme se charge, sur le thread qui le charge
+    /// (les fenêtres de Mono ne supportent pas deux threads d'interface). La jauge (GaugeMin, GaugeMax,
+    /// GaugeValue) est passée aux propriétés du même nom de la forme, qui est alors redessinée.
     /// </summary>
     public static class Splasher
     {
-        private static readonly object Lock = new object();
         private static Form SplashForm;
-        private static Thread SplashThread;
-        private static bool Closed;
         private static int _GaugeMin;
         private static int _GaugeMax = 100;
         private static int _GaugeValue;
 
         public static void Show(Type aFormType)
         {
-            lock (Lock)
-            {
-                if (SplashThread != null) return;
-                Closed = false;
-                SplashThread = new Thread(delegate ()
-                {
-                    Form Dlg = (Form)Activator.CreateInstance(aFormType);
-                    Dlg.Load += delegate
-                    {
-                        lock (Lock)
-                        {
-                            // Fermé avant d'avoir été montré.
-                            if (Closed) { Dlg.BeginInvoke(new MethodInvoker(Dlg.Close)); return; }
-                            SetGauge(Dlg, "GaugeMin", _GaugeMin);
-                            SetGauge(Dlg, "GaugeMax", _GaugeMax);
-                            SetGauge(Dlg, "GaugeValue", _GaugeValue);
-                        }
-                    };
-                    lock (Lock) SplashForm = Dlg;
-                    System.Windows.Forms.Application.Run(Dlg);
-                    Dlg.Dispose();
-                });
-                SplashThread.IsBackground = true;
-                SplashThread.SetApartmentState(ApartmentState.STA);
-                SplashThread.Start();
-            }
+            if (SplashForm != null) return;
+            SplashForm = (Form)Activator.CreateInstance(aFormType);
+            SetGauge("GaugeMin", _GaugeMin);
+            SetGauge("GaugeMax", _GaugeMax);
+            SetGauge("GaugeValue", _GaugeValue);
+            SplashForm.Show();
+            SplashForm.Refresh();
         }
 
         public static void Close()
         {
-            lock (Lock)
-            {
-                Closed = true;
-                if (SplashForm != null && SplashForm.IsHandleCreated && !SplashForm.IsDisposed)
-                {
-                    try { SplashForm.BeginInvoke(new MethodInvoker(SplashForm.Close)); }
-                    catch (InvalidOperationException) { }
-                }
-                SplashForm = null;
-                SplashThread = null;
-            }
+            if (SplashForm == null) return;
+            SplashForm.Close();
+            SplashForm.Dispose();
+            SplashForm = null;
         }
 
-        private static void SetGauge(Form aForm, string aName, int aValue)
+        // Valeur gardée, puis passée à la forme si elle est montrée, et la forme redessinée.
+        private static void SetGauge(string aName, int aValue)
         {
-            System.Reflection.PropertyInfo Prop = aForm.GetType().GetProperty(aName);
-            if (Prop != null) Prop.SetValue(aForm, aValue, null);
-        }
-
-        // Valeur gardée, puis passée à la forme sur son thread si elle est déjà montrée (sinon à son
-        // chargement).
-        private static void Set(string aName, int aValue)
-        {
-            lock (Lock)
-            {
-                if (SplashForm != null && SplashForm.IsHandleCreated && !SplashForm.IsDisposed)
-                {
-                    Form Dlg = SplashForm;
-                    try { Dlg.BeginInvoke(new MethodInvoker(delegate { SetGauge(Dlg, aName, aValue); })); }
-                    catch (InvalidOperationException) { }
-                }
-            }
+            if (SplashForm == null || SplashForm.IsDisposed) return;
+            System.Reflection.PropertyInfo Prop = SplashForm.GetType().GetProperty(aName);
+            if (Prop != null) Prop.SetValue(SplashForm, aValue, null);
+            SplashForm.Refresh();
         }
 
         public static int GaugeMin
         {
             get { return _GaugeMin; }
-            set { _GaugeMin = value; Set("GaugeMin", value); }
+            set { _GaugeMin = value; SetGauge("GaugeMin", value); }
         }
 
         public static int GaugeMax
         {
             get { return _GaugeMax; }
-            set { _GaugeMax = value; Set("GaugeMax", value); }
+            set { _GaugeMax = value; SetGauge("GaugeMax", value); }
         }
 
         public static int GaugeValue
         {
             get { return _GaugeValue; }
-            set { _GaugeValue = value; Set("GaugeValue", value); }
+            set { _GaugeValue = value; SetGauge("GaugeValue", value); }
         }
     }
 }
