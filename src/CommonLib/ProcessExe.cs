@@ -40,9 +40,20 @@ namespace CommonLib
     /// <param name="AStr">Nom de l'executable à lancer</param>
     public static void ExeProc(string AStr)
     {
-      // On .NET Framework, ProcessStartInfo defaults to shell execution, so documents, URLs and
-      // mailto links open with their registered handler.
-      Process.Start(new ProcessStartInfo(AStr));
+      Process.Start(ShellInfo(AStr));
+    }
+
+    /// <summary>
+    /// Démarrage qui ouvre un document, une page web ou un courriel avec l'application associée
+    /// </summary>
+    /// <param name="aTarget">Fichier, adresse web ou mailto: à ouvrir</param>
+    public static ProcessStartInfo ShellInfo(string aTarget)
+    {
+      //Cet exemple montre que si on fait UseShellExecute = false il y a une erreur
+      if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+        return new ProcessStartInfo(aTarget) { UseShellExecute = true };
+      // Hors Windows (Mono), le shell ne sait pas ouvrir une cible : xdg-open la reçoit
+      return new ProcessStartInfo("xdg-open", "\"" + aTarget.Replace("\"", "\\\"") + "\"") { UseShellExecute = false };
     }
 
     /// <summary>
@@ -92,9 +103,7 @@ namespace CommonLib
       Process TmpProcess = new Process();
       try
       {
-        //Cet exemple montre que si on fait UseShellExecute = false il y a une erreur
-        TmpProcess.StartInfo.UseShellExecute = true;
-        TmpProcess.StartInfo.FileName = Tmp;
+        TmpProcess.StartInfo = ShellInfo(Tmp);
         TmpProcess.Start();
         // Start failures are swallowed, so the caller gets no sign that the page did not open.
         return;
@@ -125,9 +134,7 @@ namespace CommonLib
         Process TmpProcess = new Process();
         try
         {
-          //Cet exemple montre que si on fait UseShellExecute = false il y a une erreur
-          TmpProcess.StartInfo.UseShellExecute = true;
-          TmpProcess.StartInfo.FileName = Network;
+          TmpProcess.StartInfo = ShellInfo(Network);
           TmpProcess.Start();
           return;
         }

@@ -1138,7 +1138,7 @@ namespace MiscCtrl
                         // Process.Start can return null when the file is handed to a viewer that
                         // is already running. WaitForExit blocks the UI thread until the viewer
                         // closes.
-                        Process Proc = Process.Start(new ProcessStartInfo(TempFilePath));
+                        Process Proc = Process.Start(CommonLib.ProcessExe.ShellInfo(TempFilePath));
                         if (Proc!=null && !Proc.HasExited)
                         {
                             Proc.WaitForExit();
