@@ -42,8 +42,10 @@ namespace CommonForm
 
     private void Btn_Scan_Click(object sender, EventArgs e)
     {
-      // Aucun pilote TWAIN n'est disponible : rien ne peut être acquis.
-      ScannerConfig.NoDeviceMsg();
+      string PageFileName = System.IO.Path.GetTempPath() + "_ScanPage" + (Pages.Count + 1).ToString() + ".jpg";
+      ScannerConfig.Acquire(PageFileName);
+      Pages.Add(PageFileName);
+      Lb_Pages.Items.Add("Page " + Pages.Count.ToString());
       ControlsState();
     }
 

@@ -17,13 +17,20 @@ namespace CommonForm
       InitializeComponent();
     }
 
-    /// <summary>
-    /// Sources de numérisation TWAIN disponibles. Ce programme n'embarque aucun gestionnaire
-    /// TWAIN (ScannerLib.Twain est vide) : la liste est donc vide.
-    /// </summary>
+    /// <summary>Sources de numérisation disponibles.</summary>
     internal static string[] GetSources()
     {
-      return new string[0];
+      return ScannerDevice.Scanner.GetSources();
+    }
+
+    /// <summary>
+    /// Acquiert une page de la source choisie dans le fichier JPEG aFileName, selon les paramètres
+    /// du scanner (taille maximale, qualité JPEG).
+    /// </summary>
+    internal static void Acquire(string aFileName)
+    {
+      ScannerLib.ScannerSettings Settings = ScannerLib.Config.AppScannerSettings;
+      ScannerDevice.Scanner.Acquire(Settings.TwainSource, Settings.MaxWidth, Settings.JpegQuality, aFileName);
     }
 
     /// <summary>Message affiché quand aucun périphérique de numérisation n'est disponible.</summary>

@@ -90,8 +90,14 @@ namespace CommonForm
 
     private void Btn_Scan_Click(object sender, EventArgs e)
     {
-      // Aucun pilote TWAIN n'est disponible : rien ne peut être acquis.
-      ScannerConfig.NoDeviceMsg();
+      if (ScannerConfig.GetSources().Length == 0)
+      {
+        ScannerConfig.NoDeviceMsg();
+        return;
+      }
+      string ScanFileName = Path.GetTempPath() + "Numérisation.jpg";
+      ScannerConfig.Acquire(ScanFileName);
+      SetImage(ScanFileName);
     }
 
     private void Btn_Ok_Click(object sender, EventArgs e)

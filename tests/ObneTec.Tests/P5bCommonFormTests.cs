@@ -162,7 +162,7 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void ScannerSettings_SayNoDeviceWasFound_AndKeepTheEditedSettings()
+        public void ScannerSettings_ChooseTheListedSource_AndKeepTheEditedSettings()
         {
             var settings = ScannerLib.Config.AppScannerSettings;
             settings.TwainSourceName = "Scanner du bureau";
@@ -171,14 +171,13 @@ namespace ObneTec.Tests
             {
                 Assert.True(dlg.CanShow);
                 dlg.Show();
-                Assert.Contains("Aucun périphérique", Find<Label>(dlg, "Lab_Info").Text);
                 Find<NumericUpDown>(dlg, "Ed_JpegQuality").Value = 70;
                 Find<CheckBox>(dlg, "Check_ShowTwainUI").Checked = true;
                 Invoke(dlg, "Btn_Ok_Click");
             }
             Assert.Equal(70, settings.JpegQuality);
             Assert.True(settings.ShowTwainUI);
-            Assert.Equal("Scanner du bureau", settings.TwainSourceName);
+            Assert.Equal(ScannerDevice.Scanner.GetSources()[0], settings.TwainSourceName);   // source enregistrée absente : la première
         }
 
         [Fact]
