@@ -243,8 +243,8 @@ namespace BradaTra.Components
         }
 
         /// <summary>
-        /// This is captured once, when the control is built, and never advances. Assigning it does
-        /// not refresh the badge; the next tick or RefreshCtrl call does.
+        /// Renewed to the current time at each tick. Assigning it does not refresh the badge; the
+        /// next tick or RefreshCtrl call does.
         /// </summary>
         private DateTime _Date = DateTime.Now;
         public DateTime Date
@@ -380,6 +380,7 @@ namespace BradaTra.Components
         private void Timer_Tick(object sender, EventArgs e)
         {
             Timer_Refresh.Enabled = false;
+            Date = DateTime.Now;
             RefreshCtrl();
             Timer_Refresh.Enabled = true;
         }
@@ -513,7 +514,7 @@ namespace BradaTra.Components
             this.Btn.TextBlinkInterval = 1000;
             this.Btn.TextColor = System.Drawing.Color.White;
             this.Btn.TextFont = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
-            this.Btn.TextRect = new System.Drawing.Rectangle(45, 52, 20, 14);
+            this.Btn.TextRect = new System.Drawing.Rectangle(15, 34, 20, 14);
             this.Btn.TextRendering = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             this.Btn.TextShadowColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
             this.Btn.TextShadowDepth = 1;
