@@ -601,13 +601,13 @@ namespace BradaTra.Components
       this.panel1.Controls.Add(this.AlarmBtnCtrl);
       this.panel1.Dock = System.Windows.Forms.DockStyle.Left;
       this.panel1.Name = "panel1";
-      this.panel1.Size = new System.Drawing.Size(64, 104);
+      this.panel1.Size = new System.Drawing.Size(35, 104);
       // 
       // AlarmBtnCtrl
       // 
       this.AlarmBtnCtrl.Dock = System.Windows.Forms.DockStyle.Top;
       this.AlarmBtnCtrl.Name = "AlarmBtnCtrl";
-      this.AlarmBtnCtrl.Size = new System.Drawing.Size(64, 52);
+      this.AlarmBtnCtrl.Size = new System.Drawing.Size(35, 52);
       this.AlarmBtnCtrl.AlarmChanged += new BradaTra.Components.AlarmBtnCtrl.AlarmChangedEventHandler(this.AlarmBtnCtrl_AlarmChanged);
       this.AlarmBtnCtrl.SearchEvent += new BradaTra.Components.AlarmBtnCtrl.SearchEventHandler(this.AlarmBtnCtrl_SearchEvent);
       // 
@@ -615,7 +615,7 @@ namespace BradaTra.Components
       // 
       this.AnniversaryBtnCtrl.Dock = System.Windows.Forms.DockStyle.Fill;
       this.AnniversaryBtnCtrl.Name = "AnniversaryBtnCtrl";
-      this.AnniversaryBtnCtrl.Size = new System.Drawing.Size(64, 52);
+      this.AnniversaryBtnCtrl.Size = new System.Drawing.Size(35, 52);
       // 
       // DaysTitleCtrl1
       // 
@@ -732,9 +732,9 @@ namespace BradaTra.Components
       // 
       this.DayTimeScaleCtrl.Dock = System.Windows.Forms.DockStyle.Left;
       this.DayTimeScaleCtrl.HourLineLeftMargin = 30;
-      this.DayTimeScaleCtrl.HalfHourLineLeftMargin = 48;
+      this.DayTimeScaleCtrl.HalfHourLineLeftMargin = 33;
       this.DayTimeScaleCtrl.Name = "DayTimeScaleCtrl";
-      this.DayTimeScaleCtrl.Size = new System.Drawing.Size(64, 566);
+      this.DayTimeScaleCtrl.Size = new System.Drawing.Size(35, 566);
       this.DayTimeScaleCtrl.Change += new BradaTra.Components.AgendaDayTimeScaleCtrl.ChangeTimeSlotEventHandler(this.DaysEventsCtrl_ChangeFirstVisibleTimeSlot);
       // 
       // DayEventSpace0
