@@ -73,6 +73,13 @@ namespace BradaTra
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
       Grid_Periods.EndEdit();
+      // La ligne en cours de saisie n'est ajoutée à la table qu'en fin d'édition de la liaison.
+      BindingContext[Grid_Periods.DataSource].EndCurrentEdit();
+      // Sous Mono, un clic dans la ligne de saisie ajoute aussi une ligne vide : elle n'est pas gardée.
+      foreach (DataRow Row in CalendarDataSet.Tables[0].Select("Year IS NULL AND Title IS NULL AND BeginZA IS NULL AND EndZA IS NULL AND BeginZB IS NULL AND EndZB IS NULL AND BeginZC IS NULL AND EndZC IS NULL"))
+      {
+        Row.Delete();
+      }
 
       Zone.SetTitle(Zones.A, Ed_TitleZA.Text);
       Zone.SetDescription(Zones.A, Ed_DescriptionZA.Text);
