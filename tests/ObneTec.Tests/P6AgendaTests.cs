@@ -331,5 +331,81 @@ namespace ObneTec.Tests
             });
             Assert.Equal(7, Agenda.Properties.Data.TimeSlot.FirstHour.Get());
         }
+
+        [Fact]
+        public void AlarmFallingDueAfterTheWeekOpens_ShowsOnTheNextTick_InTheButtonsHeight()
+        {
+            var form = new AgendaWeek { ShowAnniversary = false, ConfigEnabled = true };
+            form.Show(); Pump(300);
+            // La semaine est ouverte depuis cinq minutes ; le rappel est échu depuis une minute.
+            var button = Find<AlarmBtnCtrl>(form, "AlarmBtnCtrl");
+            button.Date = DateTime.Now.AddMinutes(-5);
+            int id = AddEvent(DateTime.Now.Date.AddDays(1), 8, 9, "Rappel");
+            DB.Direct.SetField("AGENDA", "Alarm_Active", id, true);
+            DB.Direct.SetField("AGENDA", "Alarm_Date", id, DateTime.Now.AddMinutes(-1));
+            Call(button, "Timer_Tick", null, EventArgs.Empty);
+            var btn = (MiscCtrl.ImageBtn)typeof(AlarmBtnCtrl).GetField("Btn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
+            Assert.Equal("1", btn.Text);
+            Assert.True(btn.TextRect.Bottom <= button.Height && btn.TextRect.Right <= button.Width);
+
+            // La semaine tient dans sa fenêtre : pas de panneau plus large que le contrôle.
+            var week = Find<AgendaWeekEventsCtrl>(form, "AgendaWeekEventsCtrl");
+            Assert.True(Find<Panel>(form, "Pan_Main").Width < week.Width);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SeededCategory_GivesItsColoursToTheEvent()
+        {
+            Agenda.Category.Default.Add(AppData.Id_File);
+            int id = AddEvent(Monday, 10, 11, "Travail");
+            DB.Direct.SetField("AGENDA", "Id_Category", id, Convert.ToInt32(DB.Command.ExeScalar("MIN([Id])", "[AGENDACATEGORIESLIST]", "[Title]='Travail'", "")));
+            var col = new AgendaDaysEventsCtrl { Date = Monday };
+            col.LoadData();
+            var ev = ((System.Collections.IList)typeof(AgendaDaysEventsCtrl).GetField("EventList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(col))[0];
+            Assert.Equal(System.Drawing.Color.FromArgb(70, 130, 180).ToArgb(), ((System.Drawing.Color)ev.GetType().GetField("BackGroundColor").GetValue(ev)).ToArgb());
+            Assert.Equal(System.Drawing.Color.White.ToArgb(), ((System.Drawing.Color)ev.GetType().GetField("TextColor").GetValue(ev)).ToArgb());
+            col.Dispose();
+        }
+
+        [Fact]
+        public void DraggingTheDrawnCornerOfAnEvent_MovesIt()
+        {
+            DateTime today = DateTime.Now.Date;
+            int id = AddEvent(today, 10, 11, "Dentiste");
+            var form = OpenWeek();
+            var col = Column(form, today);
+            col.FirstVisibleTimeSlot = new Time(8, 0);
+            var r = (System.Drawing.Rectangle)Call(col, "GetEventRect", 0);
+            Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.None, 0, r.Left + 3, r.Top + 3, 0));
+            Call(col, "OnMouseDown", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 3, r.Top + 3, 0));
+            for (int k = 1; k <= 10; k++) Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.Left, 0, r.Left + 3, r.Top + 3 + k * 8, 0));
+            WhileModal(() => Call(col, "OnMouseUp", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 3, r.Top + 83, 0)), f => f.DialogResult = DialogResult.Yes);
+            form.Dispose();
+            Assert.True(Agenda.Event.GetStartDate(id).TimeOfDay > new TimeSpan(10, 0, 0));
+        }
+
+        [Fact]
+        public void SchoolHolidayPeriodTypedInTheGrid_IsSavedAlone()
+        {
+            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            var form = new FrenchScoolHolidays();
+            form.Show(); Pump(200);
+            var grid = Find<DataGridView>(form, "Grid_Periods");
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Year"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "2026";
+            grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["Title"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "Noël";
+            Call(form, "Btn_Ok_Click", null, EventArgs.Empty);
+            form.Dispose();
+
+            var ds = new System.Data.DataSet();
+            ds.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            Assert.Equal(1, ds.Tables[0].Rows.Count);
+            Assert.Equal("Noël", ds.Tables[0].Rows[0]["Title"]);
+        }
     }
 }
