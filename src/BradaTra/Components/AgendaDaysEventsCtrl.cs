@@ -803,7 +803,7 @@ namespace BradaTra.Components
     }
 
     [ComponentModel.Description("Marge à gauche de la ligne de heure actuelle")]
-    private int _CurrentTimeLineLeftMargin = 0;
+    private int _CurrentTimeLineLeftMargin = 20;
     public int CurrentTimeLineLeftMargin
     {
       get
@@ -1193,7 +1193,7 @@ namespace BradaTra.Components
     }
 
     [ComponentModel.Description("Marge à gauche des évènements")]
-    private int _EventLeftMargin = 5;
+    private int _EventLeftMargin = 25;
     public int EventLeftMargin
     {
       get
@@ -2305,7 +2305,7 @@ namespace BradaTra.Components
             int xEvent = 0;
             int EventWidth = ((this.Width - CurrentTimeLineRightMargin - CurrentTimeLineLeftMargin - 10) - ((EventList[i].Count - 1) * xEvent)) / EventList[i].Count;
             int EventLeft = ((EventWidth + xEvent) * (EventList[i].Pos - 1));
-            // This hit rectangle uses the current-time-line margins plus 5 px, which are the
+            // This hit rectangle uses the current-time-line margins plus 5 px, which match the
             // event margins used by GetEventRect.
             Drawing.Rectangle TempRect = new Drawing.Rectangle(CurrentTimeLineLeftMargin + 5 + EventLeft, this.TimeToPosition(EventList[i].StartTime), EventWidth * EventList[i].Width + (xEvent * (EventList[i].Width -1)), this.TimeSpanToPixel(CommonLib.DatesTimes.Time.Span(EventList[i].StartTime, EventList[i].VisibleEndTime)));
             if (GfxLib.Misc.PointIsInRectangle(new Drawing.Point(aX, aY), TempRect))
