@@ -487,16 +487,36 @@ namespace FastReport
             {
                 if (ASettings != null) lDocument.PrinterSettings = ASettings;
                 PrintSettings.Printer = lDocument.PrinterSettings.PrinterName;
-                lDocument.DocumentName = ReportInfo.Name;
+                lDocument.DocumentName = ReportInfo.Name != "" ? ReportInfo.Name : Path.GetFileNameWithoutExtension(FileName);
                 lDocument.PrintPage += (s, e) =>
                 {
+                    if (lIndex == 0) MonoJobName(lDocument.DocumentName);
                     ReportPage lPage = PreparedPages.Pages[lIndex++];
-                    e.Graphics.PageUnit = GraphicsUnit.Display;
-                    e.Graphics.ScaleTransform(100f / 96f, 100f / 96f);
-                    lPage.Draw(e.Graphics);
+                    // La page passe par une image : sur la surface d'impression de Mono, le texte dessiné
+                    // dans un rectangle est perdu et l'autre mal mis à l'échelle.
+                    using (Bitmap lBitmap = lPage.ToBitmap(3f))
+                    {
+                        e.Graphics.PageUnit = GraphicsUnit.Display;
+                        e.Graphics.DrawImage(lBitmap, 0, 0, lPage.Size.Width * 100f / 96f, lPage.Size.Height * 100f / 96f);
+                    }
                     e.HasMorePages = lIndex < PreparedPages.Count;
                 };
                 if (PreparedPages.Count > 0) lDocument.Print();
+            }
+        }
+
+        // Mono range le nom du document dans une copie de sa structure DOCINFO (PrintingServicesUnix.StartDoc) :
+        // le travail d'impression s'appellerait « Untitled ». Le nom est remis dans la structure gardée.
+        private static void MonoJobName(string AName)
+        {
+            Type lType = typeof(PrintDocument).Assembly.GetType("System.Drawing.Printing.PrintingServicesUnix");
+            System.Collections.Hashtable lDocs = lType?.GetField("doc_info", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.GetValue(null) as System.Collections.Hashtable;
+            if (lDocs == null) return;
+            foreach (object lKey in new System.Collections.ArrayList(lDocs.Keys))
+            {
+                object lInfo = lDocs[lKey];
+                lInfo.GetType().GetField("title").SetValue(lInfo, AName);
+                lDocs[lKey] = lInfo;
             }
         }
 
