@@ -1,6 +1,6 @@
 // Remplaçant des exports de FastReport (bibliothèque extérieure, non servie par un registre) :
 // chaque export écrit les pages préparées (filigrane compris pour les formats en image) dans le
-// fichier demandé : image, PDF (une image JPEG par page), classeur Excel (XML 2003), RTF, HTML,
+// fichier demandé : image, PDF (une image JPEG par page), classeur Excel (xlsx), RTF, HTML,
 // texte et CSV. Seuls les membres utilisés par le programme sont présents.
 using System;
 using System.Collections.Generic;
@@ -113,24 +113,31 @@ namespace FastReport.Export.Pdf
 
 namespace FastReport.Export.OoXML
 {
-    /// <summary>Texte des pages en classeur Excel (feuille XML), une ligne par ligne de texte</summary>
+    using DocumentFormat.OpenXml.Packaging;
+    using DocumentFormat.OpenXml.Spreadsheet;
+
+    /// <summary>Texte des pages en classeur Excel (xlsx, écrit par DocumentFormat.OpenXml), une ligne par ligne de texte</summary>
     public class Excel2007Export : ExportBase
     {
         internal override void Export(Report AReport, string AFileName)
         {
-            StringBuilder sb = new StringBuilder();
-            sb.Append("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<?mso-application progid=\"Excel.Sheet\"?>\n");
-            sb.Append("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">\n");
-            sb.Append("<Worksheet ss:Name=\"" + Escape(string.IsNullOrEmpty(AReport.ReportInfo.Name) ? "Rapport" : AReport.ReportInfo.Name) + "\"><Table>\n");
-            foreach (ReportPage lPage in AReport.PreparedPages.Pages)
-                foreach (List<string> lRow in lPage.TextRows())
-                {
-                    sb.Append("<Row>");
-                    foreach (string lCell in lRow) sb.Append("<Cell><Data ss:Type=\"String\">" + Escape(lCell) + "</Data></Cell>");
-                    sb.Append("</Row>\n");
-                }
-            sb.Append("</Table></Worksheet></Workbook>\n");
-            File.WriteAllText(AFileName, sb.ToString(), Encoding.UTF8);
+            using (SpreadsheetDocument lDocument = SpreadsheetDocument.Create(AFileName, DocumentFormat.OpenXml.SpreadsheetDocumentType.Workbook))
+            {
+                WorkbookPart lWorkbook = lDocument.AddWorkbookPart();
+                WorksheetPart lSheet = lWorkbook.AddNewPart<WorksheetPart>();
+                SheetData lData = new SheetData();
+                foreach (ReportPage lPage in AReport.PreparedPages.Pages)
+                    foreach (List<string> lRow in lPage.TextRows())
+                    {
+                        Row r = new Row();
+                        foreach (string lCell in lRow) r.Append(new Cell { DataType = CellValues.InlineString, InlineString = new InlineString(new Text(lCell)) });
+                        lData.Append(r);
+                    }
+                lSheet.Worksheet = new Worksheet(lData);
+                // nom de feuille : 31 caractères au plus
+                string lName = string.IsNullOrEmpty(AReport.ReportInfo.Name) ? "Rapport" : AReport.ReportInfo.Name;
+                lWorkbook.Workbook = new Workbook(new Sheets(new Sheet { Id = lWorkbook.GetIdOfPart(lSheet), SheetId = 1, Name = lName.Substring(0, Math.Min(31, lName.Length)) }));
+            }
         }
     }
 }
