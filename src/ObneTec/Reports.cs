@@ -17,7 +17,7 @@ public class Reports
     // Bankcheck
     public static void CheckStatement(int AId)
     {
-      string reportName = "Relevé d'identité bancaire";
+      string reportName = "Bordereau de remise de chèque";
       string calculationName = "CheckStatement";
 
       MemoryDataExchange Report = new();
@@ -36,8 +36,8 @@ public class Reports
           ") AND [BANKOPERATION].[OperationAmount]>0 AND [BANKOPERATION].[Checked]=0 AND [BANKOPERATION].[Id_Bank]=" + AId);
       Report.AddInDataSet(calculationName, "dsBANKOPERATION", "OrderByCommand", "ORDER BY [BANKOPERATION].[OperationDate]");
 
-      // Titles are printed upper-case with accents removed, for example "Relevé d'identité
-      // bancaire" becomes "RELEVE D'IDENTITE BANCAIRE".
+      // Titles are printed upper-case with accents removed, for example "Bordereau de remise de
+      // chèque" becomes "BORDEREAU DE REMISE DE CHEQUE".
       Report.AddInReport(calculationName, "Parameter", "Title", CommonLib.Strings.AccentReplace(reportName).ToUpper());
       Report.AddInReport(calculationName, "Parameter", "CurrencySymbol", Culture.CurrencySymbolString);
       Report.AddInReport(calculationName, "Parameter", "ProductInfos", ReportLib.Strings.ProductInfos);
