@@ -210,17 +210,9 @@ namespace ObneTec.Tests
             Assert.Equal("WHERE [Id]&lt;3", x.SelectSingleNode("//Report[@name='bankdetails']/DataSet[@name='dsBANKACCOUNT']/WhereCommand").InnerXml);
         }
 
-        [Fact]
-        public void TransferOrdersReport_AsTheMenuBuildsIt_IsWrittenToFileWithTheJoinedRows()
+        // Ouvre un rapport comme le menu (aperçu modal) : on garde ce que l'aperçu reçoit et on le ferme
+        static (string name, string xml) Previewed(Action AOpen)
         {
-            CopyReports();
-            AppData.Id_File = 1;
-            int a = DB.Tools.AddNewEmptyRecord("BANKACCOUNT"), b = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
-            int t = Order(a, 3, -1, "Courant");
-            DB.Command.UpdateRecord("BANKORDER", "[Id_Order]=" + Order(b, 3, t, "Epargne"), "[Id]=" + t);
-            Order(a, 1, -1, "EDF");
-
-            // Reports.BankOrder.List ouvre l'aperçu : on garde ce qu'il reçoit, puis ReportLib l'écrit dans un fichier
             string name = null, xml = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
@@ -230,13 +222,72 @@ namespace ObneTec.Tests
                     else if (f.Modal && f.Visible) f.Close();
             };
             timer.Start();
-            try { ObneTec.Reports.BankOrder.List(ObneTec.BankOrder.Type.Transfert); } finally { timer.Dispose(); }
+            try { AOpen(); } finally { timer.Dispose(); }
+            return (name, xml);
+        }
 
-            string file = Path.Combine(Dir, "virements.xls");
+        [Fact]
+        public void TransferOrdersReport_AsTheMenuBuildsIt_IsWrittenToAnXlsxWorkbookWithTheJoinedRowsAndAccounts()
+        {
+            CopyReports();
+            AppData.Id_File = 1;
+            int a = DB.Tools.AddNewEmptyRecord("BANKACCOUNT"), b = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + a);
+            DB.Command.UpdateRecord("BANKACCOUNT", "[BankName]='Beta', [BankTitle]='Livret'", "[Id]=" + b);
+            int t = Order(a, 3, -1, "Courant");
+            DB.Command.UpdateRecord("BANKORDER", "[Id_Order]=" + Order(b, 3, t, "Epargne"), "[Id]=" + t);
+            Order(a, 1, -1, "EDF");
+
+            // Reports.BankOrder.List ouvre l'aperçu ; ReportLib écrit ensuite ce qu'il a reçu dans un fichier
+            var (name, xml) = Previewed(() => ObneTec.Reports.BankOrder.List(ObneTec.BankOrder.Type.Transfert));
+            string file = Path.Combine(Dir, "virements.xlsx");
             ReportLib.FastReportCtrl.ToFile(name, xml, file, ReportLib.Export.Format.Excel, false);
-            string text = File.ReadAllText(file);
-            Assert.Contains("de Courant vers Epargne", text);
-            Assert.DoesNotContain("EDF", text);
+
+            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+            {
+                string text = book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
+                Assert.Contains("de Courant vers Epargne", text);
+                Assert.Contains("de Alpha (Courant) vers Beta (Livret)", text);
+                Assert.DoesNotContain("EDF", text);
+            }
+        }
+
+        [Fact]
+        public void ChequeSlip_FromTheImpressionsMenu_CarriesItsOwnName()
+        {
+            CopyReports();
+            AppData.Id_File = 1;
+            var (name, xml) = Previewed(() => ObneTec.Reports.BankAccount.CheckStatement(DB.Tools.AddNewEmptyRecord("BANKACCOUNT")));
+            var x = new XmlDocument();
+            x.LoadXml(xml);
+            Assert.Equal("Bordereau de remise de chèque", x.SelectSingleNode("//Report[@name='" + name.ToLower() + "']/ReportName").Attributes["name"].Value);
+        }
+
+        [Fact]
+        public void ScheduleAlertDays_TypedInOneKeystroke_AreSaved()
+        {
+            AppData.Id_File = 1;
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                    if (f is ObneTec.EnterBankSchedule d && d.Visible)
+                    {
+                        timer.Stop();
+                        T Ctl<T>(string n) => (T)typeof(ObneTec.EnterBankSchedule).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d);
+                        Ctl<TextBox>("Ed_Title").Text = "Taxe";
+                        Ctl<ComboBox>("Cb_Bank").SelectedIndex = 1;
+                        // une touche dans le champ, comme l'utilisateur : « 5 »
+                        Ctl<NumericUpDown>("Num_AlarmDays").Controls.OfType<TextBox>().First().Text = "5";
+                        Ctl<Button>("Btn_Ok").PerformClick();
+                    }
+            };
+            timer.Start();
+            int id = -1;
+            try { Assert.True(ObneTec.Dialog.EnterBankSchedule.Show(ref id)); } finally { timer.Dispose(); }
+            Assert.Equal(5, Convert.ToInt32(DB.Direct.GetField("BANKSCHEDULE", "AlarmDays", id)));
         }
     }
 }
