@@ -299,7 +299,8 @@ namespace ObneTec.Tests
                 var p = (CommonForm.FastReportPreview)f;
                 p.Report(p.XmlReportName, p.XmlDataExchangeString, file, p.XmlDataString, ReportLib.Export.Format.Excel, false, "");
             });
-            string text = File.ReadAllText(file);
+            string text;
+            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false)) text = book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
             File.Delete(file);
             Assert.Contains("Semaine n°12", text);
             Assert.True(text.IndexOf("Mardi 19 mars") < text.IndexOf("Dentiste") && text.IndexOf("Dentiste") < text.IndexOf("Mercredi 20 mars"));
