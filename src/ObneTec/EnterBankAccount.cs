@@ -106,6 +106,7 @@ namespace ObneTec
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Add_Date", Id_BankAccount, DateTime.Now);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Deleted", Id_BankAccount, false);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Year", Id_BankAccount, DateTime.Now.Year);
+        DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "EstimatedDate", Id_BankAccount, DateTime.Now);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "Pos", Id_BankAccount, _Pos);
         DataBaseLib.DB.Direct.SetField("BANKACCOUNT", "IdKey", Id_BankAccount, System.Guid.NewGuid().ToString());
       }

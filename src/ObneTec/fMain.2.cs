@@ -78,6 +78,7 @@ namespace ObneTec
 		{
 			// Sauvegarder l'année sélectionnée
 			BankAccount.Properties.Year.Set( BankAccountListCtrl.Id, BankOperationListCtrl.Year );
+			RefreshEvolutionChart();
 		}
 
 		private void KeywordSearchCtrl_Search( object sender, EventArgs e )
@@ -87,7 +88,7 @@ namespace ObneTec
 			if (Start == false && AppLib.AppData.Id_File != -1)
 			{
 				// Rafraichir la liste des opérations
-				BankOperationListCtrl.KeyWordFieldsList = BankOperation.Data.Keyword.Fields.Load( BankOperation.Data.Function.Filter );
+				BankOperationListCtrl.KeyWordFieldsList = DataBaseLib.BDObject.GetStringValue( AppLib.AppData.Id_File, KeywordSearchCtrl.KeywordTagName, "KeywordFields", KeywordSearchCtrl.DefaultFields );
 				BankOperationListCtrl.SearchKeyWord = KeywordSearchCtrl.Text;
 				BankOperationListCtrl.RefreshList();
 			}

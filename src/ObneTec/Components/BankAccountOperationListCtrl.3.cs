@@ -143,7 +143,10 @@ namespace ObneTec.Components
         private void Menu_MultiAdd_Click(System.Object sender, EventArgs e)
         {
             if (Dialog.BankMultiAddOperations.Show(BankId))
+            {
                 RefreshList(CurrentId, CurrentId);
+                OnBalanceChanged(new EventArgs());
+            }
         }
         private void Menu_EditForm_Click(System.Object sender, EventArgs e)
         {
@@ -239,7 +242,7 @@ namespace ObneTec.Components
                     // The panel sits over the selected row when that row is visible, and otherwise
                     // it is pinned to the bottom of the grid.
                     if (Grid_List.SelectedRows[0].Displayed == true)
-                        Pan_Edit.Top = Grid_List.GetCellDisplayRectangle(Grid_List.SelectedRows[0].Cells["OperationDate"].ColumnIndex, Grid_List.SelectedRows[0].Index, false).Top - 1;
+                        Pan_Edit.Top = Grid_List.Top + Grid_List.GetCellDisplayRectangle(Grid_List.SelectedRows[0].Cells["OperationDate"].ColumnIndex, Grid_List.SelectedRows[0].Index, false).Top - 1;
                     else
                         Pan_Edit.Top = Grid_List.Top + Grid_List.Height - Pan_Edit.Height;
 
@@ -394,7 +397,7 @@ namespace ObneTec.Components
             ControlsState();
             OnEditChanged(new EditChangedEventArgs(true));
             Pan_Edit.Visible = true;
-            Cb_Title.Focus();
+            Cb_Title.Cb_List.Focus();
         }
 
         private void HideEditPanel()

@@ -303,7 +303,6 @@ namespace ObneTec.Components
             this.Grid_List.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             this.Grid_List.ColumnHeadersHeight = 30;
             this.Grid_List.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.Grid_List.Controls.Add(this.Pan_Edit);
             this.Grid_List.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Grid_List.EnableHeadersVisualStyles = false;
             this.Grid_List.GridColor = System.Drawing.Color.WhiteSmoke;
@@ -554,6 +553,7 @@ namespace ObneTec.Components
             this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.Controls.Add(this.Pan_Edit);
             this.Controls.Add(this.Grid_List);
             this.Controls.Add(this.YearsTabsCtrl);
             this.ForeColor = System.Drawing.Color.Black;

@@ -403,12 +403,13 @@ namespace ObneTec.Components
 
                         if (!DesignMode && DataBaseLib.DB.Connection.DBIsOpen())
                         {
-                            // Writes the category label into the data table on every paint of this
-                            // cell, so the Item cell read just below always holds a fresh lookup
-                            // for this row. This relies on grid row index matching table row
-                            // index, which only holds while the grid is unsorted and unfiltered
-                            // against its source.
-                            Query_List.DataSet.Tables[0].Rows[e.RowIndex]["Item"] = BankOperation.ItemLink.GetLabel(OperationId);
+                            // Writes the category label into the data table only when it differs
+                            // from what the row holds (each write makes the grid paint again).
+                            // This relies on grid row index matching table row index, which only
+                            // holds while the grid is unsorted and unfiltered against its source.
+                            string ItemLabel = BankOperation.ItemLink.GetLabel(OperationId);
+                            if (Query_List.DataSet.Tables[0].Rows[e.RowIndex]["Item"].ToString() != ItemLabel)
+                                Query_List.DataSet.Tables[0].Rows[e.RowIndex]["Item"] = ItemLabel;
                         }
 
                         if (Grid_List.Rows[e.RowIndex].Cells["Item"].Value != DBNull.Value)
