@@ -106,10 +106,11 @@ namespace ObneTec.Tests
         [Fact]
         public void PaintingTheOperationGridLeavesItsRowsUnchanged()
         {
-            AddOperation(new DateTime(Year, 1, 5), "Courses", "Carte bancaire", -20m);
             using (var f = OpenMain())
             {
+                // Ajoutée après le démarrage : les peintures ci-dessous sont synchrones, sans boucle de messages
                 var list = Field<BankAccountOperationListCtrl>(f, "BankOperationListCtrl");
+                list.RefreshList(AddOperation(new DateTime(Year, 1, 5), "Courses", "Carte bancaire", -20m));
                 var grid = Field<DataGridView>(list, "Grid_List");
                 var table = Field<DB.QueryDataSet>(list, "Query_List").DataSet.Tables[0];
                 grid.Refresh();
