@@ -443,8 +443,6 @@ namespace DataBaseLib
                     {
                         vObj = 0;
                     }
-                    if (vType == typeof(DateTime))
-                        vObj = DateTime.MinValue;
                     if (vType == typeof(Boolean))
                         vObj = false;
                     if (vType == typeof(string))
