@@ -98,6 +98,7 @@ namespace ObneTec
       this.Grid_List.RowHeadersWidth = 24;
       this.Grid_List.Size = new System.Drawing.Size(640, 300);
       this.Grid_List.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grid_List_DefaultValuesNeeded);
+      this.Grid_List.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.Grid_List_DefaultValuesNeeded);
       this.Grid_List.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Grid_List_CellValueChanged);
       this.Grid_List.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.Grid_List_DataError);
       // 
