@@ -37,6 +37,9 @@ namespace ObneTec.Components
         private int ScheduleAlarmCount = 0;
         // Zone survolée par la souris (lien ou bouton), vide sinon
         private Rectangle OverRect = Rectangle.Empty;
+        // Calendrier déroulé précédent : sous Mono, une fois fermé, il reste la barre active jusqu'au
+        // clic suivant ; il n'est libéré qu'à l'ouverture du calendrier suivant
+        private ToolStripDropDown DateDropDown = null;
 
         #endregion
 
@@ -389,7 +392,8 @@ namespace ObneTec.Components
         {
             MonthCalendar Calendar = new MonthCalendar { MaxSelectionCount = 1 };
             Calendar.SetDate(Date);
-            ToolStripDropDown DropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            DateDropDown?.Dispose();
+            ToolStripDropDown DropDown = DateDropDown = new ToolStripDropDown { Padding = Padding.Empty };
             DropDown.Items.Add(new ToolStripControlHost(Calendar) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = Calendar.Size });
             Calendar.DateSelected += (s, e) =>
             {
@@ -398,7 +402,6 @@ namespace ObneTec.Components
                 ParamChanged();
                 DateChange?.Invoke(this, new EventArgs());
             };
-            DropDown.Closed += (s, e) => DropDown.Dispose();
             DropDown.Show(this, new Point(BtnEstimatedBalanceDateRect.Right - Calendar.Width, BtnEstimatedBalanceDateRect.Bottom));
         }
 
