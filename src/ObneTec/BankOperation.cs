@@ -2649,7 +2649,7 @@ namespace ObneTec
                 DataBaseLib.DB.Command.DeleteTag("BANKOPERATIONITEM", "Id_Operation=" + _Id.ToString());
             }
             //-----------------------------------------------------------------------
-            public static bool SelectDlg(BankItem.Type.Item _Type, ref int _ItemId, int _OperationId, bool _Apportionment)
+            public static bool SelectDlg(BankItem.Type.Item _Type, ref int _ItemId, int _OperationId, ref bool _Apportionment)
             {
                 bool _Res = false;
                 _Res = ObneTec.Dialog.EnterBankItem.Show(_Type, true, ref _ItemId, ref _Apportionment);

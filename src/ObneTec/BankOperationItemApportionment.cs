@@ -33,6 +33,9 @@ namespace ObneTec
       Col_Item.DataSource = GetItemTable();
       Col_Item.ValueMember = "Id";
       Col_Item.DisplayMember = "Title";
+      // Sous Mono, la liste ne va qu'au modèle de cellule : la ligne nouvelle, déjà créée, la reçoit ici.
+      DataGridViewComboBoxCell _NewCell = (DataGridViewComboBoxCell)Grid_List.Rows[Grid_List.NewRowIndex].Cells["Col_Item"];
+      _NewCell.DataSource = Col_Item.DataSource; _NewCell.ValueMember = "Id"; _NewCell.DisplayMember = "Title";
       LoadData();
       ControlsState();
     }
@@ -90,6 +93,16 @@ namespace ObneTec
       if (_Row.Cells["Col_Amount"].Value != null)
         decimal.TryParse(_Row.Cells["Col_Amount"].Value.ToString(), out _Amount);
       return Math.Abs(_Amount);
+    }
+
+    /// <summary>
+    /// Id du poste d'une ligne : un poste choisi dans la liste sous Mono y laisse son titre, pas son Id.
+    /// </summary>
+    private int CellItemId(object _Value)
+    {
+      foreach (DataRow _Item in ((DataTable)Col_Item.DataSource).Rows)
+        if (_Item["Title"].Equals(_Value)) return (int)_Item["Id"];
+      return Convert.ToInt32(_Value);
     }
 
     private decimal Total()
@@ -159,11 +172,11 @@ namespace ObneTec
       List<int> _KeptIds = new List<int>();
       foreach (DataGridViewRow _Row in Grid_List.Rows)
       {
-        if (_Row.IsNewRow || _Row.Cells["Col_Item"].Value == null || _Row.Cells["Col_Item"].Value == DBNull.Value)
+        if (_Row.IsNewRow || Convert.ToString(_Row.Cells["Col_Item"].Value) == "")
           continue;
         int _Id = _Row.Cells["Col_Id"].Value == null ? -1 : Convert.ToInt32(_Row.Cells["Col_Id"].Value);
         if (_Id != -1) _KeptIds.Add(_Id);
-        BankOperation.ItemLink.Update(_Id, Id_Operation, Convert.ToInt32(_Row.Cells["Col_Item"].Value), CellAmount(_Row));
+        BankOperation.ItemLink.Update(_Id, Id_Operation, CellItemId(_Row.Cells["Col_Item"].Value), CellAmount(_Row));
       }
       foreach (int _Id in LoadedIds)
       {

@@ -562,10 +562,11 @@ namespace ObneTec.Components
                 {
                     // Single-category path: the first existing link is rewritten in place with the
                     // chosen category and an amount of 0. This happens only when the dialog
-                    // returns true.
+                    // returns true with a single category, not after a validated split.
                     int BankOpeItemId = BankOperation.ItemLink.GetFirstId(this.OperationId);
                     int ItemId = BankOperation.ItemLink.GetFirstItemId(this.OperationId);
-                    if (BankOperation.ItemLink.SelectDlg(Type, ref ItemId, this.OperationId, true) == true)
+                    bool Apportionment = true;
+                    if (BankOperation.ItemLink.SelectDlg(Type, ref ItemId, this.OperationId, ref Apportionment) == true && !Apportionment)
                     {
                         BankOperation.ItemLink.Update(BankOpeItemId, OperationId, ItemId, 0);
                         // Setting Id raises SelectionChanged and reloads the display from the
@@ -596,7 +597,8 @@ namespace ObneTec.Components
                 else if (((Control)sender).Name == "Btn_Select_Receipt") // Dons recette
                     Type = BankItem.Type.Item.Receipt;
 
-                if (BankOperation.ItemLink.SelectDlg(Type, ref ItemId, this.OperationId, false) == true)
+                bool Apportionment = false;
+                if (BankOperation.ItemLink.SelectDlg(Type, ref ItemId, this.OperationId, ref Apportionment) == true)
                     this.Id = ItemId;
             }
 
