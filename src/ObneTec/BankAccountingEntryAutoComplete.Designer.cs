@@ -166,6 +166,7 @@ namespace ObneTec
       // 
       // SelectItemCtrl
       // 
+      this.SelectItemCtrl.DropDownList = false;
       this.SelectItemCtrl.Location = new System.Drawing.Point(390, 152);
       this.SelectItemCtrl.Name = "SelectItemCtrl";
       this.SelectItemCtrl.ShowDeleteBtn = true;
