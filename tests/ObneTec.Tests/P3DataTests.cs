@@ -264,6 +264,32 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void AccountStatement_OpeningBalance_LeavesOutDeletedOperations()
+        {
+            CopyReports();
+            AppData.Id_File = 1;
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
+            foreach (var (date, amount, deleted, title) in new[] { ("2024-01-05", "100", 0, "Salaire"), ("2024-01-10", "-99", 1, "Cheque"), ("2024-02-10", "-20", 0, "Courses") })
+            {
+                int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
+                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=0, [Deleted]=" + deleted + ", [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
+            }
+
+            var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2024, 2, 1), new DateTime(2024, 2, 28), "", ""));
+            string file = Path.Combine(Dir, "releve.xlsx");
+            ReportLib.FastReportCtrl.ToFile(name, xml, file, ReportLib.Export.Format.Excel, false);
+
+            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+            {
+                string text = book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
+                Assert.Contains("Solde antérieur : 100,00 ", text);
+                Assert.Contains("Courses", text);
+                Assert.DoesNotContain("Salaire", text);
+            }
+        }
+
+        [Fact]
         public void ScheduleAlertDays_TypedInOneKeystroke_AreSaved()
         {
             AppData.Id_File = 1;
