@@ -56,23 +56,23 @@ namespace BradaTra
 
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
-      if (Ed_FirstHour.Value >= Ed_LastHour.Value)
+      if (CommonLib.Controls.GetShownValue(Ed_FirstHour) >= CommonLib.Controls.GetShownValue(Ed_LastHour))
       {
         MessageBox.Show("L'heure de début doit être inférieure à l'heure de fin.", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
 
-      if (Chk_WorkHourVisible.Checked && Ed_FirstWorkHour.Value >= Ed_LastWorkHour.Value)
+      if (Chk_WorkHourVisible.Checked && CommonLib.Controls.GetShownValue(Ed_FirstWorkHour) >= CommonLib.Controls.GetShownValue(Ed_LastWorkHour))
       {
         MessageBox.Show("L'heure de début de la zone de travail doit être inférieure à son heure de fin.", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
 
-      TimeSlot.FirstHour.Set(Convert.ToInt32(Ed_FirstHour.Value));
-      TimeSlot.LastHour.Set(Convert.ToInt32(Ed_LastHour.Value));
+      TimeSlot.FirstHour.Set(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_FirstHour)));
+      TimeSlot.LastHour.Set(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_LastHour)));
       TimeSlot.WorkHourVisible.Set(Chk_WorkHourVisible.Checked);
-      TimeSlot.FirstWorkHour.Set(Convert.ToInt32(Ed_FirstWorkHour.Value));
-      TimeSlot.LastWorkHour.Set(Convert.ToInt32(Ed_LastWorkHour.Value));
+      TimeSlot.FirstWorkHour.Set(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_FirstWorkHour)));
+      TimeSlot.LastWorkHour.Set(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_LastWorkHour)));
       TimeSlot.NoWorkSaturday.Set(Chk_NoWorkSaturday.Checked);
       TimeSlot.NoWorkSunday.Set(Chk_NoWorkSunday.Checked);
       TimeSlot.DayColor.Set(Btn_DayColor.BackColor);

@@ -131,7 +131,7 @@ namespace BradaTra
 
     private Agenda.Repeat.Data GetRepeatData()
     {
-      return new Agenda.Repeat.Data(Chk_Repeat.Checked, Convert.ToInt32(Ed_RepeatValue.Value), Cb_RepeatUnit.SelectedIndex, Ed_RepeatDate.Value.Date);
+      return new Agenda.Repeat.Data(Chk_Repeat.Checked, Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_RepeatValue)), Cb_RepeatUnit.SelectedIndex, Ed_RepeatDate.Value.Date);
     }
 
     private Time GetStartTime()
@@ -284,13 +284,13 @@ namespace BradaTra
       QDS.SetField("Locked", Chk_Locked.Checked);
       QDS.SetField("Alarm_Active", Chk_Alarm.Checked);
       QDS.SetField("Alarm_AtTime", Chk_AlarmAtTime.Checked);
-      QDS.SetField("Alarm_Value", Convert.ToInt32(Ed_AlarmValue.Value));
+      QDS.SetField("Alarm_Value", Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_AlarmValue)));
       QDS.SetField("Alarm_Unit", AlarmUnit);
-      QDS.SetField("Alarm_Date", Agenda.Alarm.GetAlarmDate(StartDate, Chk_AlarmAtTime.Checked, Convert.ToInt32(Ed_AlarmValue.Value), AlarmUnit));
+      QDS.SetField("Alarm_Date", Agenda.Alarm.GetAlarmDate(StartDate, Chk_AlarmAtTime.Checked, Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_AlarmValue)), AlarmUnit));
       if (Id_Event == -1)
       {
         QDS.SetField("Repeat_Active", aRepeatActive);
-        QDS.SetField("Repeat_Value", Convert.ToInt32(Ed_RepeatValue.Value));
+        QDS.SetField("Repeat_Value", Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_RepeatValue)));
         QDS.SetField("Repeat_Unit", Cb_RepeatUnit.SelectedIndex);
         QDS.SetField("Repeat_Date", Ed_RepeatDate.Value.Date);
       }

@@ -41,14 +41,27 @@ namespace BradaTra
 
       Grid_Periods.DataSource = null;
       CalendarDataSet.Dispose();
-      CalendarDataSet = new DataSet();
-      CalendarDataSet.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
-      CalendarDataSet.Tables[0].DefaultView.Sort = "Year";
+      DataSet Read = new DataSet();
+      Read.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
+      CalendarDataSet = SortByYear(Read);
+      Read.Dispose();
       Grid_Periods.DataSource = CalendarDataSet.Tables[0].DefaultView;
 
       if (Grid_Periods.Columns.Contains("Id")) Grid_Periods.Columns["Id"].Visible = false;
       if (Grid_Periods.Columns.Contains("Add_Date")) Grid_Periods.Columns["Add_Date"].Visible = false;
       if (Grid_Periods.Columns.Contains("Mod_Date")) Grid_Periods.Columns["Mod_Date"].Visible = false;
+    }
+
+    /// <summary>
+    /// Copie du calendrier, périodes dans l'ordre des années : triée au chargement et écrite ainsi à la
+    /// validation. La grille n'est pas liée à une vue triée : sous Mono, chaque nouvelle ligne, encore sans
+    /// année, y remonte en tête et la grille en ajoute une autre sans fin.
+    /// </summary>
+    private static DataSet SortByYear(DataSet aDataSet)
+    {
+      DataSet Sorted = aDataSet.Clone();
+      foreach (DataRow Row in aDataSet.Tables[0].Select("", "Year")) Sorted.Tables[0].ImportRow(Row);
+      return Sorted;
     }
 
     private void Btn_Color_Click(object sender, EventArgs e)
@@ -91,7 +104,9 @@ namespace BradaTra
       Zone.SetDescription(Zones.C, Ed_DescriptionZC.Text);
       Zone.SetColor(Zones.C, Btn_ColorZC.BackColor);
 
-      CalendarDataSet.WriteXml(Agenda.FrenchScoolHolidays.XmlDataFileName, XmlWriteMode.WriteSchema);
+      DataSet Sorted = SortByYear(CalendarDataSet);
+      Sorted.WriteXml(Agenda.FrenchScoolHolidays.XmlDataFileName, XmlWriteMode.WriteSchema);
+      Sorted.Dispose();
 
       DialogResult = DialogResult.OK;
     }

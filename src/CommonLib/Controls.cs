@@ -15,5 +15,16 @@ namespace CommonLib
 
             return new Rectangle(LeftForm, TopForm, aCtrl.Width, aCtrl.Height);
         }
+
+        /// <summary>
+        /// Nombre affiché par aCtrl, dans ses bornes. Sous Mono, Value ignore une saisie d'une seule touche
+        /// (« 5 » donnait 0) : le NumericUpDown la prend pour l'écriture de son propre texte.
+        /// </summary>
+        public static decimal GetShownValue(NumericUpDown aCtrl)
+        {
+            decimal lValue;
+            if (!decimal.TryParse(aCtrl.Text, out lValue)) lValue = aCtrl.Value;
+            return System.Math.Max(aCtrl.Minimum, System.Math.Min(aCtrl.Maximum, lValue));
+        }
 	}
 }

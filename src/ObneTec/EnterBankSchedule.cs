@@ -119,11 +119,7 @@ namespace ObneTec
       DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "OperationAmount", Id_BankSchedule, Ed_Debit.Value != 0 ? -Ed_Debit.Value : Ed_Credit.Value);
       DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "OperationChecked", Id_BankSchedule, Check_OperationChecked.Checked);
       DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "Automatic", Id_BankSchedule, Check_Automatic.Checked);
-      // Sous Mono, Value ignore une saisie d'une seule touche (« 5 » donnait 0) : le NumericUpDown la prend
-      // pour l'écriture de son propre texte. Le nombre affiché est relu, dans les bornes du contrôle.
-      decimal _AlarmDays;
-      if (!decimal.TryParse(Num_AlarmDays.Text, out _AlarmDays)) _AlarmDays = Num_AlarmDays.Value;
-      DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "AlarmDays", Id_BankSchedule, Convert.ToInt32(Math.Max(Num_AlarmDays.Minimum, Math.Min(Num_AlarmDays.Maximum, _AlarmDays))));
+      DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "AlarmDays", Id_BankSchedule, Convert.ToInt32(CommonLib.Controls.GetShownValue(Num_AlarmDays)));
       DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "Completed", Id_BankSchedule, Check_Completed.Checked);
       DataBaseLib.DB.Direct.SetField("BANKSCHEDULE", "Comment", Id_BankSchedule, Ed_Comment.Text);
     }

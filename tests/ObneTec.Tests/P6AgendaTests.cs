@@ -334,6 +334,23 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void AgendaConfig_SavesTheWorkStartItShows_AfterItIsRetyped()
+        {
+            WhileModal(() => BradaTra.Dialog.AgendaConfig.Show(), f =>
+            {
+                Find<CheckBox>(f, "Chk_WorkHourVisible").Checked = true;
+                var field = Find<NumericUpDown>(f, "Ed_FirstWorkHour");
+                var text = field.Controls.OfType<TextBox>().First();
+                // « 10 » tapé, un autre champ cliqué (le champ valide son texte), puis tout sélectionné et « 9 » tapé.
+                text.Text = "10";
+                Call(field, "ValidateEditText");
+                text.Text = "9";
+                Find<Button>(f, "Btn_Ok").PerformClick();
+            });
+            Assert.Equal(9, Agenda.Properties.Data.TimeSlot.FirstWorkHour.Get());
+        }
+
+        [Fact]
         public void AlarmFallingDueAfterTheWeekOpens_ShowsOnTheNextTick_InTheButtonsHeight()
         {
             var form = new AgendaWeek { ShowAnniversary = false, ConfigEnabled = true };
@@ -407,6 +424,36 @@ namespace ObneTec.Tests
             File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
             Assert.Equal(1, ds.Tables[0].Rows.Count);
             Assert.Equal("Noël", ds.Tables[0].Rows[0]["Title"]);
+        }
+
+        [Fact]
+        public void SchoolHolidayPeriodsAddedOverTwoVisits_AreKept_AndListedByYear()
+        {
+            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            DataGridView Open(out Form aForm) { aForm = new FrenchScoolHolidays(); aForm.Show(); Pump(200); return Find<DataGridView>(aForm, "Grid_Periods"); }
+            foreach (string year in new[] { "2027", "2026" })
+            {
+                var grid = Open(out Form form);
+                // Le « * » puis un autre clic dans la grille, une fois la période saisie.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Year"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = year;
+                grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["Title"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Noël";
+                grid.CurrentCell = grid.Rows[0].Cells["Title"];
+                Pump(100);
+                Call(form, "Btn_Ok_Click", null, EventArgs.Empty);
+                form.Dispose();
+            }
+            var shown = Open(out Form last);
+            Assert.Equal(new[] { "2026", "2027" }, shown.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Year"].Value)));
+            last.Dispose();
+
+            var ds = new System.Data.DataSet();
+            ds.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            Assert.Equal(new object[] { 2026L, 2027L }, ds.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["Year"]));
         }
     }
 }
