@@ -32,7 +32,7 @@ namespace BradaTra
 
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
-      // L'appelant relit Value : il reçoit le nombre affiché (le mois d'abord, il borne le jour).
+      // Value, que l'appelant relit, reçoit le nombre affiché (voir CommonLib.Controls.GetShownValue) ; le mois d'abord, il borne le jour.
       Ed_Month.Value = CommonLib.Controls.GetShownValue(Ed_Month);
       Ed_Day.Value = CommonLib.Controls.GetShownValue(Ed_Day);
       if (Add && Agenda.DaysString.DateExist(TableName, Convert.ToInt32(Ed_Day.Value), Convert.ToInt32(Ed_Month.Value)))

@@ -17,8 +17,8 @@ namespace CommonLib
         }
 
         /// <summary>
-        /// Nombre affiché par aCtrl, dans ses bornes. Sous Mono, Value ignore une saisie d'une seule touche
-        /// (« 5 » donnait 0) : le NumericUpDown la prend pour l'écriture de son propre texte.
+        /// Nombre affiché par aCtrl, dans ses bornes. Sous Mono, Value peut garder l'ancien nombre après une
+        /// saisie d'une seule touche : le NumericUpDown la prend pour l'écriture de son propre texte.
         /// </summary>
         public static decimal GetShownValue(NumericUpDown aCtrl)
         {
