@@ -147,6 +147,8 @@ namespace ObneTec.Tests
         [Fact]
         public void KeywordFieldsTickedByTheDotsButtonSteerTheSearch()
         {
+            // fMain et les réglages de la recherche lisent le modèle des champs dans AppLib.Path.DataModel()
+            P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
             AddOperation(new DateTime(Year, 1, 5), "Boulangerie", "Carte bancaire", -3m);
             AddOperation(new DateTime(Year, 1, 6), "Loyer", "Virement", -600m);
             using (var f = OpenMain())

@@ -35,6 +35,18 @@ namespace ObneTec.Tests
             UpDate.LaunchScript(Path.Combine(ExeDir, "Update", "dbUpdateScript"));
         }
 
+        /// <summary>
+        /// Met le modèle aFileName livré avec l'exe dans AppLib.Path.DataModel(), ici à côté du lanceur
+        /// de tests où la construction ne le met pas ; rend le fichier copié, null s'il y était déjà.
+        /// </summary>
+        internal static string CopyDataModel(string aFileName)
+        {
+            string model = AppLib.Path.DataModel().Replace('\\', '/') + aFileName;
+            if (File.Exists(model)) return null;
+            File.Copy(Path.Combine(ExeDir, "Ressources", "DataModel", aFileName), model);
+            return model;
+        }
+
         private static T Child<T>(Control aParent) where T : Control
         {
             foreach (Control c in aParent.Controls)
@@ -297,10 +309,7 @@ namespace ObneTec.Tests
         public void KeywordSearchCtrl_SettingListsTheFieldsOfTheModelNamedByFileName()
         {
             // fMain ne donne que le nom du modèle (BankOperation.Data.XmlDataBaseFieldsModelFileName).
-            string models = AppLib.Path.DataModel().Replace('\\', '/');
-            Directory.CreateDirectory(models);
-            if (!File.Exists(models + "BankOperationFields.xml"))
-                File.Copy(Path.Combine(ExeDir, "Ressources", "DataModel", "BankOperationFields.xml"), models + "BankOperationFields.xml");
+            CopyDataModel("BankOperationFields.xml");
             using (var f = new Form())
             {
                 var k = new MiscCtrl.KeywordSearchCtrl { KeywordTagName = "BankOperation", XmlDataBaseFieldsModelFilename = "BankOperationFields.xml", Text = "loyer" };

@@ -38,12 +38,7 @@ namespace ObneTec.Tests
             AppData.Id_File = File_;
             Bank = NewAccount("Compte courant");
 
-            string model = Path.Combine(AppLib.Path.DataModel().Replace('\\', '/'), BankOperation.Data.XmlDataBaseFieldsModelFileName);
-            if (!File.Exists(model))
-            {
-                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(ObneTec.Data).Assembly.Location), "Ressources", "DataModel", BankOperation.Data.XmlDataBaseFieldsModelFileName), model);
-                CopiedModel = model;
-            }
+            CopiedModel = P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
         }
 
         public void Dispose()
