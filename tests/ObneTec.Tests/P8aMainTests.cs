@@ -151,6 +151,7 @@ namespace ObneTec.Tests
         public void KeywordSearchKeepsOnlyMatchingOperations()
         {
             OpenDataBase();
+            P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
             AddOperation(new DateTime(Year, 1, 5), "Boulangerie", -3m);
             int op = AddOperation(new DateTime(Year, 1, 6), "Pharmacie", -12m);
             using (var host = new Form())
