@@ -73,6 +73,8 @@ namespace DataBaseLib
         // Mise à jour des données éditées dans le ComboList
         public static void Set(string AField, int AFileId, string[] AValue)
         {
+            // Listes communes à tous les fichiers tant que UseFileId est faux
+            if (!UseFileId) AFileId = -1;
             try
             {
                 // The UPDATE below changes nothing when no row exists for the file id, so the row
@@ -140,6 +142,8 @@ namespace DataBaseLib
         public static string[] Get(string AField, int AFileId)
         {
             string items="";
+            // Listes communes à tous les fichiers tant que UseFileId est faux
+            if (!UseFileId) AFileId = -1;
 
             // Lecture des champs
             SQLiteCommand cmd = new SQLiteCommand();

@@ -135,6 +135,8 @@ namespace ObneTec
       _Query.Post();
       _Query.Close();
       _Query.Dispose();
+      // Le nom de banque saisi est proposé dans la liste des comptes suivants
+      DataBaseLib.IO.Text.Import.UpDateComboBox(null, "BankName", "BankName", Cb_BankName.Text, AppData.Id_File);
     }
 
     private void ControlChanged(object sender, EventArgs e)
