@@ -197,6 +197,7 @@ namespace ObneTec
       // 
       // SelectItemCtrl
       // 
+      this.SelectItemCtrl.DropDownList = false;
       this.SelectItemCtrl.Location = new System.Drawing.Point(150, 152);
       this.SelectItemCtrl.Name = "SelectItemCtrl";
       this.SelectItemCtrl.ShowDeleteBtn = true;

@@ -225,6 +225,7 @@ namespace ObneTec
       // 
       // SelectItemCtrl
       // 
+      this.SelectItemCtrl.DropDownList = false;
       this.SelectItemCtrl.Location = new System.Drawing.Point(140, 208);
       this.SelectItemCtrl.Name = "SelectItemCtrl";
       this.SelectItemCtrl.ShowDeleteBtn = true;
