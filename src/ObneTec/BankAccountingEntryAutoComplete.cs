@@ -115,7 +115,8 @@ namespace ObneTec
       _Query.SetField("ModDate", DateTime.Now);
       _Query.SetField("Title", Ed_Title.Text.Trim());
       _Query.SetField("Direction", Math.Max(0, Cb_Direction.SelectedIndex));
-      _Query.SetField("Amount", Ed_Amount.Value);
+      // Montant signé par le sens : négatif au débit, comme le lit la liste des opérations
+      _Query.SetField("Amount", Cb_Direction.SelectedIndex == (int)BankOperation.Direction.Types.Debit ? -Ed_Amount.Value : Ed_Amount.Value);
       _Query.SetField("Type", Cb_Type.Text);
       _Query.SetField("Reference", Cb_Reference.Text);
       _Query.SetField("Item", SelectItemCtrl.Id);
