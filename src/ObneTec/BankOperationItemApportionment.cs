@@ -97,12 +97,15 @@ namespace ObneTec
 
     /// <summary>
     /// Id du poste d'une ligne : un poste choisi dans la liste sous Mono y laisse son titre, pas son Id.
+    /// -1 quand la cellule ne tient aucun poste (vide, ou le texte "System.Data.DataRowView" que Mono
+    /// y laisse quand la liste est ouverte sans choix).
     /// </summary>
     private int CellItemId(object _Value)
     {
       foreach (DataRow _Item in ((DataTable)Col_Item.DataSource).Rows)
         if (_Item["Title"].Equals(_Value)) return (int)_Item["Id"];
-      return Convert.ToInt32(_Value);
+      int _Id;
+      return int.TryParse(Convert.ToString(_Value), out _Id) ? _Id : -1;
     }
 
     private decimal Total()
@@ -161,8 +164,10 @@ namespace ObneTec
         decimal _Amount = (decimal)_Row[2] == 0 && _Rows.Count == 1 ? OperationAmount : (decimal)_Row[2];
         int _Index = Grid_List.Rows.Add();
         Grid_List.Rows[_Index].Cells["Col_Id"].Value = _Row[0];
-        if (((DataTable)Col_Item.DataSource).Select("Id=" + _Row[1].ToString()).Length > 0)
-          Grid_List.Rows[_Index].Cells["Col_Item"].Value = _Row[1];
+        // Sous Mono, la cellule montre sa valeur telle quelle : elle reçoit le titre du poste.
+        DataRow[] _Items = ((DataTable)Col_Item.DataSource).Select("Id=" + _Row[1].ToString());
+        if (_Items.Length > 0)
+          Grid_List.Rows[_Index].Cells["Col_Item"].Value = _Items[0]["Title"];
         Grid_List.Rows[_Index].Cells["Col_Amount"].Value = _Amount;
       }
     }
@@ -172,7 +177,7 @@ namespace ObneTec
       List<int> _KeptIds = new List<int>();
       foreach (DataGridViewRow _Row in Grid_List.Rows)
       {
-        if (_Row.IsNewRow || Convert.ToString(_Row.Cells["Col_Item"].Value) == "")
+        if (_Row.IsNewRow || CellItemId(_Row.Cells["Col_Item"].Value) == -1)
           continue;
         int _Id = _Row.Cells["Col_Id"].Value == null ? -1 : Convert.ToInt32(_Row.Cells["Col_Id"].Value);
         if (_Id != -1) _KeptIds.Add(_Id);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppLib;
@@ -92,6 +93,39 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void TypesEditedInTheListGiveMultipleEntryItsDefaultType()
+        {
+            // "Modifier la liste" d'une DataComboBox (UseFileId faux) écrit la liste sous l'Id_File -1.
+            DBComboBox.Set("BankOperationType", -1, new[] { "Carte", "Virement" });
+            BDObject.SetStringValue(File_, "Default", "BankWritingType", "Carte");
+
+            Run(new BankMultiAddOperations { Id_Bank = Bank }, x =>
+            {
+                var grid = Ctl<DataGridView>(x, "Grid_List");
+                grid.CurrentCell = null;
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Col_Title"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Courses";
+                grid.EndEdit();
+            });
+
+            int op = DB.Command.GetId("BANKOPERATION", "[OperationTitle]='Courses'");
+            Assert.Equal("Carte", DB.Direct.GetField("BANKOPERATION", "OperationType", op));
+        }
+
+        [Fact]
+        public void BankNameTypedOnceIsOfferedForTheNextAccount()
+        {
+            Run(new EnterBankAccount(), x => Ctl<ComboBox>(x, "Cb_BankName").Text = "BanqueA");
+
+            using (var f = new EnterBankAccount())
+            {
+                f.Show();
+                Assert.Contains("BanqueA", Ctl<ComboBox>(f, "Cb_BankName").Items.Cast<object>());
+            }
+        }
+
+        [Fact]
         public void SplitSavesItemsPickedByTheirTitle()
         {
             int op = BankOperation.Add(Bank, -1, -1, -1, false, DateTime.Today, "Loyer", "", "Carte", -300m, false, DBNull.Value, "");
@@ -113,6 +147,27 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void SplitReopensWithTitlesAndSkipsALineMonoLeftWithoutItem()
+        {
+            int op = BankOperation.Add(Bank, -1, -1, -1, false, DateTime.Today, "Loyer", "", "Carte", -300m, false, DBNull.Value, "");
+            int home = NewItem("Logement"), fun = NewItem("Loisirs");
+            BankOperation.ItemLink.Update(-1, op, home, 200m);
+
+            Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x =>
+            {
+                var grid = Ctl<DataGridView>(x, "Grid_List");
+                Assert.Equal("Logement", grid.Rows[0].Cells["Col_Item"].Value);
+                // La liste ouverte deux fois sur la ligne nouvelle, sous Mono, y laisse ce texte.
+                grid.Rows.Add(null, "System.Data.DataRowView", null);
+                grid.Rows.Add(null, "Loisirs", 100m);
+            });
+
+            Assert.Equal(2, BankOperation.ItemLink.Count(op));
+            Assert.Equal(300m, BankOperation.ItemLink.GetTotalAmount(op));
+            Assert.Equal(1, DB.Tools.RecordCount("SELECT [Id] FROM [BANKOPERATIONITEM] WHERE [Deleted]=0 AND [Id_Item]=" + fun + " AND [Amount]=100"));
+        }
+
+        [Fact]
         public void TemplateShowsItsItemBesideTheSelectButtons()
         {
             int template = BankOperation.AutoComplete.Add(File_, "Abonnement");
@@ -125,6 +180,54 @@ namespace ObneTec.Tests
 
                 Assert.True(label.Visible);
                 Assert.Equal("Loisirs", label.Text);
+            }
+        }
+
+        [Fact]
+        public void ItemChosenForAnOrderAScheduleAndTheFilterShowsOnReopening()
+        {
+            int item = NewItem("Logement");
+            int order = NewRow("BANKORDER", "Id_File", File_, "Id_Bank", Bank, "Title", "Loyer", "Amount", 750m, "Id_Item", item);
+            int schedule = NewRow("BANKSCHEDULE", "Id_File", File_, "Id_Bank", Bank, "Title", "Assurance", "OperationAmount", -40m, "Id_Item", item);
+            BankOperation.Filter.Data.Load(Bank);
+            BankOperation.Filter.Data.OperationItemId = item;
+            BankOperation.Filter.Data.Save(Bank);
+
+            foreach (Form f in new Form[] { new EnterBankOrder { Id_BankOrder = order }, new EnterBankSchedule { Id_BankSchedule = schedule }, new BankAccountOperationFilter { BankId = Bank } })
+            {
+                using (f)
+                {
+                    f.Show();
+                    var label = Ctl<Control>(Ctl<Components.SelectItemCtrl>(f, "SelectItemCtrl"), "Lab_Data");
+                    Assert.True(label.Visible, f.Name);
+                    Assert.Equal("Logement", label.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void DebitTemplateIsSavedAsTheListReadsIt()
+        {
+            using (var f = new BankAccountingEntryAutoComplete())
+            {
+                f.Show();
+                f.GetType().GetMethod("Btn_Add_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                Ctl<TextBox>(f, "Ed_Title").Text = "LOYER";
+                Ctl<ComboBox>(f, "Cb_Direction").SelectedIndex = (int)BankOperation.Direction.Types.Debit;
+                Ctl<NumericUpDown>(f, "Ed_Amount").Value = 750m;
+                f.GetType().GetMethod("Btn_Ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+            }
+
+            // La liste des opérations prend le sens du signe du montant.
+            var list = new BankOperation.AutoComplete.DataCollection();
+            list.Load();
+            Assert.Equal(-750m, list.FromTitle("LOYER").Amount);
+
+            using (var f = new BankAccountingEntryAutoComplete())
+            {
+                f.Show();
+                Assert.Equal((int)BankOperation.Direction.Types.Debit, Ctl<ComboBox>(f, "Cb_Direction").SelectedIndex);
+                Assert.Equal(750m, Ctl<NumericUpDown>(f, "Ed_Amount").Value);
             }
         }
     }
