@@ -172,13 +172,14 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void ComboBoxLists_AreSavedPerFile_WithoutEmptyOrRepeatedItems()
+        public void ComboBoxLists_AreShared_WithoutEmptyOrRepeatedItems()
         {
             DBComboBox.Set("BankName", 3, new[] { "Poste", "", "Crédit d'Ouest", "Poste" });
             string[] items = DBComboBox.Get("BankName", 3);
             Assert.Contains("Crédit d'Ouest", items);
             Assert.Single(items, i => i == "Poste");
-            Assert.DoesNotContain("Poste", DBComboBox.Get("BankName", 4));
+            // Listes communes à tous les fichiers tant que DBComboBox.UseFileId est faux.
+            Assert.Contains("Poste", DBComboBox.Get("BankName", 4));
         }
 
         [Fact]

@@ -230,7 +230,7 @@ namespace ObneTec.Tests
             });
             var data = new BankOperation.AutoComplete.DataCollection().FromTitle("EDF");
             Assert.Equal(BankOperation.Direction.Types.Debit, data.Direction);
-            Assert.Equal(70m, data.Amount);
+            Assert.Equal(-70m, data.Amount);
         }
 
         [Fact]
