@@ -227,6 +227,15 @@ namespace ObneTec.Tests
             return (name, xml);
         }
 
+        // Exporte le rapport reçu par l'aperçu dans un classeur xlsx, comme ReportLib, et en rend le texte
+        string ExportedText(string AName, string AXml, string AFileName)
+        {
+            string file = Path.Combine(Dir, AFileName);
+            ReportLib.FastReportCtrl.ToFile(AName, AXml, file, ReportLib.Export.Format.Excel, false);
+            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+                return book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
+        }
+
         [Fact]
         public void TransferOrdersReport_AsTheMenuBuildsIt_IsWrittenToAnXlsxWorkbookWithTheJoinedRowsAndAccounts()
         {
@@ -241,16 +250,10 @@ namespace ObneTec.Tests
 
             // Reports.BankOrder.List ouvre l'aperçu ; ReportLib écrit ensuite ce qu'il a reçu dans un fichier
             var (name, xml) = Previewed(() => ObneTec.Reports.BankOrder.List(ObneTec.BankOrder.Type.Transfert));
-            string file = Path.Combine(Dir, "virements.xlsx");
-            ReportLib.FastReportCtrl.ToFile(name, xml, file, ReportLib.Export.Format.Excel, false);
-
-            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
-            {
-                string text = book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
-                Assert.Contains("de Courant vers Epargne", text);
-                Assert.Contains("de Alpha (Courant) vers Beta (Livret)", text);
-                Assert.DoesNotContain("EDF", text);
-            }
+            string text = ExportedText(name, xml, "virements.xlsx");
+            Assert.Contains("de Courant vers Epargne", text);
+            Assert.Contains("de Alpha (Courant) vers Beta (Livret)", text);
+            Assert.DoesNotContain("EDF", text);
         }
 
         [Fact]
@@ -278,16 +281,10 @@ namespace ObneTec.Tests
             }
 
             var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2024, 2, 1), new DateTime(2024, 2, 28), "", ""));
-            string file = Path.Combine(Dir, "releve.xlsx");
-            ReportLib.FastReportCtrl.ToFile(name, xml, file, ReportLib.Export.Format.Excel, false);
-
-            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
-            {
-                string text = book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
-                Assert.Contains("Solde antérieur : 100,00 ", text);
-                Assert.Contains("Courses", text);
-                Assert.DoesNotContain("Salaire", text);
-            }
+            string text = ExportedText(name, xml, "releve.xlsx");
+            Assert.Contains("Solde antérieur : 100,00 ", text);
+            Assert.Contains("Courses", text);
+            Assert.DoesNotContain("Salaire", text);
         }
 
         [Fact]
