@@ -268,23 +268,38 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void AccountStatement_OpeningBalance_LeavesOutDeletedOperations()
+        public void AccountStatement_OpeningBalance_CountsTheInitialBalanceOnce_LeavesOutDeletedOperations()
         {
             CopyReports();
             AppData.Id_File = 1;
-            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT"), initial = -1, n = 0;
             DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
-            foreach (var (date, amount, deleted, title) in new[] { ("2024-01-05", "100", 0, "Salaire"), ("2024-01-10", "-99", 1, "Cheque"), ("2024-02-10", "-20", 0, "Courses") })
+            // SOLDE INITIAL daté du jour de création du compte, après la première opération
+            foreach (var (date, amount, deleted, balance, title) in new[] { ("2024-03-01", "500", 0, 1, "SOLDE INITIAL"), ("2024-01-05", "100", 0, 0, "Salaire"), ("2024-01-10", "-99", 1, 0, "Cheque"), ("2024-02-10", "-20", 0, 0, "Courses") })
             {
                 int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
-                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=0, [Deleted]=" + deleted + ", [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
+                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=" + balance + ", [Deleted]=" + deleted + ", [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
+                if (balance == 1) initial = op;
+            }
+            string Statement(int AMonth)
+            {
+                var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2024, AMonth, 1), new DateTime(2024, AMonth, 28), "", ""));
+                return ExportedText(name, xml, "releve" + (++n) + ".xlsx");
             }
 
-            var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2024, 2, 1), new DateTime(2024, 2, 28), "", ""));
-            string text = ExportedText(name, xml, "releve.xlsx");
-            Assert.Contains("Solde antérieur : 100,00 ", text);
+            string text = Statement(2);
+            Assert.Contains("Solde antérieur : 600,00 ", text);
             Assert.Contains("Courses", text);
             Assert.DoesNotContain("Salaire", text);
+            Assert.DoesNotContain("SOLDE INITIAL", text);
+
+            // SOLDE INITIAL daté avant les opérations : compté une fois, dans le solde ou dans les lignes
+            DB.Command.UpdateRecord("BANKOPERATION", "[OperationDate]='2023-12-01 00:00'", "[Id]=" + initial);
+            Assert.Contains("Solde antérieur : 600,00 ", Statement(2));
+            text = Statement(1);
+            Assert.Contains("Solde antérieur : 0,00 ", text);
+            Assert.Contains("SOLDE INITIAL", text);
+            Assert.Contains("Salaire", text);
         }
 
         [Fact]
