@@ -113,7 +113,8 @@ namespace ObneTec
       decimal _Total = 0;
       foreach (DataGridViewRow _Row in Grid_List.Rows)
       {
-        if (!_Row.IsNewRow)
+        // Seules les lignes avec un poste sont enregistrées (SaveData) : elles seules comptent.
+        if (!_Row.IsNewRow && CellItemId(_Row.Cells["Col_Item"].Value) != -1)
           _Total += CellAmount(_Row);
       }
       return _Total;

@@ -211,7 +211,8 @@ namespace ObneTec
       if (Cb_Type.Text == "" || Cb_Type.Text == BankOperation.Data.Default.Type()) Cb_Type.Text = _Data.Type != "" ? _Data.Type : Cb_Type.Text;
       if (Ed_Debit.Value == 0 && Ed_Credit.Value == 0 && _Data.Amount != 0)
       {
-        if (_Data.Direction == BankOperation.Direction.Types.Credit)
+        // Le sens vient du signe du montant enregistré, comme dans la liste des opérations.
+        if (_Data.Amount > 0)
           Ed_Credit.Value = Math.Abs(_Data.Amount);
         else
           Ed_Debit.Value = Math.Abs(_Data.Amount);

@@ -206,7 +206,7 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void DebitTemplateIsSavedAsTheListReadsIt()
+        public void TemplateIsSavedAndEnteredAsTheListReadsIt()
         {
             using (var f = new BankAccountingEntryAutoComplete())
             {
@@ -228,6 +228,19 @@ namespace ObneTec.Tests
                 f.Show();
                 Assert.Equal((int)BankOperation.Direction.Types.Debit, Ctl<ComboBox>(f, "Cb_Direction").SelectedIndex);
                 Assert.Equal(750m, Ctl<NumericUpDown>(f, "Ed_Amount").Value);
+            }
+
+            // Saisie d'une opération prend aussi le sens du signe, même pour un modèle "Tout".
+            DB.Direct.SetField("AUTOCOMPLETE", "Amount", BankOperation.AutoComplete.Add(File_, "DIVERS"), 100m);
+            foreach (var t in new[] { Tuple.Create("LOYER", -750m), Tuple.Create("DIVERS", 100m) })
+            {
+                var op = new EnterBankOperation { Id_Bank = Bank };
+                Run(op, x =>
+                {
+                    Ctl<ComboBox>(x, "Cb_Title").Text = t.Item1;
+                    x.GetType().GetMethod("Cb_Title_SelectionChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { x, EventArgs.Empty });
+                });
+                Assert.Equal(t.Item2, BankOperation.GetAmount(op.Id_BankOperation));
             }
         }
     }

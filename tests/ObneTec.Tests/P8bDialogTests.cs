@@ -112,6 +112,9 @@ namespace ObneTec.Tests
             };
             var tooMuch = Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => fill(x, 25m), "ControlsState");
             Assert.False(Ctl<Button>(tooMuch, "Btn_Ok").Enabled);
+            // Une ligne sans poste n'est pas enregistrée : son montant reste non affecté.
+            var noItem = Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => { fill(x, 10m); Ctl<DataGridView>(x, "Grid_List").Rows.Add(null, null, 10m); }, "ControlsState");
+            Assert.EndsWith("Non affecté : 10,00", Ctl<Label>(noItem, "Lab_Total").Text);
 
             Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x => fill(x, 20m));
             Assert.Equal(2, BankOperation.ItemLink.Count(op));
