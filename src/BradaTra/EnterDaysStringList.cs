@@ -15,6 +15,8 @@ namespace BradaTra
     public EnterDaysStringList()
     {
       InitializeComponent();
+      // Sous Mono, un mois retapé d'une seule touche ne déclenche pas ValueChanged : le texte du champ suffit.
+      Ed_Month.TextChanged += Ed_Month_ValueChanged;
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -26,8 +28,8 @@ namespace BradaTra
     private void Ed_Month_ValueChanged(object sender, EventArgs e)
     {
       // L'année 2000 est bissextile : le 29 février reste possible.
-      Ed_Day.Maximum = DateTime.DaysInMonth(2000, Convert.ToInt32(Ed_Month.Value));
-      Lab_MonthName.Text = CommonLib.DatesTimes.GetMonthStr(Convert.ToInt32(Ed_Month.Value));
+      Ed_Day.Maximum = DateTime.DaysInMonth(2000, Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_Month)));
+      Lab_MonthName.Text = CommonLib.DatesTimes.GetMonthStr(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_Month)));
     }
 
     private void Btn_Ok_Click(object sender, EventArgs e)

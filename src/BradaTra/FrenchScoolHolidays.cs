@@ -39,13 +39,17 @@ namespace BradaTra
     {
       Agenda.FrenchScoolHolidays.CheckDataFileName(Agenda.FrenchScoolHolidays.XmlDataFileName);
 
-      Grid_Periods.DataSource = null;
       CalendarDataSet.Dispose();
       DataSet Read = new DataSet();
       Read.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
       CalendarDataSet = SortByYear(Read);
       Read.Dispose();
-      Grid_Periods.DataSource = CalendarDataSet.Tables[0].DefaultView;
+      // Sous Mono, une grille liée ne prend pas la saisie de sa ligne nouvelle : elle reçoit les lignes de la table, relues à la validation.
+      Grid_Periods.Rows.Clear();
+      Grid_Periods.Columns.Clear();
+      foreach (DataColumn Column in CalendarDataSet.Tables[0].Columns)
+        Grid_Periods.Columns[Grid_Periods.Columns.Add(Column.ColumnName, Column.ColumnName)].ValueType = Column.DataType;
+      foreach (DataRow Row in CalendarDataSet.Tables[0].Rows) Grid_Periods.Rows.Add(Row.ItemArray);
 
       if (Grid_Periods.Columns.Contains("Id")) Grid_Periods.Columns["Id"].Visible = false;
       if (Grid_Periods.Columns.Contains("Add_Date")) Grid_Periods.Columns["Add_Date"].Visible = false;
@@ -54,8 +58,7 @@ namespace BradaTra
 
     /// <summary>
     /// Copie du calendrier, périodes dans l'ordre des années : triée au chargement et écrite ainsi à la
-    /// validation. La grille n'est pas liée à une vue triée : sous Mono, chaque nouvelle ligne, encore sans
-    /// année, y remonte en tête et la grille en ajoute une autre sans fin.
+    /// validation.
     /// </summary>
     private static DataSet SortByYear(DataSet aDataSet)
     {
@@ -86,12 +89,20 @@ namespace BradaTra
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
       Grid_Periods.EndEdit();
-      // La ligne en cours de saisie n'est ajoutée à la table qu'en fin d'édition de la liaison.
-      BindingContext[Grid_Periods.DataSource].EndCurrentEdit();
-      // Sous Mono, un clic dans la ligne de saisie ajoute aussi une ligne vide : elle n'est pas gardée.
-      foreach (DataRow Row in CalendarDataSet.Tables[0].Select("Year IS NULL AND Title IS NULL AND BeginZA IS NULL AND EndZA IS NULL AND BeginZB IS NULL AND EndZB IS NULL AND BeginZC IS NULL AND EndZC IS NULL"))
+      // Les lignes de la grille remplacent celles de la table ; une ligne laissée vide n'est pas gardée.
+      CalendarDataSet.Tables[0].Rows.Clear();
+      foreach (DataGridViewRow Row in Grid_Periods.Rows)
       {
-        Row.Delete();
+        if (Row.IsNewRow) continue;
+        DataRow Period = CalendarDataSet.Tables[0].NewRow();
+        bool Empty = true;
+        foreach (DataGridViewCell Cell in Row.Cells)
+        {
+          if (Convert.ToString(Cell.Value) == "") continue;
+          Period[Cell.OwningColumn.Name] = Cell.Value;
+          Empty = Empty && !Cell.Visible;
+        }
+        if (!Empty) CalendarDataSet.Tables[0].Rows.Add(Period);
       }
 
       Zone.SetTitle(Zones.A, Ed_TitleZA.Text);

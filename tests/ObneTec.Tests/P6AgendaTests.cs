@@ -455,5 +455,79 @@ namespace ObneTec.Tests
             File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
             Assert.Equal(new object[] { 2026L, 2027L }, ds.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["Year"]));
         }
+
+        [Fact]
+        public void SchoolHolidayPeriodTypedInTheNewRow_AfterSavedOnes_IsKept_WithAnEditedCellAndADeletedRow()
+        {
+            string file = Agenda.FrenchScoolHolidays.XmlDataFileName;
+            File.Delete(file);
+            Agenda.FrenchScoolHolidays.CheckDataFileName(file);
+            var ds = new System.Data.DataSet();
+            ds.ReadXml(file);
+            foreach (int year in new[] { 2026, 2025, 2028 }) { var r = ds.Tables[0].NewRow(); r["Year"] = year; r["Title"] = "Été"; ds.Tables[0].Rows.Add(r); }
+            ds.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
+
+            var form = new FrenchScoolHolidays();
+            try
+            {
+                form.Show(); Pump(200);
+                var grid = Find<DataGridView>(form, "Grid_Periods");
+                // « 2027 » tapé dans la ligne « * », Tab, puis le titre et une date.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Year"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "2027";
+                Call(grid, "ProcessTabKey", Keys.Tab);
+                Pump(100);
+                Assert.Equal("Title", grid.CurrentCell.OwningColumn.Name);
+                int added = grid.CurrentCell.RowIndex;
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Noël";
+                grid.CurrentCell = grid.Rows[added].Cells["BeginZA"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "19/12/2027";
+                // Le titre de 2026 changé, la ligne 2028 supprimée.
+                grid.CurrentCell = grid.Rows[1].Cells["Title"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Hiver";
+                grid.Rows.RemoveAt(2);
+                Call(form, "Btn_Ok_Click", null, EventArgs.Empty);
+            }
+            finally { Find<TextBox>(form, "Ed_TitleZA").Focus(); form.Dispose(); }   // focus hors de la grille d'abord : une grille cassée par Mono le perdrait dans un test suivant
+
+            ds = new System.Data.DataSet();
+            ds.ReadXml(file);
+            File.Delete(file);
+            var rows = ds.Tables[0].Rows.Cast<System.Data.DataRow>();
+            Assert.Equal(new object[] { 2025L, 2026L, 2027L }, rows.Select(r => r["Year"]));
+            Assert.Equal(new object[] { "Été", "Hiver", "Noël" }, rows.Select(r => r["Title"]));
+            Assert.Equal(new DateTime(2027, 12, 19), rows.Last()["BeginZA"]);
+        }
+
+        [Fact]
+        public void DaysListDialog_FollowsAMonthRetypedInOneKeystroke_AndRefusesAnExistingDate()
+        {
+            Agenda.DaysString.Default.Add(AppData.Id_File, "AGENDAPUBLICHOLIDAYS", "AgendaPublicHolidays.xml");
+            string shown = null;
+            string Enter(string aDay, Action<NumericUpDown, TextBox> aMonth)
+            {
+                int day = -1, month = 1; string title = ""; bool saved = false;
+                WhileModal(() => saved = Agenda.DaysString.EditDlg(ref day, ref month, ref title, "AGENDAPUBLICHOLIDAYS"), f =>
+                {
+                    if (!(f is EnterDaysStringList)) return;
+                    var m = Find<NumericUpDown>(f, "Ed_Month");
+                    aMonth(m, m.Controls.OfType<TextBox>().First());
+                    shown = Find<Label>(f, "Lab_MonthName").Text;
+                    var d = Find<NumericUpDown>(f, "Ed_Day");
+                    d.Controls.OfType<TextBox>().First().Text = aDay;
+                    Call(d, "ValidateEditText");
+                    Find<Button>(f, "Btn_Ok").PerformClick();
+                });
+                return saved ? day + "/" + month : null;
+            }
+            // Mois 2 validé, puis tout sélectionné et « 8 » tapé : le jour 31 d'août reste possible.
+            Assert.Equal("31/8", Enter("31", (m, text) => { text.Text = "2"; Call(m, "ValidateEditText"); text.Text = "8"; }));
+            Assert.Equal(CommonLib.DatesTimes.GetMonthStr(8), shown);
+            Assert.Null(Enter("15", (m, text) => m.Value = 8));
+        }
     }
 }
