@@ -28,8 +28,9 @@ namespace BradaTra
     private void Ed_Month_ValueChanged(object sender, EventArgs e)
     {
       // L'année 2000 est bissextile : le 29 février reste possible.
-      Ed_Day.Maximum = DateTime.DaysInMonth(2000, Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_Month)));
-      Lab_MonthName.Text = CommonLib.DatesTimes.GetMonthStr(Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_Month)));
+      int _Month = Convert.ToInt32(CommonLib.Controls.GetShownValue(Ed_Month));
+      Ed_Day.Maximum = DateTime.DaysInMonth(2000, _Month);
+      Lab_MonthName.Text = CommonLib.DatesTimes.GetMonthStr(_Month);
     }
 
     private void Btn_Ok_Click(object sender, EventArgs e)
