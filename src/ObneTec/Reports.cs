@@ -313,8 +313,9 @@ public class Reports
         // stored opening-balance rows belong.
         DateTime _FirstBankDate = ObneTec.BankOperation.GetFirstDate(AIdBank);
         // A period that starts after the first operation leaves out the rows flagged Balance=1,
-        // because the opening position comes from dsBALANCE instead.
-        if (ABeginDate > _FirstBankDate)
+        // because the opening position comes from dsBALANCE instead. An account with no ordinary
+        // operation (MinValue) always lists them.
+        if (_FirstBankDate != DateTime.MinValue && ABeginDate > _FirstBankDate)
           periodWhere += " AND [BANKOPERATION].[Balance]=0";
         else
           periodWhere = "(" + periodWhere + ")" + " OR " + "([BANKOPERATION].[Id_Bank]=" + AIdBank + " AND [BANKOPERATION].[Balance]=1)";

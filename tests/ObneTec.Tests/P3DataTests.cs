@@ -300,6 +300,16 @@ namespace ObneTec.Tests
             Assert.Contains("Solde antérieur : 0,00 ", text);
             Assert.Contains("SOLDE INITIAL", text);
             Assert.Contains("Salaire", text);
+
+            // Compte sans autre opération que son SOLDE INITIAL : la ligne est listée, quelle que soit la période
+            bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Beta', [BankTitle]='Livret'", "[Id]=" + bank);
+            initial = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
+            DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=1, [Deleted]=0, [OperationDate]='2024-01-01 00:00', [OperationAmount]=300, [OperationTitle]='SOLDE INITIAL'", "[Id]=" + initial);
+            text = Statement(2);
+            Assert.Contains("Solde antérieur : 0,00 ", text);
+            Assert.Contains("SOLDE INITIAL", text);
+            Assert.Contains("300,00", text);
         }
 
         [Fact]
