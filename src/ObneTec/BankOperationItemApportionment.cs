@@ -19,6 +19,7 @@ namespace ObneTec
 
     private List<int> LoadedIds = new List<int>();
     private decimal OperationAmount = 0;
+    private DataTable ItemTable;
 
     public BankOperationItemApportionment()
     {
@@ -30,12 +31,10 @@ namespace ObneTec
       OperationAmount = Math.Abs(BankOperation.GetAmount(Id_Operation));
       Lab_Operation.Text = DataBaseLib.DB.Tools.GetObject(DataBaseLib.DB.Direct.GetField("BANKOPERATION", "OperationTitle", Id_Operation), "").ToString()
           + " : " + OperationAmount.ToString("N2");
-      Col_Item.DataSource = GetItemTable();
-      Col_Item.ValueMember = "Id";
-      Col_Item.DisplayMember = "Title";
-      // Sous Mono, la liste ne va qu'au modèle de cellule : la ligne nouvelle, déjà créée, la reçoit ici.
-      DataGridViewComboBoxCell _NewCell = (DataGridViewComboBoxCell)Grid_List.Rows[Grid_List.NewRowIndex].Cells["Col_Item"];
-      _NewCell.DataSource = Col_Item.DataSource; _NewCell.ValueMember = "Id"; _NewCell.DisplayMember = "Title";
+      // Sous Mono, une liste de titres (non une source de données) s'ouvre sur le poste de la cellule et va aussi à la ligne nouvelle.
+      ItemTable = GetItemTable();
+      foreach (DataRow _Item in ItemTable.Rows)
+        Col_Item.Items.Add(_Item["Title"]);
       LoadData();
       ControlsState();
     }
@@ -97,12 +96,11 @@ namespace ObneTec
 
     /// <summary>
     /// Id du poste d'une ligne : un poste choisi dans la liste sous Mono y laisse son titre, pas son Id.
-    /// -1 quand la cellule ne tient aucun poste (vide, ou le texte "System.Data.DataRowView" que Mono
-    /// y laisse quand la liste est ouverte sans choix).
+    /// -1 quand la cellule ne tient aucun poste.
     /// </summary>
     private int CellItemId(object _Value)
     {
-      foreach (DataRow _Item in ((DataTable)Col_Item.DataSource).Rows)
+      foreach (DataRow _Item in ItemTable.Rows)
         if (_Item["Title"].Equals(_Value)) return (int)_Item["Id"];
       int _Id;
       return int.TryParse(Convert.ToString(_Value), out _Id) ? _Id : -1;
@@ -166,7 +164,7 @@ namespace ObneTec
         int _Index = Grid_List.Rows.Add();
         Grid_List.Rows[_Index].Cells["Col_Id"].Value = _Row[0];
         // Sous Mono, la cellule montre sa valeur telle quelle : elle reçoit le titre du poste.
-        DataRow[] _Items = ((DataTable)Col_Item.DataSource).Select("Id=" + _Row[1].ToString());
+        DataRow[] _Items = ItemTable.Select("Id=" + _Row[1].ToString());
         if (_Items.Length > 0)
           Grid_List.Rows[_Index].Cells["Col_Item"].Value = _Items[0]["Title"];
         Grid_List.Rows[_Index].Cells["Col_Amount"].Value = _Amount;

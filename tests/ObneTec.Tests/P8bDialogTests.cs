@@ -122,6 +122,34 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void ReopenedApportionmentKeepsItsItemsWhenTheirListIsLeftWithoutChoice()
+        {
+            int op = AddOperation(Bank, "Loyer", -300m);
+            int rent = NewItem("Loyer", BankItem.Type.Item.Expense), energy = NewItem("Energie", BankItem.Type.Item.Expense), fun = NewItem("Loisirs", BankItem.Type.Item.Expense);
+            BankOperation.ItemLink.Update(-1, op, rent, 200m); BankOperation.ItemLink.Update(-1, op, energy, 90m); BankOperation.ItemLink.Update(-1, op, fun, 10m);
+            // Réouverte : la liste de chaque poste est ouverte puis quittée sans choix.
+            var f = Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x =>
+            {
+                var grid = Ctl<DataGridView>(x, "Grid_List");
+                foreach (int i in new[] { 2, 1, 0 })
+                {
+                    grid.CurrentCell = grid.Rows[i].Cells["Col_Item"];
+                    grid.BeginEdit(true);
+                    var combo = grid.EditingControl as ComboBox;
+                    if (combo != null) { combo.DroppedDown = true; combo.DroppedDown = false; }
+                    grid.CurrentCell = grid.Rows[i].Cells["Col_Amount"];
+                }
+            });
+            var grid2 = Ctl<DataGridView>(f, "Grid_List");
+            Assert.Equal(new[] { "Loyer", "Energie", "Loisirs" }, grid2.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["Col_Item"].Value)));
+            Assert.Equal(3, BankOperation.ItemLink.Count(op));
+            Assert.Equal(300m, BankOperation.ItemLink.GetTotalAmount(op));
+            Assert.Equal(1, DB.Tools.RecordCount("SELECT [Id] FROM [BANKOPERATIONITEM] WHERE [Deleted]=0 AND [Id_Item]=" + energy + " AND [Amount]=90"));
+            // La ligne nouvelle offre chaque poste une fois.
+            Assert.Equal(new object[] { "Energie", "Loisirs", "Loyer" }, ((DataGridViewComboBoxCell)grid2.Rows[grid2.NewRowIndex].Cells["Col_Item"]).Items.Cast<object>());
+        }
+
+        [Fact]
         public void ItemTreeAddsSubItemAndReturnsSelection()
         {
             var f = Run(new EnterBankItem { ItemType = BankItem.Type.Item.Receipt, SelectMode = true }, x =>
