@@ -134,7 +134,7 @@ namespace ObneTec.Tests
             Run(new BankOperationItemApportionment { Id_Operation = op, ItemType = BankItem.Type.Item.Expense }, x =>
             {
                 var grid = Ctl<DataGridView>(x, "Grid_List");
-                Assert.NotNull(((DataGridViewComboBoxCell)grid.Rows[grid.NewRowIndex].Cells["Col_Item"]).DataSource);
+                Assert.NotEmpty(((DataGridViewComboBoxCell)grid.Rows[grid.NewRowIndex].Cells["Col_Item"]).Items);
                 // Sous Mono, un poste choisi dans la liste laisse son titre dans la cellule.
                 grid.Rows.Add(null, "Logement", 200m);
                 grid.Rows.Add(null, "Loisirs", 100m);
