@@ -14,6 +14,8 @@ namespace BradaTra
   public partial class FrenchScoolHolidays : Form
   {
     private DataSet CalendarDataSet = new DataSet();
+    // Colonnes que l'agenda lit pour chaque période (Agenda.FrenchScoolHolidays.Zone).
+    private static readonly string[] ReadByAgenda = { "Year", "BeginZA", "EndZA", "BeginZB", "EndZB", "BeginZC", "EndZC" };
 
     public FrenchScoolHolidays()
     {
@@ -89,6 +91,26 @@ namespace BradaTra
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
       Grid_Periods.EndEdit();
+      // L'agenda lit l'année et les six dates de chaque période : une ligne non vide qui en manque une, ou dont une valeur ne prend pas
+      // le type de sa colonne, est refusée avant toute écriture, le curseur sur sa cellule.
+      DataRow Check = CalendarDataSet.Tables[0].NewRow();
+      foreach (DataGridViewRow Row in Grid_Periods.Rows)
+      {
+        if (Row.IsNewRow) continue;
+        DataGridViewCell Wrong = null;
+        bool Empty = true;
+        foreach (DataGridViewCell Cell in Row.Cells)
+        {
+          if (Convert.ToString(Cell.Value) == "") { if (Wrong == null && Array.IndexOf(ReadByAgenda, Cell.OwningColumn.Name) >= 0) Wrong = Cell; continue; }
+          try { Check[Cell.OwningColumn.Name] = Cell.Value; } catch (ArgumentException) { if (Wrong == null) Wrong = Cell; }
+          Empty = Empty && !Cell.Visible;
+        }
+        if (Empty || Wrong == null) continue;
+        MessageBox.Show("Chaque période doit avoir une année et ses six dates, valides : corrigez la colonne « " + Wrong.OwningColumn.HeaderText + " ».", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        Grid_Periods.CurrentCell = Wrong;
+        return;
+      }
+
       // Les lignes de la grille remplacent celles de la table ; une ligne laissée vide n'est pas gardée.
       CalendarDataSet.Tables[0].Rows.Clear();
       foreach (DataGridViewRow Row in Grid_Periods.Rows)

@@ -118,6 +118,21 @@ namespace ObneTec.Tests
             return form;
         }
 
+        // Une cellule de la grille des vacances tapée comme au clavier ; TypeDates tape les six dates d'une période.
+        static void Type(DataGridView aGrid, int aRow, string aColumn, string aText)
+        {
+            aGrid.CurrentCell = aGrid.Rows[aRow].Cells[aColumn];
+            aGrid.BeginEdit(true);
+            aGrid.EditingControl.Text = aText;
+        }
+
+        static readonly string[] Dates = { "BeginZA", "EndZA", "BeginZB", "EndZB", "BeginZC", "EndZC" };
+
+        static void TypeDates(DataGridView aGrid, int aRow, string aDate)
+        {
+            foreach (string column in Dates) Type(aGrid, aRow, column, aDate);
+        }
+
         [Fact]
         public void EventSetForADay_IsCountedThatDay_AndGivesTheWeeksFirstTime()
         {
@@ -404,26 +419,37 @@ namespace ObneTec.Tests
         }
 
         [Fact]
-        public void SchoolHolidayPeriodTypedInTheGrid_IsSavedAlone()
+        public void SchoolHolidayPeriodTypedInTheGrid_IsSavedAlone_OnlyWithItsYearAndSixDates()
         {
-            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
+            string file = Agenda.FrenchScoolHolidays.XmlDataFileName;
+            File.Delete(file);
             var form = new FrenchScoolHolidays();
             form.Show(); Pump(200);
             var grid = Find<DataGridView>(form, "Grid_Periods");
-            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Year"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = "2026";
-            grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["Title"];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = "Noël";
-            Call(form, "Btn_Ok_Click", null, EventArgs.Empty);
+            int messages = 0;
+            // OK : le nombre de messages, la cellule du curseur et les périodes écrites.
+            string Ok()
+            {
+                WhileModal(() => Call(form, "Btn_Ok_Click", null, EventArgs.Empty), f => messages++);
+                var ds = new System.Data.DataSet();
+                ds.ReadXml(file);
+                return messages + " " + grid.CurrentCell.RowIndex + grid.CurrentCell.OwningColumn.Name + " " + string.Join(",", ds.Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => r["Year"] + r["Title"].ToString() + r["EndZC"]));
+            }
+            // « abc » comme année de la ligne « * », puis une période 2027 sans dates : refusées, rien n'est écrit.
+            Type(grid, grid.NewRowIndex, "Year", "abc");
+            Type(grid, 0, "Title", "Noël");
+            TypeDates(grid, 0, "19/12/2026");
+            Type(grid, grid.NewRowIndex, "Year", "2027");
+            Type(grid, 1, "Title", "Hiver");
+            Assert.Equal("1 0Year ", Ok());
+            Type(grid, 0, "Year", "2026");
+            Assert.Equal("2 1BeginZA ", Ok());
+            Assert.Equal(DialogResult.None, form.DialogResult);
+            TypeDates(grid, 1, "13/02/2027");
+            Assert.Equal("2 1EndZC 2026Noël19/12/2026 00:00:00,2027Hiver13/02/2027 00:00:00", Ok());
+            Assert.Equal(DialogResult.OK, form.DialogResult);
             form.Dispose();
-
-            var ds = new System.Data.DataSet();
-            ds.ReadXml(Agenda.FrenchScoolHolidays.XmlDataFileName);
-            File.Delete(Agenda.FrenchScoolHolidays.XmlDataFileName);
-            Assert.Equal(1, ds.Tables[0].Rows.Count);
-            Assert.Equal("Noël", ds.Tables[0].Rows[0]["Title"]);
+            File.Delete(file);
         }
 
         [Fact]
@@ -441,6 +467,7 @@ namespace ObneTec.Tests
                 grid.CurrentCell = grid.Rows[grid.CurrentCell.RowIndex].Cells["Title"];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "Noël";
+                TypeDates(grid, grid.CurrentCell.RowIndex, "19/12/" + year);
                 grid.CurrentCell = grid.Rows[0].Cells["Title"];
                 Pump(100);
                 Call(form, "Btn_Ok_Click", null, EventArgs.Empty);
@@ -464,7 +491,12 @@ namespace ObneTec.Tests
             Agenda.FrenchScoolHolidays.CheckDataFileName(file);
             var ds = new System.Data.DataSet();
             ds.ReadXml(file);
-            foreach (int year in new[] { 2026, 2025, 2028 }) { var r = ds.Tables[0].NewRow(); r["Year"] = year; r["Title"] = "Été"; ds.Tables[0].Rows.Add(r); }
+            foreach (int year in new[] { 2026, 2025, 2028 })
+            {
+                var r = ds.Tables[0].NewRow(); r["Year"] = year; r["Title"] = "Été";
+                foreach (string column in Dates) r[column] = new DateTime(year, 7, 4);
+                ds.Tables[0].Rows.Add(r);
+            }
             ds.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
 
             var form = new FrenchScoolHolidays();
@@ -482,9 +514,7 @@ namespace ObneTec.Tests
                 int added = grid.CurrentCell.RowIndex;
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "Noël";
-                grid.CurrentCell = grid.Rows[added].Cells["BeginZA"];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "19/12/2027";
+                TypeDates(grid, added, "19/12/2027");
                 // Le titre de 2026 changé, la ligne 2028 supprimée.
                 grid.CurrentCell = grid.Rows[1].Cells["Title"];
                 grid.BeginEdit(true);
