@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Zones = BradaTra.Agenda.FrenchScoolHolidays.Zones;
@@ -91,41 +92,33 @@ namespace BradaTra
     private void Btn_Ok_Click(object sender, EventArgs e)
     {
       Grid_Periods.EndEdit();
+      // Les lignes de la grille remplacent celles de la table ; une ligne laissée vide n'est pas gardée.
       // L'agenda lit l'année et les six dates de chaque période : une ligne non vide qui en manque une, ou dont une valeur ne prend pas
       // le type de sa colonne, est refusée avant toute écriture, le curseur sur sa cellule.
-      DataRow Check = CalendarDataSet.Tables[0].NewRow();
+      List<DataRow> Periods = new List<DataRow>();
       foreach (DataGridViewRow Row in Grid_Periods.Rows)
       {
         if (Row.IsNewRow) continue;
+        DataRow Period = CalendarDataSet.Tables[0].NewRow();
         DataGridViewCell Wrong = null;
         bool Empty = true;
         foreach (DataGridViewCell Cell in Row.Cells)
         {
           if (Convert.ToString(Cell.Value) == "") { if (Wrong == null && Array.IndexOf(ReadByAgenda, Cell.OwningColumn.Name) >= 0) Wrong = Cell; continue; }
-          try { Check[Cell.OwningColumn.Name] = Cell.Value; } catch (ArgumentException) { if (Wrong == null) Wrong = Cell; }
+          try { Period[Cell.OwningColumn.Name] = Cell.Value; } catch (ArgumentException) { if (Wrong == null) Wrong = Cell; }
           Empty = Empty && !Cell.Visible;
         }
-        if (Empty || Wrong == null) continue;
-        MessageBox.Show("Chaque période doit avoir une année et ses six dates, valides : corrigez la colonne « " + Wrong.OwningColumn.HeaderText + " ».", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        Grid_Periods.CurrentCell = Wrong;
-        return;
-      }
-
-      // Les lignes de la grille remplacent celles de la table ; une ligne laissée vide n'est pas gardée.
-      CalendarDataSet.Tables[0].Rows.Clear();
-      foreach (DataGridViewRow Row in Grid_Periods.Rows)
-      {
-        if (Row.IsNewRow) continue;
-        DataRow Period = CalendarDataSet.Tables[0].NewRow();
-        bool Empty = true;
-        foreach (DataGridViewCell Cell in Row.Cells)
+        if (Empty) continue;
+        if (Wrong != null)
         {
-          if (Convert.ToString(Cell.Value) == "") continue;
-          Period[Cell.OwningColumn.Name] = Cell.Value;
-          Empty = Empty && !Cell.Visible;
+          MessageBox.Show("Chaque période doit avoir une année et ses six dates, valides : corrigez la colonne « " + Wrong.OwningColumn.HeaderText + " ».", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          Grid_Periods.CurrentCell = Wrong;
+          return;
         }
-        if (!Empty) CalendarDataSet.Tables[0].Rows.Add(Period);
+        Periods.Add(Period);
       }
+      CalendarDataSet.Tables[0].Rows.Clear();
+      foreach (DataRow Period in Periods) CalendarDataSet.Tables[0].Rows.Add(Period);
 
       Zone.SetTitle(Zones.A, Ed_TitleZA.Text);
       Zone.SetDescription(Zones.A, Ed_DescriptionZA.Text);
