@@ -117,7 +117,7 @@ namespace ObneTec
                 {
                     // LEFT JOIN keeps links whose item row is missing, and COALESCE gives '' when
                     // there is no parent item; ordering by link Id keeps the slice order stable.
-                    cmd.CommandText = "SELECT [BANKOPERATIONITEM].[Amount], [ITEM].[Title], COALESCE((SELECT [BANKITEM].[Title] FROM [BANKITEM] WHERE [BANKITEM].[Id] = [ITEM].[Id_Item]), '') as MainItem FROM [BANKOPERATIONITEM] LEFT JOIN [BANKITEM] AS ITEM ON [BANKOPERATIONITEM].[Id_Item] = [ITEM].[Id] WHERE [BANKOPERATIONITEM].[Id_Operation]=@Id_Operation ORDER BY [BANKOPERATIONITEM].[Id]";
+                    cmd.CommandText = "SELECT [BANKOPERATIONITEM].[Amount], [ITEM].[Title], COALESCE((SELECT [BANKITEM].[Title] FROM [BANKITEM] WHERE [BANKITEM].[Id] = [ITEM].[Id_Item]), '') as MainItem FROM [BANKOPERATIONITEM] LEFT JOIN [BANKITEM] AS ITEM ON [BANKOPERATIONITEM].[Id_Item] = [ITEM].[Id] WHERE [BANKOPERATIONITEM].[Id_Operation]=@Id_Operation AND [BANKOPERATIONITEM].[Deleted]=0 ORDER BY [BANKOPERATIONITEM].[Id]";
                     cmd.Parameters.AddWithValue("@Id_Operation", Id_BankOperation);
                     System.Data.SQLite.SQLiteDataReader r = cmd.ExecuteReader();
                     if (r.HasRows)

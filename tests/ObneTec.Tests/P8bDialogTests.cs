@@ -150,6 +150,18 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void ApportionmentPieLeavesOutDeletedLines()
+        {
+            int op = AddOperation(Bank, "Loyer", -300m);
+            int rent = NewItem("Loyer", BankItem.Type.Item.Expense), energy = NewItem("Energie", BankItem.Type.Item.Expense), fun = NewItem("Loisirs", BankItem.Type.Item.Expense);
+            BankOperation.ItemLink.Update(-1, op, rent, 170m); BankOperation.ItemLink.Update(-1, op, energy, 90m); BankOperation.ItemLink.Update(-1, op, fun, 10m);
+            NewRow("BANKOPERATIONITEM", "Id_File", File_, "Id_Operation", op, "Id_Item", energy, "Amount", 20m, "Deleted", true);
+            var f = Run(new ShowBankOperationApportionment { Id_BankOperation = op }, x => { }, "Btn_Cancel_Click");
+            var pie = Ctl<ChartCtrl.PieChartControl>(f, "PieChartControl").PieData;
+            Assert.Equal(new[] { "Non affecté 30", "Loyer 170", "Energie 90", "Loisirs 10" }, pie.Select(v => v.Text + " " + v.Value.ToString("0")));
+        }
+
+        [Fact]
         public void ItemTreeAddsSubItemAndReturnsSelection()
         {
             var f = Run(new EnterBankItem { ItemType = BankItem.Type.Item.Receipt, SelectMode = true }, x =>
