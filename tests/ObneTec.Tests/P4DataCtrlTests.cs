@@ -324,5 +324,39 @@ namespace ObneTec.Tests
                 Assert.Contains("BankOperationTitle", BDObject.GetStringValue(1, "BankOperation", "KeywordFields", ""));
             }
         }
+
+        [Fact]
+        public void OperationList_PrintAfterAKeywordSearchWithThePosteField_ListsTheFoundRows()
+        {
+            // La recherche porte sur le champ Poste, dont le SQL est une sous-requête avec son propre WHERE.
+            CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
+            string reports = AppLib.Path.ReportsResources().Replace('\\', '/');
+            Directory.CreateDirectory(reports);
+            foreach (string ext in new[] { ".xml", ".frx" })
+                File.Copy(Path.Combine(ExeDir, "Ressources", "Reports", "BankOperationStatement" + ext), reports + "BankOperationStatement" + ext, true);
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankTitle]='Courant'", "[Id]=" + bank);
+            BankOperation.Add(bank, -1, -1, -1, false, new DateTime(2026, 1, 5), "SALAIRE", "", "Carte", 1000m, false, DBNull.Value, "");
+            foreach (var (day, title) in new[] { (15, "COURSES"), (20, "LOYER"), (25, "COURSES") })
+                BankOperation.Add(bank, -1, -1, -1, false, new DateTime(2026, 3, day), title, "", "Carte", -10m, false, DBNull.Value, "");
+            string xml = null;
+            using (var f = new Form())
+            {
+                var list = new ObneTec.Components.BankAccountOperationListCtrl { Dock = DockStyle.Fill, BankId = bank, Year = 2026 };
+                f.Controls.Add(list);
+                f.Show();
+                list.XmlDataBaseFieldsModel = BankOperation.Data.GetXmlDataBaseFieldsModelString();
+                list.CreateDataSet();
+                list.KeyWordFieldsList = BankOperation.Data.Keyword.Fields.Load(BankOperation.Data.Function.Filter);
+                list.SearchKeyWord = "COURSES";
+                list.RefreshList();
+                Assert.Equal(2, list.GetRowCount());
+                WithDialog<CommonForm.FastReportPreview>(p => { xml = p.XmlDataExchangeString; p.Close(); }, () => Click(list, "Menu_Print_Click", null));
+            }
+            // Le relevé reçoit la clause de la liste : il ne compte que les deux COURSES
+            var x = new System.Xml.XmlDocument();
+            x.LoadXml(xml);
+            Assert.Equal(2, DB.Command.RecordCount("BANKOPERATION", x.SelectSingleNode("//DataSet[@name='dsBANKOPERATION']/WhereCommand").InnerText.Substring(6)));
+        }
     }
 }

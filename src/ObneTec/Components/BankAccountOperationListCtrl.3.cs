@@ -217,12 +217,13 @@ namespace ObneTec.Components
 
         private void Menu_Print_Click(System.Object sender, EventArgs e)
         {
-            // The grid query's WHERE clause, with the keyword removed, limits both the date range
-            // and the printed statement to the rows currently shown.
-            DateTime dt1 = BankOperation.GetFirstDate(BankId, Query_List.GetWhereLine().Replace("WHERE ", ""),true);
-            DateTime dt2 = BankOperation.GetLastDate(BankId, Query_List.GetWhereLine().Replace("WHERE ", ""));
+            // The grid query's WHERE clause, without its leading keyword only (a sub-query of a
+            // searched field keeps its own), limits both the date range and the printed statement
+            // to the rows currently shown.
+            DateTime dt1 = BankOperation.GetFirstDate(BankId, Query_List.GetWhereLine(true),true);
+            DateTime dt2 = BankOperation.GetLastDate(BankId, Query_List.GetWhereLine(true));
 
-            Reports.BankOperation.Statement(BankId, dt1, dt2, Query_List.GetWhereLine().Replace("WHERE ", ""), Query_List.GetOrderByLine().Replace("ORDER BY ", ""));
+            Reports.BankOperation.Statement(BankId, dt1, dt2, Query_List.GetWhereLine(true), Query_List.GetOrderByLine().Replace("ORDER BY ", ""));
         }
         private void Menu_AutoComplete_Click(System.Object sender, EventArgs e)
         {
