@@ -322,7 +322,7 @@ public class Reports
       }
 
       if (AWhere != string.Empty)
-        periodWhere += " AND " + AWhere;
+        periodWhere = "(" + periodWhere + ") AND (" + AWhere + ")";
 
       // Balance Desc sorts the Balance=1 rows ahead of ordinary operations, so the opening balance
       // prints first. A caller-supplied order replaces this completely.

@@ -313,6 +313,29 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void AccountStatement_OnTheFirstYear_ListsOnlyTheRowsTheListFilterShows()
+        {
+            CopyReports();
+            AppData.Id_File = 1;
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
+            foreach (var (date, amount, balance, title) in new[] { ("2025-08-01", "1000", 1, "SOLDE INITIAL"), ("2025-09-10", "2000", 0, "SALAIRE"), ("2025-10-15", "-700", 0, "LOYER"), ("2025-11-20", "-90", 0, "COURSES") })
+            {
+                int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
+                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=" + balance + ", [Deleted]=0, [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
+            }
+            // Filtre de la liste (Libellé contient COURSES) : il admet aussi les lignes Balance=1 par un OR
+            string filter = "([BANKOPERATION].[OperationTitle] LIKE '%COURSES%') AND [BANKOPERATION].[Balance]=0 OR ([BANKOPERATION].[Id_Bank]=" + bank + " AND [BANKOPERATION].[Balance]=1)";
+            var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2025, 8, 1), new DateTime(2025, 11, 20), filter, ""));
+            string text = ExportedText(name, xml, "releve.xlsx");
+            Assert.Contains("Solde antérieur : 0,00 ", text);
+            Assert.Contains("SOLDE INITIAL", text);
+            Assert.Contains("COURSES", text);
+            Assert.DoesNotContain("SALAIRE", text);
+            Assert.DoesNotContain("LOYER", text);
+        }
+
+        [Fact]
         public void ScheduleAlertDays_TypedInOneKeystroke_AreSaved()
         {
             AppData.Id_File = 1;
