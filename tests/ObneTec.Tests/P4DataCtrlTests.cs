@@ -336,6 +336,7 @@ namespace ObneTec.Tests
                 File.Copy(Path.Combine(ExeDir, "Ressources", "Reports", "BankOperationStatement" + ext), reports + "BankOperationStatement" + ext, true);
             int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
             DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankTitle]='Courant'", "[Id]=" + bank);
+            BankOperation.Filter.Data.Load(bank);
             BankOperation.Add(bank, -1, -1, -1, false, new DateTime(2026, 1, 5), "SALAIRE", "", "Carte", 1000m, false, DBNull.Value, "");
             foreach (var (day, title) in new[] { (15, "COURSES"), (20, "LOYER"), (25, "COURSES") })
                 BankOperation.Add(bank, -1, -1, -1, false, new DateTime(2026, 3, day), title, "", "Carte", -10m, false, DBNull.Value, "");
