@@ -61,6 +61,20 @@ namespace ObneTec.Tests
             }
         }
 
+        /// <summary>
+        /// Libellé tapé dans la ligne nouvelle de la saisie multiple, sa cellule quittée.
+        /// </summary>
+        static DataGridView TypeNewTitle(BankMultiAddOperations form, string title)
+        {
+            var grid = Ctl<DataGridView>(form, "Grid_List");
+            grid.CurrentCell = null;
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Col_Title"];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = title;
+            grid.EndEdit();
+            return grid;
+        }
+
         [Fact]
         public void UntickedOperationIsDuplicatedThenSavedWithoutCheckDate()
         {
@@ -78,12 +92,7 @@ namespace ObneTec.Tests
         {
             Run(new BankMultiAddOperations { Id_Bank = Bank }, x =>
             {
-                var grid = Ctl<DataGridView>(x, "Grid_List");
-                grid.CurrentCell = null;
-                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Col_Title"];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "Courses";
-                grid.EndEdit();
+                var grid = TypeNewTitle(x, "Courses");
                 // Sans date, Valider ouvrirait un message bloquant : la date est vérifiée avant.
                 Assert.Equal(DateTime.Today.ToShortDateString(), grid.Rows[0].Cells["Col_Date"].Value);
             });
@@ -99,15 +108,7 @@ namespace ObneTec.Tests
             DBComboBox.Set("BankOperationType", -1, new[] { "Carte", "Virement" });
             BDObject.SetStringValue(File_, "Default", "BankWritingType", "Carte");
 
-            Run(new BankMultiAddOperations { Id_Bank = Bank }, x =>
-            {
-                var grid = Ctl<DataGridView>(x, "Grid_List");
-                grid.CurrentCell = null;
-                grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Col_Title"];
-                grid.BeginEdit(true);
-                grid.EditingControl.Text = "Courses";
-                grid.EndEdit();
-            });
+            Run(new BankMultiAddOperations { Id_Bank = Bank }, x => TypeNewTitle(x, "Courses"));
 
             int op = DB.Command.GetId("BANKOPERATION", "[OperationTitle]='Courses'");
             Assert.Equal("Carte", DB.Direct.GetField("BANKOPERATION", "OperationType", op));

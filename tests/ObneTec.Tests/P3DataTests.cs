@@ -236,6 +236,21 @@ namespace ObneTec.Tests
                 return book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText;
         }
 
+        // Compte et opérations des relevés, écrits dans la base comme la saisie les laisse
+        static int Account(string AName, string ATitle)
+        {
+            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
+            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='" + AName + "', [BankTitle]='" + ATitle + "'", "[Id]=" + bank);
+            return bank;
+        }
+
+        static int Operation(int ABank, string ADate, string AAmount, int ABalance, string ATitle, int ADeleted = 0)
+        {
+            int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
+            DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + ABank + ", [Balance]=" + ABalance + ", [Deleted]=" + ADeleted + ", [OperationDate]='" + ADate + " 00:00', [OperationAmount]=" + AAmount + ", [OperationTitle]='" + ATitle + "'", "[Id]=" + op);
+            return op;
+        }
+
         [Fact]
         public void TransferOrdersReport_AsTheMenuBuildsIt_IsWrittenToAnXlsxWorkbookWithTheJoinedRowsAndAccounts()
         {
@@ -272,13 +287,11 @@ namespace ObneTec.Tests
         {
             CopyReports();
             AppData.Id_File = 1;
-            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT"), initial = -1, n = 0;
-            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
+            int bank = Account("Alpha", "Courant"), initial = -1, n = 0;
             // SOLDE INITIAL daté du jour de création du compte, après la première opération
             foreach (var (date, amount, deleted, balance, title) in new[] { ("2024-03-01", "500", 0, 1, "SOLDE INITIAL"), ("2024-01-05", "100", 0, 0, "Salaire"), ("2024-01-10", "-99", 1, 0, "Cheque"), ("2024-02-10", "-20", 0, 0, "Courses") })
             {
-                int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
-                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=" + balance + ", [Deleted]=" + deleted + ", [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
+                int op = Operation(bank, date, amount, balance, title, deleted);
                 if (balance == 1) initial = op;
             }
             string Statement(int AMonth)
@@ -302,10 +315,8 @@ namespace ObneTec.Tests
             Assert.Contains("Salaire", text);
 
             // Compte sans autre opération que son SOLDE INITIAL : la ligne est listée, quelle que soit la période
-            bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
-            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Beta', [BankTitle]='Livret'", "[Id]=" + bank);
-            initial = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
-            DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=1, [Deleted]=0, [OperationDate]='2024-01-01 00:00', [OperationAmount]=300, [OperationTitle]='SOLDE INITIAL'", "[Id]=" + initial);
+            bank = Account("Beta", "Livret");
+            Operation(bank, "2024-01-01", "300", 1, "SOLDE INITIAL");
             text = Statement(2);
             Assert.Contains("Solde antérieur : 0,00 ", text);
             Assert.Contains("SOLDE INITIAL", text);
@@ -317,13 +328,9 @@ namespace ObneTec.Tests
         {
             CopyReports();
             AppData.Id_File = 1;
-            int bank = DB.Tools.AddNewEmptyRecord("BANKACCOUNT");
-            DB.Command.UpdateRecord("BANKACCOUNT", "[Id_File]=1, [Deleted]=0, [BankName]='Alpha', [BankTitle]='Courant'", "[Id]=" + bank);
+            int bank = Account("Alpha", "Courant");
             foreach (var (date, amount, balance, title) in new[] { ("2025-08-01", "1000", 1, "SOLDE INITIAL"), ("2025-09-10", "2000", 0, "SALAIRE"), ("2025-10-15", "-700", 0, "LOYER"), ("2025-11-20", "-90", 0, "COURSES") })
-            {
-                int op = DB.Tools.AddNewEmptyRecord("BANKOPERATION");
-                DB.Command.UpdateRecord("BANKOPERATION", "[Id_File]=1, [Id_Bank]=" + bank + ", [Balance]=" + balance + ", [Deleted]=0, [OperationDate]='" + date + " 00:00', [OperationAmount]=" + amount + ", [OperationTitle]='" + title + "'", "[Id]=" + op);
-            }
+                Operation(bank, date, amount, balance, title);
             // Filtre de la liste (Libellé contient COURSES) : il admet aussi les lignes Balance=1 par un OR
             string filter = "([BANKOPERATION].[OperationTitle] LIKE '%COURSES%') AND [BANKOPERATION].[Balance]=0 OR ([BANKOPERATION].[Id_Bank]=" + bank + " AND [BANKOPERATION].[Balance]=1)";
             var (name, xml) = Previewed(() => ObneTec.Reports.BankOperation.Statement(bank, new DateTime(2025, 8, 1), new DateTime(2025, 11, 20), filter, ""));
