@@ -51,7 +51,7 @@ namespace ObneTec.Tests
 
         static object Field(string table, string field, int id) => DB.Direct.GetField(table, field, id);
 
-        static T Ctl<T>(Form form, string name) =>
+        static T Ctl<T>(Control form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         /// <summary>
@@ -159,6 +159,41 @@ namespace ObneTec.Tests
             var f = Run(new ShowBankOperationApportionment { Id_BankOperation = op }, x => { }, "Btn_Cancel_Click");
             var pie = Ctl<ChartCtrl.PieChartControl>(f, "PieChartControl").PieData;
             Assert.Equal(new[] { "Non affecté 30", "Loyer 170", "Energie 90", "Loisirs 10" }, pie.Select(v => v.Text + " " + v.Value.ToString("0")));
+        }
+
+        [Fact]
+        public void QueryListPieIconOpensTheApportionmentOfTheClickedSplitRow()
+        {
+            int rent = NewItem("Loyer", BankItem.Type.Item.Expense), energy = NewItem("Energie", BankItem.Type.Item.Expense), fun = NewItem("Loisirs", BankItem.Type.Item.Expense);
+            int split = AddOperation(Bank, "Facture split", -300m), second = AddOperation(Bank, "Facture double", -100m), single = AddOperation(Bank, "Facture simple", -50m);
+            BankOperation.ItemLink.Update(-1, split, rent, 170m); BankOperation.ItemLink.Update(-1, split, energy, 90m); BankOperation.ItemLink.Update(-1, split, fun, 10m);
+            BankOperation.ItemLink.Update(-1, second, rent, 60m); BankOperation.ItemLink.Update(-1, second, energy, 40m);
+            BankOperation.ItemLink.Update(-1, single, rent, 50m);
+            var f = Run(new BankAccountOperationQueryList { BankId = Bank }, x => Ctl<TextBox>(x, "Ed_Search").Text = "Facture", "Btn_Search_Click");
+            var grid = Ctl<DataGridView>(Ctl<Control>(f, "QueryListCtrl"), "Grid_List");
+            // Clic de la souris sur l'icône (à droite du Libellé, sous sa première ligne) ; la boîte ouverte est lue puis fermée.
+            Func<int, string> click = id =>
+            {
+                var cell = grid.GetCellDisplayRectangle(grid.Columns["OperationTitle"].Index, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["Id"].Value) == id).Index, false);
+                var at = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 10, cell.Top + 24, 0);
+                string shown = "";
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var d in System.Windows.Forms.Application.OpenForms.OfType<ShowBankOperationApportionment>().Where(d => d.Visible).ToList())
+                    {
+                        shown = d.Id_BankOperation + ": " + string.Join(", ", Ctl<ChartCtrl.PieChartControl>(d, "PieChartControl").PieData.Select(v => v.Text + " " + v.Value.ToString("0")));
+                        d.Close();
+                    }
+                };
+                timer.Start();
+                try { foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at }); } finally { timer.Dispose(); }
+                return shown;
+            };
+            Assert.Equal(split + ": Non affecté 30, Loyer 170, Energie 90, Loisirs 10", click(split));
+            Assert.Equal(second + ": Loyer 60, Energie 40", click(second));
+            Assert.Equal("", click(single));
+            f.Close();
         }
 
         [Fact]

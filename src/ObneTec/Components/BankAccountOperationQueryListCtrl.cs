@@ -781,7 +781,7 @@ namespace ObneTec.Components
                 // mirror the offsets used to draw the pie icon in Grid_List_CellPainting.
                 if (e.ColumnIndex == Grid_List.Columns["OperationTitle"].Index && e.X > (Grid_List.Columns["OperationTitle"].Width - 24) && e.Y > (16))
                 {
-                    if (Grid_List.Rows[e.RowIndex].Cells["Item"].Value != DBNull.Value && Grid_List.Rows[e.RowIndex].Cells["Item"].Value.ToString().IndexOf("Ventilé sur ") > -1)
+                    if (Grid_List.Rows[e.RowIndex].Cells["OperationItemsCount"].Value != DBNull.Value && Convert.ToInt32(Grid_List.Rows[e.RowIndex].Cells["OperationItemsCount"].Value) > 1)
                     {
                         Cursor.Current = Cursors.Hand;
                     }
@@ -797,7 +797,7 @@ namespace ObneTec.Components
                 {
                     // A click in that area on a split row opens the breakdown dialog for the
                     // selected row.
-                    if (Grid_List.Rows[e.RowIndex].Cells["Item"].Value != DBNull.Value && Grid_List.Rows[e.RowIndex].Cells["Item"].Value.ToString().IndexOf("Ventilé sur ") > -1)
+                    if (Grid_List.Rows[e.RowIndex].Cells["OperationItemsCount"].Value != DBNull.Value && Convert.ToInt32(Grid_List.Rows[e.RowIndex].Cells["OperationItemsCount"].Value) > 1)
                     {
                         Dialog.ShowBankOperationApportionment.Show(this.ParentForm, DataGrid.GetSelectedRowId(Grid_List));
                     }
@@ -822,8 +822,7 @@ namespace ObneTec.Components
                 Query_List.Open();
 
                 // The extra "Item" column is added before the table is bound. This makes the grid
-                // create a column for it, and the mouse handlers read Cells["Item"], which throws
-                // if the column is missing.
+                // create a column for it.
                 Query_List.DataSet.Tables[0].Columns.Add("Item", System.Type.GetType("System.String"));
 
 				// Affichage en grille et formatage des colonnes des jeux de données Query_List
