@@ -176,12 +176,33 @@ namespace ObneTec
       CanChangeAmount = false;
       // Débit et crédit s'excluent : saisir l'un remet l'autre à zéro.
       if (sender == Ed_Debit && Ed_Debit.Value > 0)
-        Ed_Credit.Value = 0;
+        SwitchAmount(Ed_Debit, Ed_Credit, BankItem.Type.Item.Receipt, "Cette opération est lié à un ou plusieurs postes de recette." + (char)13 + (char)10 + "Confirmez-vous la saisie de cette somme en débit et la suppression des postes de recette sélectionnées." + (char)13 + (char)10);
       else if (sender == Ed_Credit && Ed_Credit.Value > 0)
-        Ed_Debit.Value = 0;
+        SwitchAmount(Ed_Credit, Ed_Debit, BankItem.Type.Item.Expense, "Cette opération est lié à un ou plusieurs postes de dépense." + (char)13 + (char)10 + "Confirmez-vous la saisie de cette somme en crédit et la suppression des postes de dépense sélectionnées." + (char)13 + (char)10);
       CanChangeAmount = true;
       SetSelectItemCtrlProperties();
       SetCheckNumber();
+    }
+
+    /// <summary>
+    /// Des postes liés de l'autre sens (_ItemType) font poser la question, comme dans la liste des
+    /// opérations : Oui retire ces liens, Non remet à zéro le montant saisi et garde l'autre.
+    /// </summary>
+    private void SwitchAmount(NumericUpDown _Amount, NumericUpDown _Other, BankItem.Type.Item _ItemType, string _Message)
+    {
+      bool _Linked = BankOperation.ItemLink.Count(Id_BankOperation, _ItemType) > 0;
+      if (_Linked && MessageBox.Show(_Message, "Attention !!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+      {
+        _Amount.Value = 0;
+        return;
+      }
+      _Other.Value = 0;
+      if (_Linked)
+      {
+        // Le montant de l'autre sens est déjà à zéro : le choix du poste passe au sens saisi.
+        BankOperation.ItemLink.DeleteOperationLinkByTag(Id_BankOperation);
+        RefreshItemCtrl();
+      }
     }
 
     private void Cb_Type_Change(object sender, EventArgs e)

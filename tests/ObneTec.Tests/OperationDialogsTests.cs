@@ -75,6 +75,21 @@ namespace ObneTec.Tests
             return grid;
         }
 
+        /// <summary>
+        /// Lance action en donnant la réponse answer à la boîte de message qu'elle ouvre.
+        /// </summary>
+        static void Answer(DialogResult answer, Action action)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                    f.DialogResult = answer;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+        }
+
         [Fact]
         public void UntickedOperationIsDuplicatedThenSavedWithoutCheckDate()
         {
@@ -85,6 +100,28 @@ namespace ObneTec.Tests
 
             Assert.Equal(DBNull.Value, DB.Direct.GetField("BANKOPERATION", "CheckedDate", copy));
             Assert.Equal(-45.5m, BankOperation.GetAmount(copy));
+        }
+
+        [Fact]
+        public void CreditTypedOnASplitDebitAsksThenRemovesItsExpenseItems()
+        {
+            int op = BankOperation.Add(Bank, -1, -1, -1, false, DateTime.Today, "Courses", "", "Carte", -75.5m, false, DBNull.Value, "");
+            var links = new[] { Tuple.Create("Loyer", 40.25m), Tuple.Create("Energie", 20.25m), Tuple.Create("Loisirs", 15m) }
+                .Select(t => NewRow("BANKOPERATIONITEM", "Id_File", File_, "Id_Operation", op, "Id_Item", NewItem(t.Item1), "Amount", t.Item2, "Deleted", false)).ToList();
+
+            Run(new EnterBankOperation { Id_BankOperation = op }, x =>
+            {
+                var credit = Ctl<NumericUpDown>(x, "Ed_Credit");
+                Answer(DialogResult.No, () => credit.Value = 75.5m);
+                Assert.Equal(0m, credit.Value);
+                Assert.Equal(75.5m, Ctl<NumericUpDown>(x, "Ed_Debit").Value);
+                Assert.Equal(3, BankOperation.ItemLink.Count(op));
+                Answer(DialogResult.Yes, () => credit.Value = 75.5m);
+                Assert.Equal(BankItem.Type.Item.Receipt, Ctl<Components.SelectItemCtrl>(x, "SelectItemCtrl").ItemType);
+            });
+
+            Assert.Equal(75.5m, BankOperation.GetAmount(op));
+            Assert.All(links, l => Assert.True(Convert.ToBoolean(DB.Direct.GetField("BANKOPERATIONITEM", "Deleted", l))));
         }
 
         [Fact]
