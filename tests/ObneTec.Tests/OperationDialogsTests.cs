@@ -75,21 +75,6 @@ namespace ObneTec.Tests
             return grid;
         }
 
-        /// <summary>
-        /// Lance action en donnant la réponse answer à la boîte de message qu'elle ouvre.
-        /// </summary>
-        static void Answer(DialogResult answer, Action action)
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
-                    f.DialogResult = answer;
-            };
-            timer.Start();
-            try { action(); } finally { timer.Dispose(); }
-        }
-
         [Fact]
         public void UntickedOperationIsDuplicatedThenSavedWithoutCheckDate()
         {
@@ -112,11 +97,11 @@ namespace ObneTec.Tests
             Run(new EnterBankOperation { Id_BankOperation = op }, x =>
             {
                 var credit = Ctl<NumericUpDown>(x, "Ed_Credit");
-                Answer(DialogResult.No, () => credit.Value = 75.5m);
+                P5bCommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.No);
                 Assert.Equal(0m, credit.Value);
                 Assert.Equal(75.5m, Ctl<NumericUpDown>(x, "Ed_Debit").Value);
                 Assert.Equal(3, BankOperation.ItemLink.Count(op));
-                Answer(DialogResult.Yes, () => credit.Value = 75.5m);
+                P5bCommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.Yes);
                 Assert.Equal(BankItem.Type.Item.Receipt, Ctl<Components.SelectItemCtrl>(x, "SelectItemCtrl").ItemType);
             });
 

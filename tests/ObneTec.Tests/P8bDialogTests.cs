@@ -177,17 +177,8 @@ namespace ObneTec.Tests
                 var cell = grid.GetCellDisplayRectangle(grid.Columns["OperationTitle"].Index, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["Id"].Value) == id).Index, false);
                 var at = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 10, cell.Top + 24, 0);
                 string shown = "";
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var d in System.Windows.Forms.Application.OpenForms.OfType<ShowBankOperationApportionment>().Where(d => d.Visible).ToList())
-                    {
-                        shown = d.Id_BankOperation + ": " + string.Join(", ", Ctl<ChartCtrl.PieChartControl>(d, "PieChartControl").PieData.Select(v => v.Text + " " + v.Value.ToString("0")));
-                        d.Close();
-                    }
-                };
-                timer.Start();
-                try { foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at }); } finally { timer.Dispose(); }
+                P5bCommonFormTests.WhileModal(() => { foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at }); },
+                    d => shown = ((ShowBankOperationApportionment)d).Id_BankOperation + ": " + string.Join(", ", Ctl<ChartCtrl.PieChartControl>(d, "PieChartControl").PieData.Select(v => v.Text + " " + v.Value.ToString("0"))));
                 return shown;
             };
             Assert.Equal(split + ": Non affecté 30, Loyer 170, Energie 90, Loisirs 10", click(split));
