@@ -349,7 +349,7 @@ namespace AgendaCtrl
 		}
 		/// <summary>
 		/// Total drawn size: seven day-cell widths across, plus the height of each visible band.
-		/// The day grid counts five rows.
+		/// The day grid counts six rows.
 		/// </summary>
 		[Browsable(false)]
 		public Size DrawSize
@@ -363,13 +363,13 @@ namespace AgendaCtrl
 				if (WeekDaysVisible)
 					Height += WeekDaysMargin.Top + DaysNoSize.Height + WeekDaysMargin.Bottom;
 				if (DaysNoVisible)
-					Height += DaysNoMargin.Top + (DaysNoSize.Height * 5) + DaysNoMargin.Bottom;
+					Height += DaysNoMargin.Top + (DaysNoSize.Height * 6) + DaysNoMargin.Bottom;
 				return new Size(Width, Height);
 			}
 		}
 		/// <summary>
 		/// Area of the day-number grid in control coordinates, placed below the visible month and
-		/// weekday bands. Its height is five rows; mouse hit-testing is limited to it.
+		/// weekday bands. Its height is six rows; mouse hit-testing is limited to it.
 		/// </summary>
 		[Browsable(false)]
 		public Rectangle DaysNoBound
@@ -383,7 +383,7 @@ namespace AgendaCtrl
 				if (WeekDaysVisible)
 					Y += WeekDaysMargin.Top + DaysNoSize.Height + WeekDaysMargin.Bottom;
 				int Width = DrawSize.Width;
-				int Height = (DaysNoSize.Height * 5);
+				int Height = (DaysNoSize.Height * 6);
 				return new Rectangle(X, Y, Width, Height);
 			}
 		}
