@@ -198,13 +198,16 @@ public partial class AgendaEventToolTip : Form
                 }
 
                 //Alarme
-                if (Convert.ToBoolean(DataSet.GetField("Alarm_AtTime")))
+                if (DataSet.GetField("Alarm_Active") != DBNull.Value && Convert.ToBoolean(DataSet.GetField("Alarm_Active")) && DataSet.GetField("Alarm_AtTime") != DBNull.Value)
                 {
-                    Alarm = "à l'heure prévue";
-                }
-                else if (DataSet.GetField("Alarm_Value") != DBNull.Value && DataSet.GetField("Alarm_Unit") != DBNull.Value)
-                {
-                    Alarm = DataSet.GetField("Alarm_Value").ToString() + " " + Agenda.Types.AlarmUnit.GetString((Agenda.Types.AlarmUnit.Item)Convert.ToInt32(DataSet.GetField("Alarm_Unit"))) + " avant l'heure prévue";
+                    if (Convert.ToBoolean(DataSet.GetField("Alarm_AtTime")))
+                    {
+                        Alarm = "à l'heure prévue";
+                    }
+                    else if (DataSet.GetField("Alarm_Value") != DBNull.Value && DataSet.GetField("Alarm_Unit") != DBNull.Value)
+                    {
+                        Alarm = DataSet.GetField("Alarm_Value").ToString() + " " + Agenda.Types.AlarmUnit.GetString((Agenda.Types.AlarmUnit.Item)Convert.ToInt32(DataSet.GetField("Alarm_Unit"))) + " avant l'heure prévue";
+                    }
                 }
             }
 
