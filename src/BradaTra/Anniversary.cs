@@ -46,10 +46,11 @@ namespace BradaTra
                     // Compares the month and day as a number MMDD, ignoring the year. For example
                     // 14 March gives 314, and 2 April to 9 April gives 402 to 409. A range that
                     // crosses the end of the year, such as December to January, has min greater
-                    // than max and matches nothing.
-                    sWhere += " AND strftime('%m%d', [ADDRESSEVENTS].[EventDate])+0 >= "
-                    + aMinDate.Month.ToString("00") + aMinDate.Day.ToString("00") + " AND strftime('%m%d', [ADDRESSEVENTS].[EventDate])+0 <= "
-                    + aMaxDate.Month.ToString("00") + aMaxDate.Day.ToString("00");
+                    // than max and matches either side of the year end.
+                    bool bWrap = (aMinDate.Month * 100 + aMinDate.Day) > (aMaxDate.Month * 100 + aMaxDate.Day);
+                    sWhere += " AND (strftime('%m%d', [ADDRESSEVENTS].[EventDate])+0 >= "
+                    + aMinDate.Month.ToString("00") + aMinDate.Day.ToString("00") + (bWrap ? " OR" : " AND") + " strftime('%m%d', [ADDRESSEVENTS].[EventDate])+0 <= "
+                    + aMaxDate.Month.ToString("00") + aMaxDate.Day.ToString("00") + ")";
                 }
                 sWhere += " AND [ADDRESSEVENTSLIST].[Title]='Anniversaire'";
                 if (aAlarm)
