@@ -831,7 +831,7 @@ namespace BradaTra.Components
         {
             if (aMinutes > 0)
             {
-                if (FirstVisibleTimeSlot.Hour < TopMaxTime.Hour || FirstVisibleTimeSlot.Hour == TopMaxTime.Hour && FirstVisibleTimeSlot.Minute + aMinutes < TopMaxTime.Minute)
+                if (FirstVisibleTimeSlot.Minutes + aMinutes < TopMaxTime.Minutes)
                 {
                     FirstVisibleTimeSlot.Minute += aMinutes;
                 }
@@ -854,18 +854,18 @@ namespace BradaTra.Components
                 }
             }
 
-            // If the minute spills past 59, it rolls to the next hour at minute 0. From :30 with a
+            // If the minute spills past 59, the overflow carries into the next hour. From :30 with a
             // +30 wheel step, this lands on :00.
             if (FirstVisibleTimeSlot.Minute > 59)
             {
-                FirstVisibleTimeSlot.Minute = 0;
+                FirstVisibleTimeSlot.Minute -= 60;
                 FirstVisibleTimeSlot.Hour += 1;
             }
             // This is the wheel-up case. For example, from 9:00, a step of -30 gives Minute -30,
             // which becomes 60 - 30 = 30, and the hour drops to 8, giving 8:30.
             if (FirstVisibleTimeSlot.Minute < 0)
             {
-                FirstVisibleTimeSlot.Minute = 60 + aMinutes;
+                FirstVisibleTimeSlot.Minute = 60 + FirstVisibleTimeSlot.Minute;
                 if (FirstVisibleTimeSlot.Hour > FirstHour)
                     FirstVisibleTimeSlot.Hour -= 1;
             }
