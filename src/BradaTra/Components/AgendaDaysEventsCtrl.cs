@@ -2035,6 +2035,10 @@ namespace BradaTra.Components
         this.EventMod = false;
         this.OnAfterEdit(new EventArgs());
       }
+      else
+      {
+        this.EventMouseDown = EventMouseDownState.None;
+      }
     }
 
     private void OnMouseMove(object sender, Windows.MouseEventArgs e)
@@ -2203,7 +2207,7 @@ namespace BradaTra.Components
     private void AddMinutesToFirstTimeSlot(int aMinutes)
     {
       if (aMinutes > 0)
-      { if (FirstVisibleTimeSlot.Hour < TopMaxTime.Hour || (FirstVisibleTimeSlot.Hour == TopMaxTime.Hour && FirstVisibleTimeSlot.Minute + aMinutes < TopMaxTime.Minute))
+      { if (FirstVisibleTimeSlot.Minutes + aMinutes < TopMaxTime.Minutes)
         { FirstVisibleTimeSlot.Minute = FirstVisibleTimeSlot.Minute + aMinutes;
         }
         else
@@ -2220,16 +2224,16 @@ namespace BradaTra.Components
         }
       }
 
-      // Passing 59 carries to the start of the next hour. Example: 8:50 + 30 gives 9:00.
+      // Passing 59 carries the overflow into the next hour. Example: 8:50 + 30 gives 9:20.
       if (FirstVisibleTimeSlot.Minute > 59)
-      { FirstVisibleTimeSlot.Minute = 0;
+      { FirstVisibleTimeSlot.Minute -= 60;
         FirstVisibleTimeSlot.Hour++;
       }
 
       if (FirstVisibleTimeSlot.Minute < 0)
       {
-        // A negative minute wraps back into the previous hour. Example: 8:05 - 10 gives 8:50.
-        FirstVisibleTimeSlot.Minute = 60 + aMinutes;
+        // A negative minute wraps back into the previous hour. Example: 8:05 - 10 gives 7:55.
+        FirstVisibleTimeSlot.Minute = 60 + FirstVisibleTimeSlot.Minute;
         if (FirstVisibleTimeSlot.Hour > FirstHour)
         { FirstVisibleTimeSlot.Hour--;
         }
@@ -2550,7 +2554,7 @@ namespace BradaTra.Components
           }
           else
           { int TempIndx = EventList.GetIndexFromEventId(TempId);
-            if (!IsVisibleEvent(TempIndx))
+            if (TempIndx != -1 && !IsVisibleEvent(TempIndx))
             {
               StartScrollAnim(EventList[TempIndx].StartTime);
             }
