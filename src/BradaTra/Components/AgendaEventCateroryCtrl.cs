@@ -247,6 +247,7 @@ namespace BradaTra.Components
                     Ed_ReadOnlyValue.Text = "        " + Ed_ReadOnlyValue.Text;
                     Lab_ColorReadOnly.ForeColor = ComboBox.SelectedItemObject().TextColor;
                     Lab_ColorReadOnly.BackColor = ComboBox.SelectedItemObject().BackgroundColor;
+                    Lab_ColorReadOnly.Visible = _ReadOnly;
                 }
                 else
                 {
