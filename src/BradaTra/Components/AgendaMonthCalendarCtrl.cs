@@ -845,8 +845,8 @@ namespace BradaTra.Components
 					{
 							// Same row height as the painting code; hit testing in the mouse
 							// handlers relies on both formulas staying identical. If Height is
-							// smaller than MonthHeight + 31 this returns 0, and the divisions by
-							// DayHeight in the mouse handlers then throw.
+							// smaller than MonthHeight + 31 this returns 0, and the mouse
+							// handlers then treat the point as outside any day.
 							return (Height - MonthHeight) / 31;
 					}
 				}
@@ -1042,7 +1042,7 @@ namespace BradaTra.Components
 											// follows the most recent move event. The
 											// screen-bounds checks above keep the highlight away
 											// once the cursor is outside the control.
-											int vDayIndex = (((MouseMovePosition.Y - MonthHeight) / vDayRectangle.Height) + 1);
+											int vDayIndex = (vDayRectangle.Height != 0) ? (((MouseMovePosition.Y - MonthHeight) / vDayRectangle.Height) + 1) : 0;
 											if (i == vDayIndex) vCurrentDayBackColor = MouseOverBackColor;
 										}
 						}
@@ -1274,7 +1274,7 @@ namespace BradaTra.Components
 			// Same row formula as the painting code. The day is not range-checked here, but
 			// GetAnniversaryDayCount returns 0 for an out-of-range day, so no DateTime is built
 			// for one.
-			int vDay = (e.Y - MonthHeight)/DayHeight + 1; 
+			int vDay = (DayHeight != 0) ? (e.Y - MonthHeight)/DayHeight + 1 : 0; 
 			if (AnniversaryVisible && (AnniversaryImage!=null))
 			{
 					if (GetAnniversaryDayCount(vDay) > 0)
@@ -1302,7 +1302,7 @@ namespace BradaTra.Components
 			// Example: with 20-pixel rows and a 40-pixel title, Y = 95 gives (95 - 40) / 20 + 1 =
 			// 3, the third day. Integer division truncates toward zero, so Y between 21 and 39
 			// still yields day 1.
-			int vDay = ((MouseMovePosition.Y - MonthHeight)/vDayHeight) + 1;
+			int vDay = (vDayHeight != 0) ? ((MouseMovePosition.Y - MonthHeight)/vDayHeight) + 1 : 0;
 			if ((vDay >= 1) && (vDay <= DateTime.DaysInMonth(Year, Month)))
 				Date = new DateTime(Year, Month, vDay, 0, 0, 0, 0);
 			else
@@ -1371,7 +1371,7 @@ namespace BradaTra.Components
 								// Uses the last stored move position rather than the click point;
 								// the screen-bounds checks above only confirm the cursor is still
 								// over the control.
-								int vDay = ((MouseMovePosition.Y - MonthHeight) / vDayHeight) + 1;
+								int vDay = (vDayHeight != 0) ? ((MouseMovePosition.Y - MonthHeight) / vDayHeight) + 1 : 0;
 								// Only a real day of the month raises Select; the title and the
 								// space after the last day are ignored.
 								if ((vDay >= 1) && (vDay <= DateTime.DaysInMonth(Year, Month)))
