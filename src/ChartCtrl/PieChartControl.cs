@@ -740,10 +740,10 @@ namespace ChartCtrl {
             if (DesignMode == false) {
                 // The angle goes up one degree per tick; at 360 it resets to 0, and that is the
                 // moment a single-rotation run stops.
-                if (InitialAngle < 360f) {
-                    // This goes through the public property, so each step reads InitialAngle back
-                    // through Scale.Factor.ToFloat before adding one.
-                    InitialAngle += 1;
+                if (_InitialAngle < 360f) {
+                    // This reads the stored angle and writes it through the public property, so
+                    // each step adds one degree and repaints.
+                    InitialAngle = _InitialAngle + 1;
                 }
                 else {
                     InitialAngle = 0;
