@@ -943,7 +943,7 @@ namespace CommonForm
                 lEventLineSolo += "<ACTIVITY>"
                                 + "<Type>" + Convert.ToInt32(Element.Type).ToString() + "</Type>"
                                 + "<Date>" + Element.TimeDate.ToString() + "</Date>"
-                                + "<Description>" + Element.Description + "</Description>"
+                                + "<Description>" + System.Security.SecurityElement.Escape(Element.Description) + "</Description>"
                                 + "</ACTIVITY>";
             }
             lEventLineSolo += "</TableDataSet>";
