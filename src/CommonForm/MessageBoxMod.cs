@@ -61,7 +61,7 @@ namespace CommonForm
             if (iconMsg == MessageBoxIcon.Hand) IconCtrl.Image = System.Drawing.SystemIcons.Hand.ToBitmap();
             if (iconMsg == MessageBoxIcon.Information) IconCtrl.Image = System.Drawing.SystemIcons.Information.ToBitmap();
             if (iconMsg == MessageBoxIcon.Question) IconCtrl.Image = System.Drawing.SystemIcons.Question.ToBitmap();
-            if (iconMsg == MessageBoxIcon.Stop) IconCtrl.Image = System.Drawing.SystemIcons.Warning.ToBitmap();
+            if (iconMsg == MessageBoxIcon.Stop) IconCtrl.Image = System.Drawing.SystemIcons.Error.ToBitmap();
             if (iconMsg == MessageBoxIcon.Warning) IconCtrl.Image = System.Drawing.SystemIcons.Warning.ToBitmap();
 
             // Only OK, YesNo and OKCancel show buttons; any other value leaves every button panel
