@@ -146,6 +146,7 @@ namespace CommonLib
                                 Type _DataType = DataBaseLib.Common.StrTypeToDataType(XmlLib.DataBaseModel.GetData(_XmlModelFieldsList, "Name", "DataType", FieldName));
                                 if ((Data.Trim() != String.Empty) && (FieldName != SqlFieldName))
                                 {
+                                    string _Before = _Result;
                                     if (_Result != "")
                                     {
                                         _Result = _Result + " " + Condition + " ";
@@ -187,6 +188,10 @@ namespace CommonLib
                                     else if ((_DataType == typeof(DateTime)) && (DatesTimes.TestDateStr(Data)))
                                     {
                                         _Result += DataBaseLib.Sql.SQLite.Date.CompareExpression(SqlFieldName, Operator, Convert.ToDateTime(Data));
+                                    }
+                                    else
+                                    {
+                                        _Result = _Before;
                                     }
                                 }
                             }
