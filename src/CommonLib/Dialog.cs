@@ -423,7 +423,7 @@ namespace CommonLib
 			}
 			else
 			{
-				ReturnValue = MessageBox.Show(_Info, _Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+				ReturnValue = MessageBox.Show(_Info, _Title, _CancelBtn ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 			}
 
 			return ReturnValue;
