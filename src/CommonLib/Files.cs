@@ -327,7 +327,7 @@ namespace CommonLib
 
 					try
 					{
-						System.Drawing.Icon icon = System.Drawing.Icon.ExtractAssociatedIcon("fghj" + _FileName);
+						System.Drawing.Icon icon = System.Drawing.Icon.ExtractAssociatedIcon(_FileName);
 						if (icon != null)
 						{
 							// Puts the icon on a white 32x32 image.
