@@ -111,7 +111,7 @@ namespace CommonLib
         {
           Result = true;
         }
-        MessageBox.Show("]" + TmpVersionStr + "[");
+        System.Diagnostics.Debug.WriteLine("]" + TmpVersionStr + "[");
       }
       return (Result);
     }
