@@ -89,9 +89,8 @@ namespace CommonLib
       {
         if (TmpProcess.ProcessName == _ProcessName)
         {
-          // Process.Handle is a process handle, not a window handle. Reading it opens the process
-          // and can throw for processes the caller may not access.
-          Result = TmpProcess.Handle.ToInt32();
+          // MainWindowHandle is 0 when the process has no main window.
+          Result = TmpProcess.MainWindowHandle.ToInt32();
         }
       }
 
@@ -111,7 +110,7 @@ namespace CommonLib
         // Processes without a main window report handle 0, so passing 0 matches those processes.
         if (TmpProcess.MainWindowHandle.ToInt32() == _Handle)
         {
-          MessageBox.Show(TmpProcess.MainWindowHandle.ToInt32().ToString()+":"+_Handle.ToString());
+          Debug.WriteLine(TmpProcess.MainWindowHandle.ToInt32().ToString()+":"+_Handle.ToString());
           Result = TmpProcess.MainWindowTitle;
         }
       }
