@@ -441,10 +441,9 @@ namespace CommonLib
       TreeNode Result = null;
       for (int i = 0; i <= aTreeView.Nodes.Count - 1; i++)
       {
-        // Top-level nodes with a null Tag are skipped entirely, together with all their children.
-        if (aTreeView.Nodes[i].Tag != null)
+        // A top-level node with a null Tag never matches, but its children are still searched.
         {
-          if (aTreeView.Nodes[i].Tag.ToString() == aTag)
+          if (aTreeView.Nodes[i].Tag != null && aTreeView.Nodes[i].Tag.ToString() == aTag)
           {
             Result = aTreeView.Nodes[i];
             break;
@@ -540,11 +539,11 @@ namespace CommonLib
       TreeNode Result = null;
       for (int i = 0; i <= aTreeView.Nodes.Count - 1; i++)
       {
-        if (aTreeView.Nodes[i].Tag != null)
+        // A top-level node with a null Tag never matches, but its children are still searched.
         {
-          // A top-level node matches on tag or name, while the descendants searched below must
-          // match both.
-          if (aTreeView.Nodes[i].Tag.ToString() == aTag || aTreeView.Nodes[i].Name == aName)
+          // A top-level node must match both tag and name, as the descendants searched below
+          // do.
+          if (aTreeView.Nodes[i].Tag != null && aTreeView.Nodes[i].Tag.ToString() == aTag && aTreeView.Nodes[i].Name == aName)
           {
             Result = aTreeView.Nodes[i];
             break;
