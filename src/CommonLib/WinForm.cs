@@ -73,7 +73,7 @@ namespace CommonLib
                     {
                         _Control.Left = GfxLib.Screen.SetScaleFactor(_Control.Left);
                     }
-                    if (_Control.Anchor.ToString().IndexOf("Right") != -1)
+                    else if (_Control.Anchor.ToString().IndexOf("Right") != -1)
                     {
                         _Control.Left = GfxLib.Screen.SetScaleFactor(_Control.Left);
                     }
