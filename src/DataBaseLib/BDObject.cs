@@ -130,9 +130,9 @@ namespace DataBaseLib {
             Id_ObjValue = DB.Command.GetId("[OBJECT_VAL_STRING]", "[OBJECT_VAL_STRING].[Id_Class]=" + Id_ObjClass.ToString() + " AND [OBJECT_VAL_STRING].[Id_Attribute]=" + Id_ObjAttribute.ToString() + " AND [OBJECT_VAL_STRING].[Id_File]=" + _FileId.ToString());
             if(Id_ObjValue == -1 & _SaveIfNotExist) {
                 Id_ObjValue = DB.Tools.AddNewEmptyRecord("[OBJECT_VAL_STRING]");
-                // The default must not be null when saving, because ToString on a null reference
-                // throws.
-                DB.Command.UpdateRecord("[OBJECT_VAL_STRING]", "[Id_File]=" + _FileId.ToString() + ", [Id_Class]=" + Id_ObjClass.ToString() + ", [Id_Attribute]=" + Id_ObjAttribute.ToString() + ", [Value]='" + Strings.DoubleQuote(_DefaultValue.ToString()) + "'", "[Id]=" + Id_ObjValue.ToString());
+                // A null default is stored as NULL, which GetField reads back as an empty
+                // string.
+                DB.Command.UpdateRecord("[OBJECT_VAL_STRING]", "[Id_File]=" + _FileId.ToString() + ", [Id_Class]=" + Id_ObjClass.ToString() + ", [Id_Attribute]=" + Id_ObjAttribute.ToString() + ", [Value]=" + (_DefaultValue == null ? "NULL" : "'" + Strings.DoubleQuote(_DefaultValue.ToString()) + "'"), "[Id]=" + Id_ObjValue.ToString());
             }
             string re = _DefaultValue;
             if(Id_ObjValue != -1) {
@@ -151,9 +151,9 @@ namespace DataBaseLib {
             Id_ObjValue = DB.Command.GetId("[OBJECT_VAL_STRING]", "[OBJECT_VAL_STRING].[Id_Class]=" + Id_ObjClass.ToString() + " AND [OBJECT_VAL_STRING].[Id_Attribute]=" + Id_ObjAttribute.ToString() + " AND [OBJECT_VAL_STRING].[Id_File]=" + Id_File.ToString());
             if(Id_ObjValue == -1) {
                 Id_ObjValue = DB.Tools.AddNewEmptyRecord("[OBJECT_VAL_STRING]");
-                // Value must not be null when the row is new, because ToString is called on it.
+                // A null Value is stored as NULL when the row is new.
                 // Existing rows take the value through SetField.
-                DB.Command.UpdateRecord("[OBJECT_VAL_STRING]", "[Id_File]=" + Id_File.ToString() + ", [Id_Class]=" + Id_ObjClass.ToString() + ", [Id_Attribute]=" + Id_ObjAttribute.ToString() + ", [Value]='" + Strings.DoubleQuote(Value.ToString()) + "'", "[Id]=" + Id_ObjValue.ToString());
+                DB.Command.UpdateRecord("[OBJECT_VAL_STRING]", "[Id_File]=" + Id_File.ToString() + ", [Id_Class]=" + Id_ObjClass.ToString() + ", [Id_Attribute]=" + Id_ObjAttribute.ToString() + ", [Value]=" + (Value == null ? "NULL" : "'" + Strings.DoubleQuote(Value.ToString()) + "'"), "[Id]=" + Id_ObjValue.ToString());
             } else
                 DB.Direct.SetField("[OBJECT_VAL_STRING]", "Value", Id_ObjValue, Value);
         }
@@ -280,10 +280,8 @@ namespace DataBaseLib {
         public static byte[] ImgToByteArray(Image AImage, System.Drawing.Imaging.ImageFormat AFormat) {
             MemoryStream stream = new MemoryStream();
             AImage.Save(stream, AFormat);
-            // GetBuffer returns the stream's whole internal array, which can be longer than
-            // stream.Length. Any unused tail bytes are returned and stored along with the encoded
-            // image.
-            return stream.GetBuffer();
+            // ToArray copies only the bytes written, so the stored blob is exactly the image.
+            return stream.ToArray();
         }
     }
 }
