@@ -82,23 +82,22 @@ namespace DataBaseLib
         {
             MemoryStream _mem = new MemoryStream();
             APictureBox.Image.Save(_mem, ImageFormat.Bmp);
-            // GetBuffer returns the whole internal buffer, which can be longer than the written
-            // image, so the array may carry trailing zero bytes.
-            return _mem.GetBuffer();
+            // ToArray copies only the bytes written, so the array holds exactly the saved image.
+            return _mem.ToArray();
         }
 
         public static byte[] GetMiniImg(Image AImage)
         {
             MemoryStream _mem = new MemoryStream();
             AImage.Save(_mem, ImageFormat.Bmp);
-            return _mem.GetBuffer();
+            return _mem.ToArray();
         }
 
         public static byte[] ImgToByteArray(Image AImage, ImageFormat AFormat)
         {
             MemoryStream mem = new MemoryStream();
             AImage.Save(mem, AFormat);
-            return mem.GetBuffer();
+            return mem.ToArray();
         }
 
     }
