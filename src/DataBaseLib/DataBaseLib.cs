@@ -85,7 +85,7 @@ namespace DataBaseLib
                     lFound = true;
                     for (int i = 0; i <= _FieldsName.Length - 1; i++)
                         {
-                        if (_Grid.Rows[lIndex].Cells[_FieldsName[i]].Value.ToString() != _Values[i])
+                        if (_Grid.Rows[lIndex].Cells[_FieldsName[i]].Value == null || _Grid.Rows[lIndex].Cells[_FieldsName[i]].Value.ToString() != _Values[i])
                             {
                             lFound = false;
                             }
@@ -98,7 +98,7 @@ namespace DataBaseLib
                     lFound = true;
                     for (int i = 0; i <= _FieldsName.Length - 1; i++)
                         {
-                        if (_Grid.Rows[lIndex].Cells[_FieldsName[i]].Value.ToString() != _Values[i])
+                        if (_Grid.Rows[lIndex].Cells[_FieldsName[i]].Value == null || _Grid.Rows[lIndex].Cells[_FieldsName[i]].Value.ToString() != _Values[i])
                             {
                             lFound = false;
                             }
@@ -273,7 +273,8 @@ namespace DataBaseLib
         public static int GetFirstVisibleColumnIndex(DataGridView _Grid)
             {
             int lReturn = -1;
-            // Each entry is written as "DisplayIndex=ColumnIndex", for example "2=5" for column 5
+            // Each entry is written as "DisplayIndex=ColumnIndex" with the display index padded to
+            // ten digits, for example "0000000002=5" for column 5
             // shown third, and the list is sorted by that text. The result is -1 when no column is
             // visible or the value read back is not numeric.
             StringsList lList = new StringsList();
@@ -281,7 +282,7 @@ namespace DataBaseLib
                 {
                 if (_Grid.Columns[i].Visible)
                     {
-                    lList.Lines.Add(_Grid.Columns[i].DisplayIndex.ToString() + "=" + i.ToString());
+                    lList.Lines.Add(_Grid.Columns[i].DisplayIndex.ToString("D10") + "=" + i.ToString());
                     }
                 }
             if (lList.Lines.Count > 0)
@@ -305,7 +306,7 @@ namespace DataBaseLib
                 {
                 if (_Grid.Columns[i].Visible)
                     {
-                    lList.Lines.Add(_Grid.Columns[i].DisplayIndex.ToString() + "=" + i.ToString());
+                    lList.Lines.Add(_Grid.Columns[i].DisplayIndex.ToString("D10") + "=" + i.ToString());
                     }
                 }
             if (lList.Lines.Count > 0)
