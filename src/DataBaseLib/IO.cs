@@ -23,9 +23,17 @@ namespace DataBaseLib
             Result = AStringsList.GetValue(AName);
             // Extracts the alias between the last " as [" and the final character, assuming the
             // entry ends with "]". Example: "T.F as [Nom]" gives "Nom"; an entry without " as ["
-            // makes LastIndexOf return -1 and the range invalid.
-            Result = Result.Substring(Result.LastIndexOf(" as [") + 5, Result.Length - Result.LastIndexOf(" as [") - 6);
-            // Not reached if Substring throws, so the list is not disposed on that path.
+            // or without a final "]" gives an empty string.
+            int AliasIndex = Result.LastIndexOf(" as [");
+            if (AliasIndex > -1 && Result.EndsWith("]"))
+            {
+                Result = Result.Substring(AliasIndex + 5, Result.Length - AliasIndex - 6);
+            }
+            else
+            {
+                Result = string.Empty;
+            }
+            // The list is disposed once the alias has been extracted.
             AStringsList.Dispose();
 
             return Result;
