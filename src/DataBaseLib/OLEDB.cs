@@ -397,7 +397,6 @@ namespace DataBaseLib
                 {
                     CanUpdate = false;
                 }
-                CanUpdate = false;
                 DbDataAdapter.Fill(DataSet);
                 if (RecordCount() > 0)
                 {
@@ -597,7 +596,7 @@ namespace DataBaseLib
                 var rValue = false;
                 if (CanUpdate)
                 {
-                    DataSet.Tables[0].Rows[0].Delete();
+                    DataSet.Tables[0].Rows[Cursor - 1].Delete();
                     First();
                 }
                 else
