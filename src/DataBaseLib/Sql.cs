@@ -57,13 +57,13 @@ namespace DataBaseLib
             {
                 public static string Format( DateTime aDate )
                 {
-                    string rValue = "date(" + aDate.Year.ToString() + "-" + aDate.Month.ToString() + "-" + aDate.Day.ToString() + ")";
+                    string rValue = "date('" + aDate.Year.ToString("0000") + "-" + aDate.Month.ToString("00") + "-" + aDate.Day.ToString("00") + "')";
                     return rValue;
                 }
 
                 public static string UpdateDateString( string aFieldName, DateTime aDate )
                 {
-                    string rValue = aDate.Year.ToString("0000") + "-" + aDate.Month.ToString("00") + "-" + aDate.Day.ToString("00") + " strftime('%H', " + aFieldName + "):strftime('%M', " + aFieldName + ")";
+                    string rValue = "'" + aDate.Year.ToString("0000") + "-" + aDate.Month.ToString("00") + "-" + aDate.Day.ToString("00") + " ' || strftime('%H', " + aFieldName + ") || ':' || strftime('%M', " + aFieldName + ")";
                     return rValue;
                 }
 
@@ -196,6 +196,7 @@ namespace DataBaseLib
                 public static string FromQueryList(string[] aQueryList)
                 {
                     string rResult = "";
+                    string vConnector = "";
 
                     if (aQueryList.Length != 0)
                     {
@@ -207,7 +208,7 @@ namespace DataBaseLib
                                 if (TempStr == "AND" || TempStr == "OR")
                                 {
                                     if (rResult != string.Empty)
-                                        rResult = rResult + " " + TempStr + " ";
+                                        vConnector = " " + TempStr + " ";
                                 }
                                 else
                                 {
@@ -231,27 +232,30 @@ namespace DataBaseLib
                                                 }
                                             }
                                         }
-                                        if (QString.IndexOf("%") > 0)
+                                        if (QString.IndexOf("%") >= 0)
                                         {
                                             vOperator = " like ";
                                         }
                                         if (vType == typeof(string))
                                         {
-                                            rResult = rResult + vFieldName + vOperator + "'" + QString + "'";
+                                            rResult = rResult + vConnector + vFieldName + vOperator + "'" + QString + "'";
+                                            vConnector = "";
                                         }
                                         else if (vType == typeof(int) || vType == typeof(decimal))
                                         {
                                             decimal vNumber;
                                             if (decimal.TryParse(QString.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out vNumber))
                                             {
-                                                rResult = rResult + vFieldName + vOperator + vNumber.ToString(CultureInfo.InvariantCulture);
+                                                rResult = rResult + vConnector + vFieldName + vOperator + vNumber.ToString(CultureInfo.InvariantCulture);
+                                                vConnector = "";
                                             }
                                         }
                                         else if (vType == typeof(DateTime))
                                         {
                                             if (DatesTimes.TestDateStr(QString))
                                             {
-                                                rResult = rResult + DataBaseLib.Sql.SQLite.Date.CompareExpression(vFieldName, vOperator, Convert.ToDateTime(QString));
+                                                rResult = rResult + vConnector + DataBaseLib.Sql.SQLite.Date.CompareExpression(vFieldName, vOperator, Convert.ToDateTime(QString));
+                                                vConnector = "";
                                             }
                                         }
                                     }
