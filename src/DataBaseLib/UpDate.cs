@@ -222,37 +222,35 @@ namespace DataBaseLib
                             // simply matches none of them.
                             if (value.IndexOf("(") > -1 && value.IndexOf(")") > -1)
                             {
-                                // The prefix length is taken from the untrimmed line but applied
-                                // to the trimmed one, so condition keywords must start at column
-                                // zero to be recognised.
-                                if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "NOTTABLEEXIST")
+                                // The prefix length is taken from the trimmed line, so condition
+                                // keywords may be preceded by spaces.
+                                if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "NOTTABLEEXIST")
                                 {
                                     // The NOT... forms only ever turn go off, and the positive
-                                    // forms only turn it on; INDEXEXIST is the only one that sets
-                                    // go in both directions.
+                                    // forms set go in both directions.
                                     if (DB.Tools.TableExistInDataBase(GetTable(value))) { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "TABLEEXIST")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "TABLEEXIST")
                                 {
-                                    if (DB.Tools.TableExistInDataBase(GetTable(value))) { go = true; }
+                                    if (DB.Tools.TableExistInDataBase(GetTable(value))) { go = true; } else { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "NOTFIELDEXIST")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "NOTFIELDEXIST")
                                 {
                                     if (DB.Tools.ColumnExistInTable(GetTable(value), GetField(value))) { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "FIELDEXIST")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "FIELDEXIST")
                                 {
-                                    if (DB.Tools.ColumnExistInTable(GetTable(value), GetField(value))) { go = true; }
+                                    if (DB.Tools.ColumnExistInTable(GetTable(value), GetField(value))) { go = true; } else { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "NOTINDEXEXIST")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "NOTINDEXEXIST")
                                 {
                                     if (DB.Tools.IndexExistInDataBase(GetContent(value))) { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "INDEXEXIST")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "INDEXEXIST")
                                 {
                                     if (DB.Tools.IndexExistInDataBase(GetContent(value))) { go = true; } else { go = false; }
                                 }
-                                else if (value.Trim().Substring(0, value.IndexOf("(")).ToUpper() == "NOTFIELDTYPEFLOAT")
+                                else if (value.Trim().Substring(0, value.Trim().IndexOf("(")).ToUpper() == "NOTFIELDTYPEFLOAT")
                                 {
                                     if (DB.Tools.GetColumnTypeToString(GetTable(value), GetField(value)) == "FLOAT") { go = false; }
                                 }
