@@ -8,7 +8,7 @@ namespace Financial
         #region public static decimal HT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, Boolean _RoundUp)
         public static decimal HT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, Boolean _RoundUp)
         {
-            decimal Result = Math.Round(_Amount * _Quantity * (1 - (_DiscountPercent / 100)), _RoundUp == true ? 3 : 2);
+            decimal Result = Math.Round(_Amount * _Quantity * (1 - (_DiscountPercent / 100)) - _DiscountAmount, _RoundUp == true ? 3 : 2);
             return Result;
         }
         #endregion public static decimal HT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, bool _RoundUp)
@@ -16,7 +16,7 @@ namespace Financial
         #region public static decimal DiscountHT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, bool _RoundUp)
         public static decimal DiscountHT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, Boolean _RoundUp)
         {
-            decimal Result = Math.Round(_Amount * _Quantity * (_DiscountPercent / 100), _RoundUp == true ? 3 : 2);
+            decimal Result = Math.Round(_Amount * _Quantity * (_DiscountPercent / 100) + _DiscountAmount, _RoundUp == true ? 3 : 2);
             return Result;
         }
         #endregion public static decimal DiscountHT(decimal _Amount, decimal _Quantity, decimal _DiscountPercent, decimal _DiscountAmount, bool _RoundUp)
@@ -24,7 +24,7 @@ namespace Financial
         #region public static decimal TTC(decimal _AmountHT, decimal _VatRate, int _VatRound, Boolean _RoundUp)
         public static decimal TTC(decimal _AmountHT, decimal _VatRate, int _VatRound, Boolean _RoundUp)
         {
-            decimal Result = Math.Round((decimal)((int)(_AmountHT * (1 + (_VatRate / 100)) * _VatRound)) / _VatRound, _RoundUp == true ? 3 : 2);
+            decimal Result = Math.Round(Math.Truncate(_AmountHT * (1 + (_VatRate / 100)) * _VatRound) / _VatRound, _RoundUp == true ? 3 : 2);
             return Result;
         }
         #endregion public static decimal TTC(decimal _AmountHT, decimal _VatRate, int _VatRound, Boolean _RoundUp)
