@@ -465,6 +465,7 @@ namespace FontAwesomeCtrl
                 // blink phase is Hide. BlinkHideImage on its own changes nothing.
                 if (BlinkImage == false | (BlinkImage == true & BlinkHideImage == false) | (BlinkImage == true & BlinkHideImage == true & BlinkState == CtrlBlinkState.Show))
                     e.Graphics.DrawImage(icon, new Rectangle(icon_x, icon_y, draw_icon_size, draw_icon_size));
+                icon.Dispose();
                 e.Graphics.SmoothingMode = this.SmoothingMode;
             }
 
@@ -493,7 +494,7 @@ namespace FontAwesomeCtrl
             // height of the text box and how far that box sits above the bottom edge.
             var text_size = e.Graphics.MeasureString(this.Text, draw_text_font);
 
-            draw_text_font = GfxLib.Screen.Scale.Factor.ToFont(this.Font);
+            draw_text_font = GfxLib.Screen.Scale.Factor.ToFont(draw_text_font);
 
             var draw_text_location = this.TextLocation;
             // The Over and Click text locations are chosen using the icon glyphs, not the text
@@ -511,7 +512,8 @@ namespace FontAwesomeCtrl
 
             // No shadow is drawn while disabled, whatever TextShadowDepth is set to. Text that
             // does not fit is cut with an ellipsis.
-            GfxLib.Draw.TextRectWithShadow(e.Graphics, this.Text, draw_text_font, draw_text_color, this.TextShadowColor, (this.Enabled ? this.TextShadowDepth : 0), text_rect, draw_text_aligment, TextRendering, StringTrimming.EllipsisCharacter);
+            if (BlinkText == false | BlinkState == CtrlBlinkState.Show)
+                GfxLib.Draw.TextRectWithShadow(e.Graphics, this.Text, draw_text_font, draw_text_color, this.TextShadowColor, (this.Enabled ? this.TextShadowDepth : 0), text_rect, draw_text_aligment, TextRendering, StringTrimming.EllipsisCharacter);
 
             // Smoothing is turned off so the one-pixel border lines stay crisp.
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
@@ -547,18 +549,18 @@ namespace FontAwesomeCtrl
                     draw_bordertopcolor = OverBorders.TopColor;
                     draw_borderbottomcolor = OverBorders.BottomColor;
                 } else if (MouseState == CtrlMouseState.Click) {
-                    draw_borderleftvisible = OverBorders.LeftVisible;
-                    draw_borderrightvisible = OverBorders.RightVisible;
-                    draw_bordertopvisible = OverBorders.TopVisible;
-                    draw_borderbottomvisible = OverBorders.BottomVisible;
-                    draw_borderleftwidth = OverBorders.LeftWidth;
-                    draw_borderrightwidth = OverBorders.RightWidth;
-                    draw_bordertopwidth = OverBorders.TopWidth;
-                    draw_borderbottomwidth = OverBorders.BottomWidth;
-                    draw_borderleftcolor = OverBorders.LeftColor;
-                    draw_borderrightcolor = OverBorders.RightColor;
-                    draw_bordertopcolor = OverBorders.TopColor;
-                    draw_borderbottomcolor = OverBorders.BottomColor;
+                    draw_borderleftvisible = ClickBorders.LeftVisible;
+                    draw_borderrightvisible = ClickBorders.RightVisible;
+                    draw_bordertopvisible = ClickBorders.TopVisible;
+                    draw_borderbottomvisible = ClickBorders.BottomVisible;
+                    draw_borderleftwidth = ClickBorders.LeftWidth;
+                    draw_borderrightwidth = ClickBorders.RightWidth;
+                    draw_bordertopwidth = ClickBorders.TopWidth;
+                    draw_borderbottomwidth = ClickBorders.BottomWidth;
+                    draw_borderleftcolor = ClickBorders.LeftColor;
+                    draw_borderrightcolor = ClickBorders.RightColor;
+                    draw_bordertopcolor = ClickBorders.TopColor;
+                    draw_borderbottomcolor = ClickBorders.BottomColor;
                 }
                 if (draw_borderleftvisible == true) {
                     // GDI+ centres a pen on its line, so on the edge lines at 0 and Width - 1 or
@@ -584,10 +586,12 @@ namespace FontAwesomeCtrl
         /// pointer is still over the control.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e) {
+            base.OnMouseDown(e);
             MouseState = CtrlMouseState.Click;
             this.Invalidate();
         }
         protected override void OnMouseUp(MouseEventArgs e) {
+            base.OnMouseUp(e);
             MouseState = CtrlMouseState.None;
             this.Invalidate();
         }
@@ -596,13 +600,16 @@ namespace FontAwesomeCtrl
         /// back only on the next enter.
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e) {
+            base.OnMouseMove(e);
             this.Invalidate();
         }
         protected override void OnMouseEnter(EventArgs e) {
+            base.OnMouseEnter(e);
             MouseState = CtrlMouseState.Over;
             this.Invalidate();
         }
         protected override void OnMouseLeave(EventArgs e) {
+            base.OnMouseLeave(e);
             MouseState = CtrlMouseState.None;
             this.Invalidate();
         }
