@@ -311,6 +311,7 @@ namespace FontAwesomeCtrl
                 // it; BlinkHideImage false keeps it visible on every tick.
                 if (!(this.BlinkImage && this.BlinkHideImage) || this.BlinkImage && this.BlinkState == CtrlBlinkState.Show)
                     e.Graphics.DrawImage(bitMap, new System.Drawing.Rectangle(ax, ay, iconSize, iconSize));
+                bitMap.Dispose();
 
                 e.Graphics.SmoothingMode = this.SmoothingMode;
             }
@@ -364,12 +365,14 @@ namespace FontAwesomeCtrl
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             this.MouseState = CtrlMouseState.Click;
             this.Invalidate();
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
             this.MouseState = CtrlMouseState.None;
             this.Invalidate();
         }
@@ -379,17 +382,20 @@ namespace FontAwesomeCtrl
         /// </summary>
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             this.Invalidate();
         }
 
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             this.MouseState = CtrlMouseState.Over;
             this.Invalidate();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             this.MouseState = CtrlMouseState.None;
             this.Invalidate();
         }
