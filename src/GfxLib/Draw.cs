@@ -120,7 +120,7 @@ namespace GfxLib
                 vADiameter = AEllipse;
             }
 
-            vPath.AddLine(ARect.Left, ARect.Bottom - 1 - vADiameter, ARect.Left, ARect.Top + (APosition == TPosition.Bottom || APosition == 0 ? 0 : AEllipse));
+            vPath.AddLine(ARect.Left, ARect.Bottom - 1 - vADiameter, ARect.Left, ARect.Top + (APosition == TPosition.Bottom || APosition == TPosition.Right || APosition == 0 ? 0 : AEllipse));
 
             // Top-left corner. It is rounded for All, Top and Left. This last arc ends where the
             // first top line began.
@@ -201,7 +201,7 @@ namespace GfxLib
             }
             _Path.AddLine(_Rect.Right - 1 - ADiameter1, _Rect.Bottom - 1, _Rect.Left + ADiameter2, _Rect.Bottom - 1);
 
-            if (_EllipseCorners == Corners.All | _EllipseCorners == Corners.Bottom | _EllipseCorners == Corners.Left | _EllipseCorners == Corners.BottomLeft | _EllipseCorners == Corners.TopLeftBottomRight | _EllipseCorners == Corners.NoTopLeft | _EllipseCorners == Corners.NoTopRight | _EllipseCorners == Corners.NoBottomRight)
+            if (_EllipseCorners == Corners.All | _EllipseCorners == Corners.Bottom | _EllipseCorners == Corners.Left | _EllipseCorners == Corners.BottomLeft | _EllipseCorners == Corners.TopRightBottomLeft | _EllipseCorners == Corners.NoTopLeft | _EllipseCorners == Corners.NoTopRight | _EllipseCorners == Corners.NoBottomRight)
             {
                 _Path.AddArc(_Rect.Left, _Rect.Bottom - 1 - Diameter, Diameter, Diameter, 90, 90);
             }
@@ -266,11 +266,16 @@ namespace GfxLib
         }
 
         /// <summary>
-        /// The path is filled with whatever _Angle and corners are passed in.
+        /// A zero _Angle forces Corners.None so that no arc of zero size is added.
         /// </summary>
         public static void FillRoundRectangle(Graphics e, Rectangle _Rect, int _Angle, Brush _Brush, Corners _EllipseCorners)
         {
-            e.FillPath(_Brush, GetRoundRectanglePath(_Rect, _Angle, _EllipseCorners));
+            Corners vEllipseCorners = _EllipseCorners;
+            if (_Angle == 0)
+            {
+                vEllipseCorners = Corners.None;
+            }
+            e.FillPath(_Brush, GetRoundRectanglePath(_Rect, _Angle, vEllipseCorners));
         }
 
         /// <summary>
