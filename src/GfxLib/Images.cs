@@ -379,11 +379,11 @@ namespace GfxLib
                         AW = _Width;
                         // For a 400x200 image in a 100x100 box the result is 100 x 100*200/400 =
                         // 50.
-                        AH = System.Convert.ToInt32((float)_Height * (float)_Image.Height / (float)_Image.Width);
+                        AH = System.Convert.ToInt32((float)_Width * (float)_Image.Height / (float)_Image.Width);
                     }
                     else if (AH > AW)
                     {
-                        AW = System.Convert.ToInt32((float)_Width * (float)_Image.Width / (float)_Image.Height);
+                        AW = System.Convert.ToInt32((float)_Height * (float)_Image.Width / (float)_Image.Height);
                         AH = _Height;
                     }
                     else
@@ -416,11 +416,11 @@ namespace GfxLib
                     if (AW > AH)
                     {
                         AW = _Width;
-                        AH = System.Convert.ToInt32((float)_Height * (float)_Image.Height / (float)_Image.Width);
+                        AH = System.Convert.ToInt32((float)_Width * (float)_Image.Height / (float)_Image.Width);
                     }
                     else if (AH > AW)
                     {
-                        AW = System.Convert.ToInt32((float)_Width * (float)_Image.Width / (float)_Image.Height);
+                        AW = System.Convert.ToInt32((float)_Height * (float)_Image.Width / (float)_Image.Height);
                         AH = _Height;
                     }
                     else
@@ -463,7 +463,8 @@ namespace GfxLib
                     MemoryStream Stream = new MemoryStream();
                     aBMP.Save(Stream, ImageFormat.Jpeg);
                     aBMP.Dispose();
-                    aImage = System.Drawing.Image.FromStream(Stream);
+                    using (System.Drawing.Image aTmp = System.Drawing.Image.FromStream(Stream))
+                        aImage = new Bitmap(aTmp);
                     Stream.Dispose();
                 }
                 catch
@@ -497,7 +498,7 @@ namespace GfxLib
                 {
                     for (int j = 0; j < aBmp.Width; ++j)
                     {
-                        if (aBmp.GetPixel(j, i) != aColor)
+                        if (aBmp.GetPixel(j, i).ToArgb() != aColor.ToArgb())
                         {
                             R = false;
                             break;
