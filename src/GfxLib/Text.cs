@@ -30,9 +30,8 @@ namespace GfxLib
                         _ContentAlignment = ContentAlignment.TopLeft;
                         break;
                 }
-                // The font is scaled here and scaled again by the overload it calls, so at 192 DPI
-                // a 10 pt font arrives as 10 * 0.5 * 0.5 = 2.5 pt.
-                Draw(e, _Text, AdjustToNormalFontSize(e, _Font), _Color, _Rect, _ContentAlignment, _TextRendering, _TextTrimming);
+                // The font is passed unscaled; the overload it calls scales it once to 96 DPI.
+                Draw(e, _Text, _Font, _Color, _Rect, _ContentAlignment, _TextRendering, _TextTrimming);
             }
             /// <summary>
             /// Turns a ContentAlignment into TextFormatFlags for GDI text drawing; word wrapping
