@@ -507,6 +507,7 @@ namespace GlassCtrl
 
                 //draw back image
                 m_BackGraphics.DrawImage(tImage, new Rectangle((int)(ImagePoint.X) + ImageOffsetX, (int)(ImagePoint.Y) + ImageOffsetY, tImage.Width, tImage.Height));
+                if (tImage != AImage) tImage.Dispose();
                 //restore smoothing mode
                 m_BackGraphics.SmoothingMode = ASmoothingMode;
             }//if		
@@ -845,7 +846,7 @@ namespace GlassCtrl
             Font tFont = GfxLib.Screen.Scale.Factor.ToFont(_Font);
 
             //predefine the text sizes
-            SizeF TextSize = e.MeasureString(AText, _Font);
+            SizeF TextSize = e.MeasureString(AText, tFont);
             //adjust textsize due to subtext
             TextSize.Height = TextSize.Height + e.MeasureString(ASubText, _SubTextFont).Height + AText2SubTextSpacing;
             //get the widest between headertext and subheadertext
@@ -1028,6 +1029,7 @@ namespace GlassCtrl
 
                 //draw back image
                 e.DrawImage(tImage, new Rectangle((int)(ImagePoint.X) + ImageOffsetX, (int)(ImagePoint.Y) + ImageOffsetY, (int)(ImageSize.Width), (int)(ImageSize.Height)));
+                if (tImage != AImage) tImage.Dispose();
 
                 //restore smoothing mode
                 e.SmoothingMode = ASmoothingMode;
@@ -1077,9 +1079,9 @@ namespace GlassCtrl
             {
                 //draw sub text last (important for forerendering)                    
                 //draw sub text with shadowcolor+depth
-                e.DrawString(ASubText, _SubTextFont, new SolidBrush(ASubTextShadowColor), TextPoint.X + ImageOffsetX + ASubTextShadowDepth, TextPoint.Y + e.MeasureString(AText, _Font).Height + AText2SubTextSpacing + ImageOffsetY + ASubTextShadowDepth, TextDrawFormat);
+                e.DrawString(ASubText, _SubTextFont, new SolidBrush(ASubTextShadowColor), TextPoint.X + ImageOffsetX + ASubTextShadowDepth, TextPoint.Y + e.MeasureString(AText, tFont).Height + AText2SubTextSpacing + ImageOffsetY + ASubTextShadowDepth, TextDrawFormat);
                 //draw sub text with color
-                e.DrawString(ASubText, _SubTextFont, new SolidBrush(tSubTextColor), TextPoint.X + ImageOffsetX, TextPoint.Y + e.MeasureString(AText, _Font).Height + AText2SubTextSpacing + ImageOffsetY, TextDrawFormat);
+                e.DrawString(ASubText, _SubTextFont, new SolidBrush(tSubTextColor), TextPoint.X + ImageOffsetX, TextPoint.Y + e.MeasureString(AText, tFont).Height + AText2SubTextSpacing + ImageOffsetY, TextDrawFormat);
             }
         }//method 
 
