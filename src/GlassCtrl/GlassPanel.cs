@@ -503,6 +503,7 @@ namespace GlassCtrl
                     // by Height.
                     var bmp = Draw.VistaGlass(new SizeF(Width, Height), Text, Font, TextShadowColor, TextShadowDepth, Image, Enabled, TopRound, BottomRound, CornerAngle, BorderOuterWidth, BorderInnerWidth, Image2TextSpacing, BorderMargin, BackColor, ForeColor, Color.White, TopColor1, TopColor2, BottomColor1, BottomColor2, BorderOuterColor1, BorderOuterColor2, BorderInnerColor1, BorderInnerColor2, State, TextImageRelation, Alignment, Orientation, SubText, SubTextFont, SubTextColor, Text2SubTextSpacing, TextShadowColor, TextShadowDepth, TDefaultRendering.DrawAll, TOverRendering.DrawGlow, CompositingQuality, SmoothingMode, TextRendering, -1, TextBlink, TextBlinkState, ImageBlink, ImageBlinkState);
                     e.Graphics.DrawImage(bmp, 0, 0, Width, Height);
+                    bmp.Dispose();
                     break;
                 case Appearances.WebFlat:
                     e.Graphics.FillRectangle(new SolidBrush(BackColor), new Rectangle(0, 0, Width, Height));
