@@ -608,7 +608,7 @@ namespace HtmlLib {
           // Formats are chosen from the runtime type of each value. DBNull matches no branch and
           // prints its ToString, which is empty, so the cell gets &nbsp;.
           if (tValueType == typeof(string))
-            tcontent = o.ToString();
+            tcontent = o.ToString().Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&#39;");
           else if (tValueType == typeof(decimal) || tValueType == typeof(double) || tValueType == typeof(float)) {
             // Floating values are rounded to two decimals, for example 3.456 becomes "3.46". A
             // double outside the decimal range, or NaN, throws here.
@@ -616,9 +616,8 @@ namespace HtmlLib {
             aAlign = "center";
           }
           else if (tValueType == typeof(short) || tValueType == typeof(int) || tValueType == typeof(long) || tValueType == typeof(ushort) || tValueType == typeof(uint) || tValueType == typeof(ulong)) {
-            // Every integer type goes through Int32, so a long or uint above 2147483647 throws
-            // OverflowException and aborts the page.
-            tcontent = Convert.ToInt32(o).ToString();
+            // Every integer type is printed with its own ToString, so the full range is shown.
+            tcontent = o.ToString();
             aAlign = "center";
           }
           else if (tValueType == typeof(DateTime) && DatesTimes.TestDateStr(tcontent)) {
