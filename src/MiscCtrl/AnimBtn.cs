@@ -326,8 +326,8 @@ namespace MiscCtrl
 				// The caption panel always fills the full width and sits at the bottom of the
 				// control.
 				Rectangle rectangle = new Rectangle(0, base.Height - TextAreaHeight, base.Width, TextAreaHeight);
-				Draw.FillRoundRectangle(e.Graphics, rectangle, TextAreaCornerAngle, new SolidBrush(TextAreaBackGroundColor), TPosition.All);
-				Draw.RoundRectangle(e.Graphics, rectangle, TextAreaCornerAngle, new Pen(TextAreaBorderColor, TextAreaBorderWidth), TPosition.All);
+				using (SolidBrush brush = new SolidBrush(TextAreaBackGroundColor)) Draw.FillRoundRectangle(e.Graphics, rectangle, TextAreaCornerAngle, brush, TPosition.All);
+				using (Pen pen = new Pen(TextAreaBorderColor, TextAreaBorderWidth)) Draw.RoundRectangle(e.Graphics, rectangle, TextAreaCornerAngle, pen, TPosition.All);
 				// Hover uses its own font and colour. Otherwise a disabled button shows silver
 				// text.
 				Draw.TextRectWithShadow(e.Graphics, Text, (CtrlMouseState == MouseState.Over) ? TextOverFont : Screen.Scale.Factor.ToFont(base.Font), (CtrlMouseState == MouseState.Over) ? TextOverForeColor : (Enabled ? base.ForeColor : Color.Silver), TextShadowColor, TextShadowDepth, rectangle, TextAlignment, TextRendering, TextTrimming);
@@ -349,7 +349,7 @@ namespace MiscCtrl
 					{
 						// At rest the picture is dimmed so that hovering, which draws the
 						// unaltered bitmap, appears to brighten it.
-						e.Graphics.DrawImage(Images.AlphaChange(Image, -40), num3, num4, num, num2);
+						using (Image image = Images.AlphaChange(Image, -40)) e.Graphics.DrawImage(image, num3, num4, num, num2);
 					}
 					else
 					{
@@ -358,7 +358,7 @@ namespace MiscCtrl
 				}
 				else
 				{
-					e.Graphics.DrawImage(Images.GrayScale(Image, -150), num3, num4, num, num2);
+					using (Image image = Images.GrayScale(Image, -150)) e.Graphics.DrawImage(image, num3, num4, num, num2);
 				}
 			}
 			ResumeLayout(performLayout: true);
@@ -370,6 +370,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
 			CtrlMouseState = MouseState.Press;
 			AnimTimer.Stop();
 			MovePos = 0;
@@ -379,6 +380,7 @@ namespace MiscCtrl
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
 			CtrlMouseState = MouseState.Default;
 			AnimTimer.Stop();
 			MovePos = 0;
@@ -391,6 +393,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseEnter(EventArgs e)
 		{
+			base.OnMouseEnter(e);
 			CtrlMouseState = MouseState.Over;
 			AnimTimer.Start();
 			Invalidate();
@@ -402,6 +405,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			CtrlMouseState = MouseState.Default;
 			AnimTimer.Stop();
 			MovePos = 0;
