@@ -321,19 +321,19 @@ namespace MiscCtrl
             int pcg = 0;
             // The percentage is rounded to the nearest integer. It is held at 99 while Value is
             // still below MaxValue, so 100% appears only at the maximum. For example, 99.6/100
-            // rounds to 100 and is shown as 99. A Value above MaxValue, or a negative MaxValue,
-            // leaves pcg at 0.
-            if (MaxValue > 0 & Value <= MaxValue)
+            // rounds to 100 and is shown as 99. A Value above MaxValue, or a MaxValue below
+            // MinValue, leaves pcg at 0, and a Value below MinValue gives 0.
+            if (MaxValue > MinValue & Value <= MaxValue)
             {
-                pcg = Convert.ToInt32(Value / MaxValue * 100f);
+                pcg = Convert.ToInt32(Math.Max(Value - MinValue, 0f) / (MaxValue - MinValue) * 100f);
                 if (pcg == 100 & Value < MaxValue)
                 {
                     pcg = 99;
                 }
             }
 
-            // A zero MaxValue counts as complete, which also avoids dividing by zero.
-            if (MaxValue == 0)
+            // A MaxValue equal to MinValue counts as complete, which also avoids dividing by zero.
+            if (MaxValue == MinValue)
             {
                 pcg = 100;
             }
@@ -341,7 +341,7 @@ namespace MiscCtrl
             // Antialiasing is turned off only for the background fill so the rectangle edges stay
             // sharp, then turned back on for the arcs.
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
-            GfxLib.Draw.Rectangle(e.Graphics, Bounds, new SolidBrush(BackColor), BackColor, 0);
+            using (SolidBrush brush = new SolidBrush(BackColor)) GfxLib.Draw.Rectangle(e.Graphics, Bounds, brush, BackColor, 0);
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 
             // The arc rectangle is inset by half the pen width so the thick stroke stays inside
@@ -349,15 +349,15 @@ namespace MiscCtrl
             int ArcHalf = Convert.ToInt32(ArcWidth / 2);
             Rectangle r = new Rectangle(ArcHalf, ArcHalf, Width - ArcWidth, Height - ArcWidth);
 
-            e.Graphics.DrawArc(new Pen(new SolidBrush(BackArcColor), ArcWidth), r, 135, 270);
+            using (Pen pen = new Pen(BackArcColor, ArcWidth)) e.Graphics.DrawArc(pen, r, 135, 270);
 
             // Integer sweep: 40% gives 270*40/100 = 108 degrees.
             var arc = 270 * pcg / 100;
 
             // The completion colour needs Value to equal MaxValue exactly, while the text colours
             // below use pcg == 100.
-            Color arcColor = Value == MaxValue || MaxValue == 0 ? CompleteColor : ValueColor;
-            e.Graphics.DrawArc(new Pen(new SolidBrush(arcColor), ArcWidth), r, 135, arc);
+            Color arcColor = Value == MaxValue || MaxValue == MinValue ? CompleteColor : ValueColor;
+            using (Pen pen = new Pen(arcColor, ArcWidth)) e.Graphics.DrawArc(pen, r, 135, arc);
 
             Color textColor = pcg == 100 ? CompleteColor : PercentTextColor;
             GfxLib.Draw.Text(e.Graphics, pcg.ToString("0") + "%", PercentTextFont, textColor, Color.FromArgb(0, 0, 0, 0), 0, center, ContentAlignment.MiddleCenter, System.Drawing.Text.TextRenderingHint.ClearTypeGridFit);
@@ -374,8 +374,8 @@ namespace MiscCtrl
                 // each side. Two 90-degree arcs 180 degrees apart turn together. The designer
                 // always draws them.
                 Rectangle ra = new Rectangle(ArcWidth + AnimArcSpace, ArcWidth + AnimArcSpace, Width - ((ArcWidth + AnimArcSpace) * 2), Height - ((ArcWidth + AnimArcSpace) * 2));
-                e.Graphics.DrawArc(new Pen(new SolidBrush(AnimColor), 5), ra, AnimeAngle, 90);
-                e.Graphics.DrawArc(new Pen(new SolidBrush(AnimColor), 5), ra, 180 + AnimeAngle, 90);
+                using (Pen pen = new Pen(AnimColor, 5)) e.Graphics.DrawArc(pen, ra, AnimeAngle, 90);
+                using (Pen pen = new Pen(AnimColor, 5)) e.Graphics.DrawArc(pen, ra, 180 + AnimeAngle, 90);
             }
 
             ResumeLayout(true);
