@@ -384,13 +384,13 @@ namespace MiscCtrl
 			switch (_Style)
 			{
 				case Style.Full:
-					GfxLib.Draw.Rectangle(g, _Bound, new SolidBrush(_Color), _Color);
+					using (SolidBrush brush = new SolidBrush(_Color)) GfxLib.Draw.Rectangle(g, _Bound, brush, _Color);
 					break;
 				case Style.LeftLine:
-					GfxLib.Draw.Rectangle(g, new Rectangle(_Bound.X, _Bound.Y, SelectionLineWidth, _Bound.Height), new SolidBrush(_Color), _Color);
+					using (SolidBrush brush = new SolidBrush(_Color)) GfxLib.Draw.Rectangle(g, new Rectangle(_Bound.X, _Bound.Y, SelectionLineWidth, _Bound.Height), brush, _Color);
 					break;
 				case Style.RightLine:
-					GfxLib.Draw.Rectangle(g, new Rectangle(_Bound.X + _Bound.Width - SelectionLineWidth, _Bound.Y, SelectionLineWidth, _Bound.Height), new SolidBrush(_Color), _Color);
+					using (SolidBrush brush = new SolidBrush(_Color)) GfxLib.Draw.Rectangle(g, new Rectangle(_Bound.X + _Bound.Width - SelectionLineWidth, _Bound.Y, SelectionLineWidth, _Bound.Height), brush, _Color);
 					break;
 			}
 			g.SmoothingMode = Drawing2D.SmoothingMode.HighQuality;
@@ -450,9 +450,9 @@ namespace MiscCtrl
 					// all meet the bottom edge.
 					DrawPositionY = this.Height - Shadow.BottomLeftImage.Height;
 					if (Shadow.BottomIntensity != 0)
-						g.DrawImage(GfxLib.Images.IntensityChange(Shadow.BottomLeftImage, Shadow.BottomIntensity), new Rectangle(Left, DrawPositionY, Shadow.BottomLeftImage.Width, Shadow.BottomLeftImage.Height));
+						g.DrawImage(GfxLib.Images.IntensityChange(Shadow.BottomLeftImage, Shadow.BottomIntensity), new Rectangle(DrawPositionX, DrawPositionY, Shadow.BottomLeftImage.Width, Shadow.BottomLeftImage.Height));
 					else
-						g.DrawImage(Shadow.BottomLeftImage, new Rectangle(Left, DrawPositionY, Shadow.BottomLeftImage.Width, Shadow.BottomLeftImage.Height));
+						g.DrawImage(Shadow.BottomLeftImage, new Rectangle(DrawPositionX, DrawPositionY, Shadow.BottomLeftImage.Width, Shadow.BottomLeftImage.Height));
 					DrawPositionX = DrawPositionX + Shadow.BottomLeftImage.Width;
 				}
 				if (Shadow.BottomRightImage != null)
@@ -483,17 +483,17 @@ namespace MiscCtrl
 			{
 				if (Shadow.LeftTopImage != null)
 				{
-					g.DrawImage(Shadow.LeftTopImage, new Rectangle(this.Left, this.Top, Shadow.LeftTopImage.Width, Shadow.LeftTopImage.Height));
+					g.DrawImage(Shadow.LeftTopImage, new Rectangle(0, 0, Shadow.LeftTopImage.Width, Shadow.LeftTopImage.Height));
 					DrawPositionY = DrawPositionY + Shadow.LeftTopImage.Height;
 				}
 				if (Shadow.LeftBottomImage != null)
 				{
-					g.DrawImage(Shadow.LeftBottomImage, new Rectangle(Left, this.Top + this.Height - Shadow.LeftBottomImage.Height, Shadow.LeftBottomImage.Width, Shadow.LeftBottomImage.Height));
+					g.DrawImage(Shadow.LeftBottomImage, new Rectangle(0, this.Height - Shadow.LeftBottomImage.Height, Shadow.LeftBottomImage.Width, Shadow.LeftBottomImage.Height));
 					ImageHeight = ImageHeight - Shadow.LeftBottomImage.Height - 1;
 				}
 				if (Shadow.LeftImage != null)
 					for (int i = DrawPositionY; i <= ImageHeight; i++)
-						g.DrawImage(Shadow.LeftImage, new Rectangle(Left, i, Shadow.LeftImage.Width, Shadow.LeftImage.Height));
+						g.DrawImage(Shadow.LeftImage, new Rectangle(0, i, Shadow.LeftImage.Width, Shadow.LeftImage.Height));
 			}
 			#endregion
 			#region Droite
@@ -503,7 +503,7 @@ namespace MiscCtrl
 			{
 				if (Shadow.RightTopImage != null)
 				{
-					g.DrawImage(Shadow.RightTopImage, new Rectangle(this.Width - Shadow.RightTopImage.Width, this.Top, Shadow.RightTopImage.Width, Shadow.RightTopImage.Height));
+					g.DrawImage(Shadow.RightTopImage, new Rectangle(this.Width - Shadow.RightTopImage.Width, 0, Shadow.RightTopImage.Width, Shadow.RightTopImage.Height));
 					DrawPositionY = DrawPositionY + Shadow.RightTopImage.Height;
 				}
 				if (Shadow.RightBottomImage != null)
@@ -535,8 +535,7 @@ namespace MiscCtrl
 				bool _AsScrolling = false;
 				if (_FullHeight > this.Height)
 					_AsScrolling = true;
-				// FirstIndexVisible can arrive as -1, as SelectFromPosition copies
-				// ScrollMouseIndex into it; it is clamped before it indexes Items.
+				// FirstIndexVisible is clamped before it indexes Items.
 				if (FirstIndexVisible < 0) FirstIndexVisible = 0;
 				// Rows run from FirstIndexVisible to the last item, even past the bottom edge,
 				// where drawing is clipped by the control.
@@ -565,7 +564,7 @@ namespace MiscCtrl
 				if (_AsScrolling == true)
 				{
 					e.Graphics.SmoothingMode = Drawing2D.SmoothingMode.None;
-					GfxLib.Draw.Rectangle(e.Graphics, ScrollBarBound, new SolidBrush(ScrollBarColor), ScrollBarColor);
+					using (SolidBrush brush = new SolidBrush(ScrollBarColor)) GfxLib.Draw.Rectangle(e.Graphics, ScrollBarBound, brush, ScrollBarColor);
 					if (ScrollMouseIndex != -1)
 					{
 						// The hover cursor is drawn before the real one, so where they overlap the
@@ -573,10 +572,10 @@ namespace MiscCtrl
 						// pixels per item, so FirstIndexVisible 3 puts the cursor at y 30, and 5
 						// visible lines make it 50 pixels tall.
 						Rectangle _ScrollCursorOverRectangle = new Rectangle(ScrollBarBound.Left, (int)(ScrollMouseIndex * ScrollItemPixel), ScrollBarBound.Width, this.ScrollCursorHeight);
-						GfxLib.Draw.Rectangle(e.Graphics, _ScrollCursorOverRectangle, new SolidBrush(ScrollBarOverCursorColor), ScrollBarOverCursorColor);
+						using (SolidBrush brush = new SolidBrush(ScrollBarOverCursorColor)) GfxLib.Draw.Rectangle(e.Graphics, _ScrollCursorOverRectangle, brush, ScrollBarOverCursorColor);
 					}
 					Rectangle _ScrollCursorRectangle = new Rectangle(ScrollBarBound.Left, (int)(FirstIndexVisible * ScrollItemPixel), ScrollBarBound.Width, (int)(GetTotalyVisibleLinesCount() * ScrollItemPixel));
-					GfxLib.Draw.Rectangle(e.Graphics, _ScrollCursorRectangle, new SolidBrush(ScrollBarCursorColor), ScrollBarCursorColor);
+					using (SolidBrush brush = new SolidBrush(ScrollBarCursorColor)) GfxLib.Draw.Rectangle(e.Graphics, _ScrollCursorRectangle, brush, ScrollBarCursorColor);
 					e.Graphics.SmoothingMode = Drawing2D.SmoothingMode.HighQuality;
 				}
 				#endregion
@@ -620,6 +619,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			base.OnMouseDown(e);
 			MouseDownPosition = new Point(e.X, e.Y);
 			// Anchor for the drag scroll in OnMouseMove.
 			MouseDownFirstIndexVisible = this.FirstIndexVisible;
@@ -631,10 +631,12 @@ namespace MiscCtrl
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
+			base.OnMouseUp(e);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			base.OnMouseMove(e);
 			bool _Invalidate = false;
 			int _MouseIndex = CheckIndex(IndexFromPixel(new Point(e.X, e.Y)));
 			// This holds on every move over an item and whenever the hover row changes; it is
@@ -694,6 +696,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseEnter(EventArgs e)
 		{
+			base.OnMouseEnter(e);
 			this.Focus();
 			this.Invalidate();
 		}
@@ -703,6 +706,7 @@ namespace MiscCtrl
 		/// </summary>
 		protected override void OnMouseLeave(EventArgs e)
 		{
+			base.OnMouseLeave(e);
 			MouseIndex = -1;
 			ScrollMouseIndex = -1;
 			this.Invalidate();
@@ -776,15 +780,15 @@ namespace MiscCtrl
 					this.Invalidate();
 					e.SuppressKeyPress = true;
 					break;
-				// Home and End set the index directly without moving FirstIndexVisible; on an
+				// Home and End go through MoveIndex, which also moves FirstIndexVisible; on an
 				// empty list End sets -1.
 				case Keys.Home:
-					this.SelectedIndex = 0;
+					MoveIndex(-Items.Count);
 					this.Invalidate();
 					e.SuppressKeyPress = true;
 					break;
 				case Keys.End:
-					this.SelectedIndex = Items.Count - 1;
+					MoveIndex(Items.Count);
 					this.Invalidate();
 					e.SuppressKeyPress = true;
 					break;
@@ -805,7 +809,7 @@ namespace MiscCtrl
 			{
 				if (MouseIndex != -1 && MouseIndex != SelectedIndex)
 					this.SelectedIndex = MouseIndex;
-				else
+				else if (ScrollMouseIndex != -1)
 					FirstIndexVisible = ScrollMouseIndex;
 			}
 			#endregion
@@ -939,9 +943,15 @@ namespace MiscCtrl
 			if (Items.Count >= 0)
 			{
 				if (SelectedIndex + _Value < 0)
+				{
 					SelectedIndex = 0;
+					FirstIndexVisible = 0;
+				}
 				else if (SelectedIndex + _Value > Items.Count - 1)
+				{
 					SelectedIndex = Items.Count - 1;
+					if (AsScrolling() == true) FirstIndexVisible = Items.Count - GetTotalyVisibleLinesCount();
+				}
 				else {
 					// Each assignment to SelectedIndex raises both selection events while Enabled.
 					SelectedIndex = (SelectedIndex + _Value);
@@ -951,8 +961,8 @@ namespace MiscCtrl
 					{
 						if (SelectedIndex < FirstIndexVisible)
 							FirstIndexVisible = SelectedIndex;
-						else if (SelectedIndex > FirstIndexVisible + GetTotalyVisibleLinesCount())
-							FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount();
+						else if (SelectedIndex >= FirstIndexVisible + GetTotalyVisibleLinesCount())
+							FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount() + 1;
 					}
 				}
 			}
@@ -998,7 +1008,7 @@ namespace MiscCtrl
 
 		/// <summary>
 		/// An item not fully shown is brought to the top, except near the end: with 10 items, 5
-		/// visible lines and index 7, 7 + 5 &gt; 10 so FirstIndexVisible becomes 4.
+		/// visible lines and index 7, 7 + 5 &gt; 10 so FirstIndexVisible becomes 5.
 		/// </summary>
 		public void SetVisibleItem(int _Index)
 		{
@@ -1006,7 +1016,7 @@ namespace MiscCtrl
 			if (_Index == -1) FirstIndexVisible = 0;
 			if (IsTotalyVisibleItemIndex(_Index) == false)
 			{
-				if (_Index + GetTotalyVisibleLinesCount() > this.Count) FirstIndexVisible = this.Count - GetTotalyVisibleLinesCount() - 1;
+				if (_Index + GetTotalyVisibleLinesCount() > this.Count) FirstIndexVisible = this.Count - GetTotalyVisibleLinesCount();
 				else FirstIndexVisible = _Index;
 			}
 			this.Invalidate();
