@@ -488,10 +488,10 @@ namespace MiscCtrl
 			// Draws the two diagonals of the control, each end pulled in by CrossMargin and
 			// shifted by _Location. For a 50x50 control with margin 5 and location (2,2), the
 			// first diagonal runs from (7,7) to (47,47).
-			g.DrawLine(new Pen(_CrossColor, _CrossWidth), new Point(_Location.X + CrossMargin.Left, _Location.Y + CrossMargin.Top), new Point(_Location.X + this.Width - CrossMargin.Right, _Location.Y + this.Height - CrossMargin.Bottom));
+			using (Pen pen = new Pen(_CrossColor, _CrossWidth)) g.DrawLine(pen, new Point(_Location.X + CrossMargin.Left, _Location.Y + CrossMargin.Top), new Point(_Location.X + this.Width - CrossMargin.Right, _Location.Y + this.Height - CrossMargin.Bottom));
 			// The second diagonal runs from top-right to bottom-left, using the same margins so it
 			// crosses the first at the centre of the inset area.
-			g.DrawLine(new Pen(_CrossColor, _CrossWidth), new Point(_Location.X + this.Width - CrossMargin.Right, _Location.Y + CrossMargin.Top), new Point(_Location.X + CrossMargin.Left, _Location.Y + this.Height - CrossMargin.Bottom));
+			using (Pen pen = new Pen(_CrossColor, _CrossWidth)) g.DrawLine(pen, new Point(_Location.X + this.Width - CrossMargin.Right, _Location.Y + CrossMargin.Top), new Point(_Location.X + CrossMargin.Left, _Location.Y + this.Height - CrossMargin.Bottom));
 		}
 
 		/// <summary>
@@ -507,6 +507,13 @@ namespace MiscCtrl
 			e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 			e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+
+			// During the Hide phase of blinking nothing is drawn.
+			if (CrossBlink && CrossBlinkState == BlinkState.Hide)
+			{
+				this.ResumeLayout(true);
+				return;
+			}
 
 			// Each state draws its shadow first, offset down and right by its shadow width, then
 			// the cross at (0,0) over it. Swapping the two calls would hide the cross under its
