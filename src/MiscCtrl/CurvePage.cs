@@ -245,7 +245,7 @@ namespace MiscCtrl
 				Graphics MyGraphics = Graphics.FromImage(MyBimap);
 				// Tiling goes through a temporary bitmap so the pattern starts at the strip's own
 				// top-left corner, not at the control's origin.
-				MyGraphics.FillRectangle(new TextureBrush(ABimap), new Rectangle(0, 0, ARect.Width, ARect.Height));
+				using (TextureBrush brush = new TextureBrush(ABimap)) MyGraphics.FillRectangle(brush, new Rectangle(0, 0, ARect.Width, ARect.Height));
 				e.DrawImage(MyBimap, ARect);
 				MyBimap.Dispose();
 				MyGraphics.Dispose();
@@ -263,7 +263,7 @@ namespace MiscCtrl
 
 			this.SuspendLayout();
 			// The page fill is painted before the glow, which is drawn over it.
-			e.Graphics.FillRectangle(new SolidBrush(PageColor), new Rectangle(BorderMargin, BorderMargin, this.Width - BorderMargin, this.Height - BorderMargin));
+			using (SolidBrush brush = new SolidBrush(PageColor)) e.Graphics.FillRectangle(brush, new Rectangle(BorderMargin, BorderMargin, this.Width - BorderMargin, this.Height - BorderMargin));
 			using (GraphicsPath Path = new GraphicsPath()) 
 			{
 				// The glow ellipse is 1.5 times the control size and starts half a size above and
@@ -284,20 +284,20 @@ namespace MiscCtrl
 			// image 10 high with margin 50 gives a band 59 high.
 			if (ImageTopBorder != null) 
 			{
-				e.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, 0, this.Width, (ImageTopBorder.Height - 1 + BorderMargin)));
+				using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, new Rectangle(0, 0, this.Width, (ImageTopBorder.Height - 1 + BorderMargin)));
 			}
 			if (ImageBottomBorder != null) 
 			{
 				// Same band at the bottom, placed so it ends at the bottom edge of the control.
-				e.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, (this.Height - (ImageBottomBorder.Height - 1)) - BorderMargin, this.Width, (ImageBottomBorder.Height - 1 + BorderMargin)));
+				using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, new Rectangle(0, (this.Height - (ImageBottomBorder.Height - 1)) - BorderMargin, this.Width, (ImageBottomBorder.Height - 1 + BorderMargin)));
 			}
 			if (ImageLeftBorder != null) 
 			{
-				e.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, 0, (ImageLeftBorder.Width - 1 + BorderMargin), this.Height));
+				using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, new Rectangle(0, 0, (ImageLeftBorder.Width - 1 + BorderMargin), this.Height));
 			}
 			if (ImageRightBorder != null) 
 			{
-				e.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle((this.Width - (ImageRightBorder.Width - 1)) - BorderMargin, 0, ImageRightBorder.Width + BorderMargin, this.Height - 1));
+				using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(brush, new Rectangle((this.Width - (ImageRightBorder.Width - 1)) - BorderMargin, 0, ImageRightBorder.Width + BorderMargin, this.Height - 1));
 			}
 			if (ImageTopRightCorner != null) 
 			{
@@ -311,7 +311,7 @@ namespace MiscCtrl
 						new PointF((this.Width - BorderMargin), CurveWidth + BorderMargin),
 						new PointF((this.Width - BorderMargin) - CurveWidth, BorderMargin)
 					};
-				e.Graphics.FillPolygon(new SolidBrush(this.BackColor), MyPolygon);
+				using (SolidBrush brush = new SolidBrush(this.BackColor)) e.Graphics.FillPolygon(brush, MyPolygon);
 			}
 			// Corner images are drawn at their own size, inset by BorderMargin from their edges.
 			if (ImageTopLeftCorner != null) 
@@ -335,21 +335,21 @@ namespace MiscCtrl
 			// strip starts at y 70 and is 110 high.
 			if (ImageLeftBorder != null) 
 			{
-				DrawTextureBrushRect(e.Graphics, ImageLeftBorder, new Rectangle(BorderMargin, (BorderMargin + ImageTopLeftCorner.Height), ImageLeftBorder.Width, ((this.Height - ImageTopLeftCorner.Height) - ImageBottomLeftCorner.Height) - (BorderMargin * 2)));
+				DrawTextureBrushRect(e.Graphics, ImageLeftBorder, new Rectangle(BorderMargin, (BorderMargin + (ImageTopLeftCorner != null ? ImageTopLeftCorner.Height : 0)), ImageLeftBorder.Width, ((this.Height - (ImageTopLeftCorner != null ? ImageTopLeftCorner.Height : 0)) - (ImageBottomLeftCorner != null ? ImageBottomLeftCorner.Height : 0)) - (BorderMargin * 2)));
 			}
 			if (ImageRightBorder != null) 
 			{
-				DrawTextureBrushRect(e.Graphics, ImageRightBorder, new Rectangle((this.Width - ImageRightBorder.Width) - BorderMargin, (BorderMargin + ImageTopRightCorner.Height), ImageRightBorder.Width, ((this.Height - ImageTopRightCorner.Height) - ImageBottomRightCorner.Height) - (BorderMargin * 2)));
+				DrawTextureBrushRect(e.Graphics, ImageRightBorder, new Rectangle((this.Width - ImageRightBorder.Width) - BorderMargin, (BorderMargin + (ImageTopRightCorner != null ? ImageTopRightCorner.Height : 0)), ImageRightBorder.Width, ((this.Height - (ImageTopRightCorner != null ? ImageTopRightCorner.Height : 0)) - (ImageBottomRightCorner != null ? ImageBottomRightCorner.Height : 0)) - (BorderMargin * 2)));
 			}
 			if (ImageTopBorder != null) 
 			{
 				// The top strip spans the width left between the two top corners. For width 150,
 				// margin 50 and corners 20 wide, this gives a width of 10.
-				DrawTextureBrushRect(e.Graphics, ImageTopBorder, new Rectangle(BorderMargin + ImageTopLeftCorner.Width, BorderMargin, ((this.Width - ImageTopLeftCorner.Width) - ImageTopRightCorner.Width) - (BorderMargin * 2), ImageTopBorder.Height));
+				DrawTextureBrushRect(e.Graphics, ImageTopBorder, new Rectangle(BorderMargin + (ImageTopLeftCorner != null ? ImageTopLeftCorner.Width : 0), BorderMargin, ((this.Width - (ImageTopLeftCorner != null ? ImageTopLeftCorner.Width : 0)) - (ImageTopRightCorner != null ? ImageTopRightCorner.Width : 0)) - (BorderMargin * 2), ImageTopBorder.Height));
 			}
 			if (ImageBottomBorder != null) 
 			{
-				DrawTextureBrushRect(e.Graphics, ImageBottomBorder, new Rectangle(BorderMargin + ImageBottomLeftCorner.Width, ((this.Height - ImageBottomBorder.Height) - BorderMargin), ((this.Width - ImageBottomLeftCorner.Width) - ImageBottomRightCorner.Width) - (BorderMargin * 2), ImageBottomBorder.Height));
+				DrawTextureBrushRect(e.Graphics, ImageBottomBorder, new Rectangle(BorderMargin + (ImageBottomLeftCorner != null ? ImageBottomLeftCorner.Width : 0), ((this.Height - ImageBottomBorder.Height) - BorderMargin), ((this.Width - (ImageBottomLeftCorner != null ? ImageBottomLeftCorner.Width : 0)) - (ImageBottomRightCorner != null ? ImageBottomRightCorner.Width : 0)) - (BorderMargin * 2), ImageBottomBorder.Height));
 			}
 			this.ResumeLayout(true);
 		}
