@@ -506,6 +506,11 @@ namespace MiscCtrl
 
 			// This runs only with FieldObject items. Set clears the designer's string items before
 			// any FieldObject is selected.
+			if(Cb_Fields.SelectedItem == null)
+			{
+				ControlsState();
+				return;
+			}
 			var eType = ((FieldObject)Cb_Fields.SelectedItem).CtrlType;
 			string sSql = ((FieldObject)Cb_Fields.SelectedItem).Sql;
 			string sComboBoxData = ((FieldObject)Cb_Fields.SelectedItem).ComboBoxData;
@@ -1091,11 +1096,11 @@ namespace MiscCtrl
 			// Fond
 			if(e.Index == Lb_Query.SelectedIndex)
 			{
-				e.Graphics.FillRectangle(new SolidBrush(Color.WhiteSmoke), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(Color.WhiteSmoke)) e.Graphics.FillRectangle(brush, e.Bounds);
 			}
 			else
 			{
-				e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(Color.White)) e.Graphics.FillRectangle(brush, e.Bounds);
 			}
 
 			if(Lb_Query.Items.Count > 0)
