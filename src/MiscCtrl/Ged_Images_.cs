@@ -256,8 +256,8 @@ namespace MiscCtrl
             {
                 _ReadOnly = value;
                 // Only the context-menu items are hidden. Menu_Edit_Click and Menu_Delete_Click
-                // check ReadOnly again, because the bound controls and the Opening handler can
-                // still make these actions reachable.
+                // check ReadOnly again, because the bound controls can still make these actions
+                // reachable.
                 this.Menu_Edit.Visible = !value;
                 this.Menu_Delete.Visible = !value;
                 this.MenuStrip_Img_Sep1.Visible = !value;
@@ -659,9 +659,9 @@ namespace MiscCtrl
             this.Menu_Scan.Enabled = this.ControlScanState.Enabled;
             this.Menu_Scan.Visible = this.ControlScanState.Visible;
             this.Menu_Edit.Enabled = this.ControlEditState.Enabled;
-            this.Menu_Edit.Visible = this.ControlEditState.Visible;
+            this.Menu_Edit.Visible = this.ControlEditState.Visible && !this.ReadOnly;
             this.Menu_Delete.Enabled = this.ControlDeleteState.Enabled;
-            this.Menu_Delete.Visible = this.ControlDeleteState.Visible;
+            this.Menu_Delete.Visible = this.ControlDeleteState.Visible && !this.ReadOnly;
             this.Menu_Show.Enabled = this.ControlShowState.Enabled;
             this.Menu_Show.Visible = this.ControlShowState.Visible;
             this.Menu_Save.Enabled = this.ControlSaveState.Enabled;
@@ -697,6 +697,8 @@ namespace MiscCtrl
                 // 140 x 140. It is stored as BMP in ImgMini, while the full image stays a file.
                 Bitmap ResizedImage = (Bitmap)GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
                 ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
+                ResizedImage.Dispose();
+                NewImage.Dispose();
                 byte[] Buffer = Flux.GetBuffer();
                 Flux1.Dispose();
 
@@ -793,6 +795,8 @@ namespace MiscCtrl
                             Bitmap NewImage = new Bitmap(GfxLib.Misc.GetTempImageFileName());
                             Bitmap ResizedImage = (Bitmap)GfxLib.Images.ResizeInRect(NewImage, this.ThumbsSize.Width - 1, this.ThumbsSize.Height - 1);
                             ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
+                            ResizedImage.Dispose();
+                            NewImage.Dispose();
                             byte[] Buffer = Flux.GetBuffer();
                             string Sql = "";
 
@@ -862,9 +866,9 @@ namespace MiscCtrl
                 string QRFileName = CommonLib.Dialog.SaveImage(this.ImagesListViewerCtrl.SelectedText);
                 if (QRFileName != "")
                 {
-                    // An empty name means the dialog was cancelled. File.Copy is called without
-                    // overwrite, so an existing target file makes it throw.
-                    System.IO.File.Copy(DBImage.GetImageFileName(ImagesListViewerCtrl.SelectedId, "Doc"), QRFileName);
+                    // An empty name means the dialog was cancelled. File.Copy is called with
+                    // overwrite, so an existing target file is replaced.
+                    System.IO.File.Copy(DBImage.GetImageFileName(ImagesListViewerCtrl.SelectedId, "Doc"), QRFileName, true);
                 }
             }
         }
