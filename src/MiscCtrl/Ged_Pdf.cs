@@ -757,8 +757,17 @@ namespace MiscCtrl
                     Direct.SetField("DOCUMENTPDF", "Id_Ref", CopyId, AId_Ref_Destination);
 
                     // The last argument to Files.Copy is true, so an existing file under the new
-                    // Id's zip name is overwritten.
-                    Files.Copy(DataBaseLib.Location.DataPdfFilesPath() + @"pdf" + DS.GetField("Id").ToString() + ".zip", DataBaseLib.Location.DataPdfFilesPath() + @"pdf" + CopyId.ToString() + ".zip", true);
+                    // Id's name is overwritten.
+                    string SourcePdfPath = DataBaseLib.Location.DataPdfFilesPath() + DS.GetField("Id").ToString() + ".pdf";
+                    string SourceZipPath = DataBaseLib.Location.DataPdfFilesPath() + @"pdf" + DS.GetField("Id").ToString() + ".zip";
+                    if (File.Exists(SourcePdfPath))
+                    {
+                        Files.Copy(SourcePdfPath, DataBaseLib.Location.DataPdfFilesPath() + CopyId.ToString() + ".pdf", true);
+                    }
+                    else if (File.Exists(SourceZipPath))
+                    {
+                        Files.Copy(SourceZipPath, DataBaseLib.Location.DataPdfFilesPath() + @"pdf" + CopyId.ToString() + ".zip", true);
+                    }
 
                     DS.Next();
                 }
@@ -878,9 +887,9 @@ namespace MiscCtrl
             Menu_Scan.Visible = ControlScanState.Visible;
 
             Menu_Edit.Enabled = ControlEditState.Enabled;
-            Menu_Edit.Visible = ControlEditState.Visible;
+            Menu_Edit.Visible = ControlEditState.Visible && !_ReadOnly;
             Menu_Delete.Enabled = ControlDeleteState.Enabled;
-            Menu_Delete.Visible = ControlDeleteState.Visible;
+            Menu_Delete.Visible = ControlDeleteState.Visible && !_ReadOnly;
             Menu_Show.Enabled = ControlShowState.Enabled;
             Menu_Show.Visible = ControlShowState.Visible;
             Menu_Save.Enabled = ControlSaveState.Enabled;
@@ -925,7 +934,7 @@ namespace MiscCtrl
 
         private void Menu_Edit_Click(object sender, EventArgs e)
         {
-            if (ControlEditState.Enabled == true && ImagesListViewerCtrl.SelectedId != -1)
+            if (ControlEditState.Enabled == true && ImagesListViewerCtrl.SelectedId != -1 && !_ReadOnly)
             {
                 // The edit copy always uses the fixed name mod.pdf in the temp folder. It is
                 // deleted first so that a copy left by an earlier edit is not opened.
@@ -1180,8 +1189,10 @@ namespace MiscCtrl
                     }
                 }
 
-                catch (Exception)
-                {}
+                catch (Exception Ex)
+                {
+                    MessageBox.Show(Ex.Message, "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
