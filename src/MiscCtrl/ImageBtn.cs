@@ -1120,6 +1120,7 @@ namespace MiscCtrl
 				if(!this.Enabled || this.ImageBlinkState == BlinkState.Show || (this.ImageBlinkState == BlinkState.Hide && this.BlinkImage != null))
 				{
 					int ShadowWidth = 0;
+					Image sourceImg = img;
 					if(!this.Enabled)
 					{
 						// When disabled, only the DisableImageAlpha greyscale applies. No shadow
@@ -1136,17 +1137,26 @@ namespace MiscCtrl
 						if(CtrlMouseState == MouseState.Over && this.OverImageShadowWidth > 0)
 						{
 							ShadowWidth = this.OverImageShadowWidth;
-							e.Graphics.DrawImage(GfxLib.Images.GrayScale(img, this.OverImageShadowAlpha), this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							using(Image shadowImg = GfxLib.Images.GrayScale(img, this.OverImageShadowAlpha))
+							{
+								e.Graphics.DrawImage(shadowImg, this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							}
 						}
 						else if(CtrlMouseState == MouseState.Press && this.PressImageShadowWidth > 0)
 						{
 							ShadowWidth = this.PressImageShadowWidth;
-							e.Graphics.DrawImage(GfxLib.Images.GrayScale(img, this.PressImageShadowAlpha), this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							using(Image shadowImg = GfxLib.Images.GrayScale(img, this.PressImageShadowAlpha))
+							{
+								e.Graphics.DrawImage(shadowImg, this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							}
 						}
 						else if(CtrlMouseState == MouseState.Default && this.ImageShadowWidth > 0)
 						{
 							ShadowWidth = this.ImageShadowWidth;
-							e.Graphics.DrawImage(GfxLib.Images.GrayScale(img, this.ImageShadowAlpha), this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							using(Image shadowImg = GfxLib.Images.GrayScale(img, this.ImageShadowAlpha))
+							{
+								e.Graphics.DrawImage(shadowImg, this.StretchImage ? new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X + ShadowWidth, ImageLocation.Y + ShadowWidth, ImageSize.Width, ImageSize.Height));
+							}
 						}
 
 						// Grey is applied before alpha, so the alpha change works on the greyed
@@ -1164,6 +1174,7 @@ namespace MiscCtrl
 							img = GfxLib.Images.GrayScale(img, this.ImageGreyAlpha);
 						}
 
+						Image greyImg = img;
 						if(CtrlMouseState == MouseState.Over && this.OverImageAlpha != 0)
 						{
 							img = GfxLib.Images.AlphaChange(img, this.OverImageAlpha);
@@ -1176,11 +1187,19 @@ namespace MiscCtrl
 						{
 							img = GfxLib.Images.AlphaChange(img, this.ImageAlpha);
 						}
+						if(greyImg != sourceImg && greyImg != img)
+						{
+							greyImg.Dispose();
+						}
 					}
 					// ShadowWidth stays 0 when no shadow was drawn, so a stretched image then
 					// fills the whole ImageSize. Without stretching the image keeps its full size
 					// and its shadow sticks out by ShadowWidth.
 					e.Graphics.DrawImage(img, this.StretchImage ? new Rectangle(ImageLocation.X, ImageLocation.Y, ImageSize.Width - ShadowWidth, ImageSize.Height - ShadowWidth) : new Rectangle(ImageLocation.X, ImageLocation.Y, ImageSize.Width, ImageSize.Height));
+					if(img != sourceImg)
+					{
+						img.Dispose();
+					}
 				}
 			}
 			#endregion
@@ -1219,12 +1238,12 @@ namespace MiscCtrl
 					if(this.TextShadowDepth > 0)
 					{
 						Rectangle ShapeShadowRect = new Rectangle(ShapeRect.Left + this.TextShadowDepth, ShapeRect.Top + this.TextShadowDepth, ShapeRect.Width, ShapeRect.Height);
-						GfxLib.Draw.FillRoundRectangle(e.Graphics, ShapeShadowRect, CornerRadius, new SolidBrush(this.TextShapeShadowColor), GfxLib.TPosition.All);
-						GfxLib.Draw.RoundRectangle(e.Graphics, ShapeShadowRect, CornerRadius, new Pen(this.TextShapeShadowColor, 1), GfxLib.TPosition.All);
+						using (SolidBrush brush = new SolidBrush(this.TextShapeShadowColor)) GfxLib.Draw.FillRoundRectangle(e.Graphics, ShapeShadowRect, CornerRadius, brush, GfxLib.TPosition.All);
+						using (Pen pen = new Pen(this.TextShapeShadowColor, 1)) GfxLib.Draw.RoundRectangle(e.Graphics, ShapeShadowRect, CornerRadius, pen, GfxLib.TPosition.All);
 					}
 
-					GfxLib.Draw.FillRoundRectangle(e.Graphics, ShapeRect, CornerRadius, new SolidBrush(this.TextShapeColor), GfxLib.TPosition.All);
-					GfxLib.Draw.RoundRectangle(e.Graphics, ShapeRect, CornerRadius, new Pen(this.TextShapeColor, 1), GfxLib.TPosition.All);
+					using (SolidBrush brush = new SolidBrush(this.TextShapeColor)) GfxLib.Draw.FillRoundRectangle(e.Graphics, ShapeRect, CornerRadius, brush, GfxLib.TPosition.All);
+					using (Pen pen = new Pen(this.TextShapeColor, 1)) GfxLib.Draw.RoundRectangle(e.Graphics, ShapeRect, CornerRadius, pen, GfxLib.TPosition.All);
 				}
 
 				GfxLib.Draw.TextRectWithShadow(e.Graphics, this.Text, this.TextFont, this.TextColor, this.TextShadowColor, this.TextShadowDepth, this.TextRect, this.TextAlignment, this.TextRendering, this.TextTrimming);
