@@ -236,12 +236,14 @@ namespace MiscCtrl
         {
             MouseState = TMouseState.Press;
             this.Invalidate();
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             MouseState = TMouseState.Default;
             this.Invalidate();
+            base.OnMouseUp(e);
         }
 
         /// <summary>
@@ -251,6 +253,7 @@ namespace MiscCtrl
         protected override void OnMouseMove(MouseEventArgs e)
         {
             this.Invalidate();
+            base.OnMouseMove(e);
         }
 
         /// <summary>
@@ -259,6 +262,7 @@ namespace MiscCtrl
         protected override void OnMouseEnter(EventArgs e)
         {
             MouseState = TMouseState.Over;
+            base.OnMouseEnter(e);
         }
 
         /// <summary>
@@ -268,6 +272,7 @@ namespace MiscCtrl
         protected override void OnMouseLeave(EventArgs e)
         {
             MouseState = TMouseState.Default;
+            base.OnMouseLeave(e);
         }
     }
 }
