@@ -675,10 +675,10 @@ namespace MiscCtrl
             // Color1. The rectangles start at -1 and are 2 pixels taller so the brush edge does
             // not leave a seam at the control border.
             Rectangle rect = new Rectangle(-1, -1, n + 1, this.Height + 2);
-            e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush  (rect, GradientBackground.Color1, GradientBackground.Color2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), rect);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush  (rect, GradientBackground.Color1, GradientBackground.Color2, System.Drawing.Drawing2D.LinearGradientMode.Horizontal)) e.Graphics.FillRectangle(brush, rect);
             rect = new Rectangle(n, -1, n + 1, this.Height + 2);       
-            e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush  (rect, GradientBackground.Color2, GradientBackground.Color1, System.Drawing.Drawing2D.LinearGradientMode.Horizontal), rect);
-            e.Graphics.DrawLine(new Pen(GradientBackground.Color2), n, 0, n, this.Height);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush  (rect, GradientBackground.Color2, GradientBackground.Color1, System.Drawing.Drawing2D.LinearGradientMode.Horizontal)) e.Graphics.FillRectangle(brush, rect);
+            using (Pen pen = new Pen(GradientBackground.Color2)) e.Graphics.DrawLine(pen, n, 0, n, this.Height);
             break;
           }  
           // CenterVertical paints no background.
@@ -705,7 +705,7 @@ namespace MiscCtrl
             // The gradient margin offsets the fill's origin, and its Width and Height enlarge the
             // fill.
             Rectangle rect2 = new Rectangle(GradientBackground.Margin.Left, GradientBackground.Margin.Top, this.Width + GradientBackground.Margin.Width, this.Height + GradientBackground.Margin.Height);
-            e.Graphics.FillRectangle(new System.Drawing.Drawing2D.LinearGradientBrush  (rect2, GradientBackground.Color1, GradientBackground.Color2, tmp2), rect2);
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush  (rect2, GradientBackground.Color1, GradientBackground.Color2, tmp2)) e.Graphics.FillRectangle(brush, rect2);
             break;
           }
         }
@@ -714,16 +714,16 @@ namespace MiscCtrl
       
       #region Bordures
       if (ShowLeftBorder)
-      { e.Graphics.DrawLine(new Pen(BorderColor, BorderWidth), 0, 0, 0, this.Height - 1);
+      { using (Pen pen = new Pen(BorderColor, BorderWidth)) e.Graphics.DrawLine(pen, 0, 0, 0, this.Height - 1);
       }
       if (ShowRightBorder)
-      { e.Graphics.DrawLine(new Pen(BorderColor, BorderWidth), this.Width - 1, 0, this.Width - 1, this.Height - 1);
+      { using (Pen pen = new Pen(BorderColor, BorderWidth)) e.Graphics.DrawLine(pen, this.Width - 1, 0, this.Width - 1, this.Height - 1);
       }
       if (ShowTopBorder)
-      { e.Graphics.DrawLine(new Pen(BorderColor, BorderWidth), 0, 0, this.Width - 1, 0);
+      { using (Pen pen = new Pen(BorderColor, BorderWidth)) e.Graphics.DrawLine(pen, 0, 0, this.Width - 1, 0);
       }
       if (ShowBottomBorder)
-      { e.Graphics.DrawLine(new Pen(BorderColor, BorderWidth), 0, this.Height - 1, this.Width - 1, this.Height - 1);
+      { using (Pen pen = new Pen(BorderColor, BorderWidth)) e.Graphics.DrawLine(pen, 0, this.Height - 1, this.Width - 1, this.Height - 1);
       }
       #endregion
       
@@ -738,7 +738,7 @@ namespace MiscCtrl
       e.Graphics.PageUnit = GraphicsUnit.Display;
       #region Ligne horizontal au millieu
       if(MiddleHorizontalLine)
-      { e.Graphics.DrawLine(new Pen(Color.FromArgb(220, 220, 220), 1), 0, this.Height / 2, this.Width, this.Height / 2);
+      { using (Pen pen = new Pen(Color.FromArgb(220, 220, 220), 1)) e.Graphics.DrawLine(pen, 0, this.Height / 2, this.Width, this.Height / 2);
       }  
       #endregion 
 
@@ -787,16 +787,16 @@ namespace MiscCtrl
       // Smoothing is turned off again so the Borders lines are drawn without antialiasing.
       e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
       if (Borders.LeftVisible)
-      { e.Graphics.DrawLine(new Pen(Borders.LeftColor, Borders.LeftWidth), 1, 0, 1, this.Height);
+      { using (Pen pen = new Pen(Borders.LeftColor, Borders.LeftWidth)) e.Graphics.DrawLine(pen, 1, 0, 1, this.Height);
       }
       if (Borders.RightVisible)
-      { e.Graphics.DrawLine(new Pen(Borders.RightColor, Borders.RightWidth), this.Width, 0, this.Width, this.Height);
+      { using (Pen pen = new Pen(Borders.RightColor, Borders.RightWidth)) e.Graphics.DrawLine(pen, this.Width, 0, this.Width, this.Height);
       }
       if (Borders.TopVisible)
-      { e.Graphics.DrawLine(new Pen(Borders.TopColor, Borders.TopWidth), 0, 1, this.Width, 1);
+      { using (Pen pen = new Pen(Borders.TopColor, Borders.TopWidth)) e.Graphics.DrawLine(pen, 0, 1, this.Width, 1);
       }
       if (Borders.BottomVisible)
-      { e.Graphics.DrawLine(new Pen(Borders.BottomColor, Borders.BottomWidth), BordersMargin.Left, this.Height, this.Width - BordersMargin.Right, this.Height);
+      { using (Pen pen = new Pen(Borders.BottomColor, Borders.BottomWidth)) e.Graphics.DrawLine(pen, BordersMargin.Left, this.Height, this.Width - BordersMargin.Right, this.Height);
       }
       #endregion
       this.ResumeLayout(true);
@@ -906,25 +906,30 @@ namespace MiscCtrl
     protected override void OnMouseDown(MouseEventArgs e)
     { MouseState = TMouseState.Press;
       Invalidate();
+      base.OnMouseDown(e);
     }
 
     protected override void OnMouseUp(MouseEventArgs e)
     {  MouseState = TMouseState.Default;
       Invalidate();
+      base.OnMouseUp(e);
     }
 
     protected override void OnMouseMove(MouseEventArgs e)
     { Invalidate();
+      base.OnMouseMove(e);
     }
 
     protected override void OnMouseEnter(EventArgs e)
     { MouseState = TMouseState.Over;
       Invalidate();
+      base.OnMouseEnter(e);
     }
 
     protected override void OnMouseLeave(EventArgs e)
     {  MouseState = TMouseState.Default;
       Invalidate();
+      base.OnMouseLeave(e);
     }
     
     /// <summary>
