@@ -172,9 +172,9 @@ namespace MiscCtrl
             this.SuspendLayout();
             this.Font = new Font("Arial", (float)8.25, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.Name = "TimeTextBox";
-            // Initial text is three zeros, a colon and two zeros; the Hour and Minute getters
+            // Initial text is HourSize zeros, a colon and two zeros; the Hour and Minute getters
             // split on the colon, so they read whatever hour width is actually in the text.
-            Text = RepeatString("0", 3) + ":00";
+            Text = RepeatString("0", HourSize) + ":00";
             this.ResumeLayout(false);
 
         }
