@@ -145,6 +145,16 @@ namespace MiscCtrl
             InitializeComponent();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                HideTimer.Stop();
+                HideTimer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #endregion
 
         #region "Propriétés"
@@ -515,18 +525,21 @@ namespace MiscCtrl
             if (ShadowTopImage != null)
             {
                 // One DrawImage runs per pixel column across the span. With a non-zero intensity,
-                // the adjusted image is rebuilt on every pass as well.
+                // the adjusted image is built once before the loop.
+                Image topAdjusted = ShadowTopIntensity != 0 ? Images.IntensityChange(ShadowTopImage, _ShadowTopIntensity) : null;
                 for (i = left; i <= right; i++)
                 {
-                    if (ShadowTopIntensity != 0)
+                    if (topAdjusted != null)
                     {
-                        g.DrawImage(Images.IntensityChange(ShadowTopImage, _ShadowTopIntensity), new Rectangle(i, 0, ShadowTopImage.Width, ShadowTopImage.Height));
+                        g.DrawImage(topAdjusted, new Rectangle(i, 0, ShadowTopImage.Width, ShadowTopImage.Height));
                     }
                     else
                     {
                         g.DrawImage(ShadowTopImage, new Rectangle(i, 0, ShadowTopImage.Width, ShadowTopImage.Height));
                     }
                 }
+                if (topAdjusted != null && !ReferenceEquals(topAdjusted, ShadowTopImage))
+                    topAdjusted.Dispose();
             }
 
             left = 0;
