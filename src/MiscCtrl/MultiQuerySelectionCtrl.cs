@@ -470,6 +470,11 @@ namespace MiscCtrl
                 }
                 else if (Lb_Query.Items.Count > 0)
                 {
+                    string _First = Lb_Query.Items[0].ToString();
+                    if (_First.StartsWith("ET ") || _First.StartsWith("OU "))
+                    {
+                        Lb_Query.Items[0] = _First.Substring(3);
+                    }
                     Lb_Query.SelectedIndex = 0;
                 }
                 ControlsState();
