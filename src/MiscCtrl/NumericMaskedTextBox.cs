@@ -36,11 +36,14 @@ namespace MiscCtrl
                 // no separator and sets DigitsCount to 0 below.
                 base.Text = ((decimal)0).ToString(value);
                 SelectionStart = 0;
-                // DigitsCount only ever drops to 0 here; setting a pattern with decimals
-                // afterwards does not raise it again.
+                // DigitsCount follows the number of decimals shown by the new pattern.
                 if (Text.IndexOf('.') == -1 && Text.IndexOf(',') == -1)
                 {
                     DigitsCount = 0;
+                }
+                else
+                {
+                    DigitsCount = Text.Skip(Text.LastIndexOfAny(new[] { ',', '.' }) + 1).Count(char.IsDigit);
                 }
             }
         }
@@ -279,13 +282,25 @@ namespace MiscCtrl
             var AText = string.Empty;
             var DigitsCounterCounter = 0;
             var FirstSeparatorFound = false;
+            var CharIndex = -1;
+            var DecimalIndex = text.LastIndexOf(separator);
+            if (DecimalIndex == -1 && DigitsCount > 0)
+            {
+                DecimalIndex = text.LastIndexOfAny(new[] { ',', '.' });
+            }
             //extract only valid decimal numbers from text
             foreach (char t in text)
             {
-                // Digits, minus signs and both separators are kept. From the first separator on,
-                // each kept character counts toward the decimal limit.
+                CharIndex += 1;
+                // Digits, minus signs and the decimal separator are kept; other separators are
+                // grouping and are dropped. From the decimal separator on, each kept character
+                // counts toward the decimal limit.
                 if ((System.Char.IsNumber(t) || t == '-' || t == ',' || t == '.'))
                 {
+                    if ((t == ',' || t == '.') && CharIndex != DecimalIndex)
+                    {
+                        continue;
+                    }
                     if (FirstSeparatorFound)
                     {
                         DigitsCounterCounter += 1;
