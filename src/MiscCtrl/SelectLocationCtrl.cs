@@ -142,9 +142,12 @@ namespace MiscCtrl
         /// </summary>
         private void TextBox_Load(object sender, EventArgs e)
         {
-            // Load clears the text, so a path shown by an Id or FullPath assigned before Load is
-            // wiped. The stored values are kept.
-            this.Ed_Text.Text = "";
+            // Load clears the text only when no Id or FullPath was assigned before Load, so a path
+            // already shown is kept. The stored values are kept.
+            if (this.Id == -1 && string.IsNullOrEmpty(this._FullPath))
+            {
+                this.Ed_Text.Text = "";
+            }
 
             // Le titre doit avoir la même hauteur que le champ
             this.Lab_Title.Height = 15;
