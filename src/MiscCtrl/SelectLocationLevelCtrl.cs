@@ -292,13 +292,12 @@ namespace MiscCtrl
             {
                 if (!this.ReadOnly && this.Items.Count > 0 && e.Index > -1)
                 {
-                    // The state is compared for exact equality, so a selected item carrying any
-                    // other flag is drawn as unselected.
+                    // Only the selected flag is tested, so other state flags do not change the
+                    // highlight.
                     Color ForeColor = Color.Black;
 
                     // Affichage de l'item
-                    if (e.State == (DrawItemState.Focus | DrawItemState.Selected) ||
-                        (e.State == DrawItemState.Selected))
+                    if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
                     {
                         // The highlight starts 20 px in, leaving the icon column white. For a 300
                         // px item: x from 20, width 279.
@@ -340,16 +339,18 @@ namespace MiscCtrl
         /// </summary>
         public void RefreshDropDownList()
         {
-            // Entries are only ever appended here and never cleared, so a second call duplicates
-            // every id. IndexOf in Id then finds only the first copy.
+            // Entries are cleared and rebuilt on each call, so the list holds each id once, in the
+            // order of Items; the entry of Id is then selected again.
             if (!this.DesignMode && DB.Connection.DBIsOpen())
             {
                 if (!this.ReadOnly)
                 {
+                    this.Cb_List.Items.Clear();
                     for (int i = 0; i <= this.Items.Count - 1; i++)
                     {
                         this.Cb_List.Items.Add(this.Items[i].Id.ToString());
                     }
+                    this.Cb_List.SelectedIndex = this.Cb_List.Items.IndexOf(this._Id.ToString());
                 }
             }
         }
