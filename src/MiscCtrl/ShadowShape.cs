@@ -105,8 +105,9 @@ namespace MiscCtrl
             // Shrinking by ShadowWidth here and growing back in DrawShadow makes the image exactly
             // the control size. For example, 100 × 50 with width 5 draws 95 × 45 and returns 100 ×
             // 50. Width and Height must exceed ShadowWidth.
-            e.Graphics.DrawImage(DrawShadow(_ShadowColor, new Size(ShadowWidth, ShadowWidth),
-                                            Width - ShadowWidth, Height - ShadowWidth), 0, 0);
+            using (Image imgShadow = DrawShadow(_ShadowColor, new Size(ShadowWidth, ShadowWidth),
+                                            Width - ShadowWidth, Height - ShadowWidth))
+                e.Graphics.DrawImage(imgShadow, 0, 0);
 
             ResumeLayout(true);
         }
