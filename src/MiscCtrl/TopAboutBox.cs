@@ -200,6 +200,8 @@ namespace MiscCtrl
         /// </summary>
         private void DrawShadows(Graphics g)
         {
+            // The frame is drawn in client coordinates, so it starts at the control's own origin.
+            int Left = 0, Top = 0;
             int xIndex = 0;
             int xEnd = Width;
 
@@ -244,13 +246,13 @@ namespace MiscCtrl
                     // each x, bounds included. With Width 200, TopLeftImage 10 wide and
                     // TopRightImage 12 wide, xIndex is 10 and xEnd is 200 - 13 = 187, so 178
                     // copies cover x = 10..187 and the right corner starts at 188.
+                    // IntensityChange runs once, before the loop, and its image is freed after it.
+                    Image topAdjusted = Shadow.TopIntensity != 0 ? GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity) : null;
                     for (int i = xIndex; i <= xEnd; i++)
                     {
-                        // IntensityChange runs once for every copy drawn in this loop, so its cost
-                        // grows with the control's width.
-                        if (Shadow.TopIntensity != 0)
+                        if (topAdjusted != null)
                         {
-                            g.DrawImage(GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity),
+                            g.DrawImage(topAdjusted,
                                             new Rectangle(i, Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                         }
                         else
@@ -259,6 +261,8 @@ namespace MiscCtrl
                                             new Rectangle(i, Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                         }
                     }
+                    if (topAdjusted != null)
+                        topAdjusted.Dispose();
                 }
             }
 
@@ -335,6 +339,7 @@ namespace MiscCtrl
                 // Bottom lines
                 if (Shadow.BottomImage != null)
                 {
+                    controlSize = new Size(Shadow.BottomImage.Width, GfxLib.Screen.Scale.Factor.ToInt(Shadow.BottomImage.Height));
                     // set the width for ShadowLeft vertical line
                     for (int i = xIndex; i <= xEnd; i++)
                     {
