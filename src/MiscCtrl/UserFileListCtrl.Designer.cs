@@ -161,7 +161,11 @@ namespace MiscCtrl
 
         public String GetTitle()
         {
-            return DataString.GetValue(ListView_UserFile.Items[ListView_UserFile.SelectedIndices[0]].Text, 1);
+            Int32 Id = GetId();
+            Int32 Index = UserFileList.FindIndex(Item => Item.Id == Id);
+            if ((Index < 0) || (Index >= ListView_UserFile.Items.Count))
+                return String.Empty;
+            return ListView_UserFile.Items[Index].Text;
         }
 
         public Int32 GetCount()
