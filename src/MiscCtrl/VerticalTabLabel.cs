@@ -111,6 +111,8 @@ namespace MiscCtrl
             // image.
             img.RotateFlip(RotateFlipType.Rotate270FlipNone);
             e.Graphics.DrawImage(img, 0, 0, this.Width, this.Height);
+            gImage.Dispose();
+            bImage.Dispose();
             ResumeLayout(true);
         }
     }
