@@ -713,7 +713,7 @@ namespace MiscCtrl
 				// A width of -1 means "use the bitmap's own size"; only the width is tested, so
 				// any other width makes both the width and the height come from ImageSize, with no
 				// aspect ratio kept.
-				if (ImageSize.Width != -1)
+				if (_ImageSize.Width != -1)
 					{
 					imageSize.Height = ImageSize.Height;
 					imageSize.Width = ImageSize.Width;
@@ -725,7 +725,7 @@ namespace MiscCtrl
 			if (MouseState == CtrlMouseState.Over && OverImage != null)
 				{
 				imageSize = GfxLib.Screen.Scale.Factor.ToSize(OverImage.Size);
-				if (OverImageSize.Width != -1)
+				if (_OverImageSize.Width != -1)
 					{
 					imageSize.Height = OverImageSize.Height;
 					imageSize.Width = OverImageSize.Width;
@@ -734,7 +734,7 @@ namespace MiscCtrl
 			if (MouseState == CtrlMouseState.Click && ClickImage != null)
 				{
 				imageSize = GfxLib.Screen.Scale.Factor.ToSize(ClickImage.Size);
-				if (ClickImageSize.Width != -1)
+				if (_ClickImageSize.Width != -1)
 					{
 					imageSize.Height = ClickImageSize.Height;
 					imageSize.Width = ClickImageSize.Width;
@@ -747,11 +747,10 @@ namespace MiscCtrl
 				textFont = OverTextFont;
 			else if (MouseState == CtrlMouseState.Click && ClickTextFont != null)
 				textFont = ClickTextFont;
-			// The text is measured with the unscaled font, and only then is the font scaled for
-			// drawing, so the block layout uses the unscaled text size while the image size and
-			// spacing are scaled.
-			SizeF textSize = e.Graphics.MeasureString(Text, textFont);
+			// The font is scaled before the text is measured, so the block layout uses the same
+			// scaled text size that is drawn, like the scaled image size and spacing.
 			textFont = GfxLib.Screen.Scale.Factor.ToFont(textFont);
+			SizeF textSize = e.Graphics.MeasureString(Text, textFont);
 
 			// Taille du bloc image + texte
 			SizeF blockSize = new SizeF(0f, 0f);
@@ -942,7 +941,8 @@ namespace MiscCtrl
 					break;
 				}
 
-			GfxLib.Draw.TextRectWithShadow(e.Graphics, Text, textFont, textColor, TextShadowColor, Enabled ? TextShadowDepth : 0, textRect, textAlignment, TextRendering, StringTrimming.EllipsisCharacter);
+			if (!BlinkText || BlinkState == CtrlBlinkState.Show)
+				GfxLib.Draw.TextRectWithShadow(e.Graphics, Text, textFont, textColor, TextShadowColor, Enabled ? TextShadowDepth : 0, textRect, textAlignment, TextRendering, StringTrimming.EllipsisCharacter);
 			// Text2 ignores the mouse state and uses its own bound, font and alignment. When
 			// disabled, only its alpha changes.
 			GfxLib.Draw.TextRectWithShadow(e.Graphics, Text2, Text2Font, Enabled ? Text2Color : Color.FromArgb(DisabledTextOpacity, Text2Color), Text2ShadowColor, Enabled ? Text2ShadowDepth : 0, Text2Bound, Text2Alignment, Text2Rendering, StringTrimming.EllipsisCharacter);
@@ -980,12 +980,14 @@ namespace MiscCtrl
 			{
 			MouseState = CtrlMouseState.Click;
 			Invalidate();
+			base.OnMouseDown(e);
 			}
 
 		protected override void OnMouseUp(MouseEventArgs e)
 			{
 			MouseState = CtrlMouseState.None;
 			Invalidate();
+			base.OnMouseUp(e);
 			}
 
 		/// <summary>
@@ -994,18 +996,21 @@ namespace MiscCtrl
 		protected override void OnMouseMove(MouseEventArgs e)
 			{
 			Invalidate();
+			base.OnMouseMove(e);
 			}
 
 		protected override void OnMouseEnter(EventArgs e)
 			{
 			MouseState = CtrlMouseState.Over;
 			Invalidate();
+			base.OnMouseEnter(e);
 			}
 
 		protected override void OnMouseLeave(EventArgs e)
 			{
 			MouseState = CtrlMouseState.None;
 			Invalidate();
+			base.OnMouseLeave(e);
 			}
 
 		/// <summary>
