@@ -312,7 +312,7 @@ namespace MiscCtrl
                 float ratio = 0;
                 if (Items.Count > 0)
                 {
-                    ratio = Items.Count / GetTotalyVisibleLinesCount();
+                    ratio = (float)Items.Count / GetTotalyVisibleLinesCount();
                 }
                 return ratio;
             }
@@ -328,7 +328,7 @@ namespace MiscCtrl
                 if (Items.Count > 0)
                 {
                     // Pixels of scroll bar per item: a height of 200 with 40 items gives 5.
-                    item_pixel = Height / Items.Count;
+                    item_pixel = (float)Height / Items.Count;
                 }
                 return item_pixel;
             }
@@ -602,7 +602,7 @@ namespace MiscCtrl
                                     _ProgressBarAbsolutRectangle.Y + 1,
                                     (int)(
                                         (decimal)(_ProgressBarAbsolutRectangle.Width - 2) *
-                                        ((decimal)Items[i].ProgressBarValue /
+                                        ((decimal)(Items[i].ProgressBarValue - Items[i].ProgressBarMinimun) /
                                         (decimal)(Items[i].ProgressBarMaximum - Items[i].ProgressBarMinimun))
                                     ),
                                     _ProgressBarAbsolutRectangle.Height - 2
@@ -704,7 +704,8 @@ namespace MiscCtrl
             // already selected falls through to the scroll bar jump.
             if (IsSelectable(MouseIndex))
             {
-                if (MouseIndex != -1 && MouseIndex != SelectedIndex)
+                if (MouseIndex != -1 && MouseIndex != SelectedIndex
+                    && !(AsScrolling() && Misc.PointIsInRectangle(new Point(e.X, e.Y), ScrollBarBound)))
                 {
                     SelectedIndex = MouseIndex;
                 }
@@ -1123,9 +1124,9 @@ namespace MiscCtrl
                         {
                             FirstIndexVisible = SelectedIndex;
                         }
-                        else if (SelectedIndex > FirstIndexVisible + GetTotalyVisibleLinesCount())
+                        else if (SelectedIndex >= FirstIndexVisible + GetTotalyVisibleLinesCount())
                         {
-                            FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount();
+                            FirstIndexVisible = SelectedIndex - GetTotalyVisibleLinesCount() + 1;
                         }
                     }
                 }
@@ -1184,7 +1185,7 @@ namespace MiscCtrl
         /// </summary>
         private int MoveToFirstSelectableIndex()
         {
-            if (Items.Count >= 0)
+            if (Items.Count > 0)
             {
                 SelectedIndex = 0;
                 if (!IsSelectable(SelectedIndex))
@@ -1281,7 +1282,7 @@ namespace MiscCtrl
             {
                 if (_Index + GetTotalyVisibleLinesCount() > Count)
                 {
-                    FirstIndexVisible = Count - GetTotalyVisibleLinesCount() - 1;
+                    FirstIndexVisible = Count - GetTotalyVisibleLinesCount();
                 }
                 else
                 {
