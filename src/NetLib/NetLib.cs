@@ -48,8 +48,8 @@ namespace NetLib {
         wr.Timeout = 2000;
         wr.ReadWriteTimeout = 2000;
         wr.KeepAlive = false;
-        // The body is decoded as UTF-7, whatever charset the response declares.
-        StreamReader sr = new StreamReader(wr.GetResponse().GetResponseStream(), Encoding.UTF7);
+        // The body is decoded as UTF-8, whatever charset the response declares.
+        StreamReader sr = new StreamReader(wr.GetResponse().GetResponseStream(), Encoding.UTF8);
         _Result = sr.ReadToEnd();
         // Close and Dispose are reached only on success. If ReadToEnd throws, the reader and the
         // response are left for the garbage collector.
@@ -175,7 +175,7 @@ namespace NetLib {
         httpWebResponse0 = (HttpWebResponse)httpWebRequest0.GetResponse();
 
         // Process the response.
-        streamResponse0 = new StreamReader(httpWebResponse0.GetResponseStream(), Encoding.UTF7);
+        streamResponse0 = new StreamReader(httpWebResponse0.GetResponseStream(), Encoding.UTF8);
 
         // Process the return stream.
         Application.DoEvents();
