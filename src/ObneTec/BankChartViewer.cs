@@ -298,13 +298,13 @@ namespace ObneTec
 			{
 				Int32 YearBegin = BankOperation.GetFirstDate(BankAccountComboBoxCtrl.Id).Year;
 				Int32 YearEnd = BankOperation.GetLastDate(BankAccountComboBoxCtrl.Id).Year;
-				// The running balance starts from the balance at the end of the year before the
-				// first operation.
-				Double SumInit = (Double)BankAccount.Balance.Amount(ABankId, DatesTimes.GetLastDayOfYear(YearBegin-1));
 				// A first-operation year equal to DateTime.MinValue.Year is taken as no
 				// operations; the series then stay empty and the title carries no period.
 				if (YearBegin > DateTime.MinValue.Year)
 				{
+					// The running balance starts from the balance at the end of the year before the
+					// first operation.
+					Double SumInit = (Double)BankAccount.Balance.Amount(ABankId, DatesTimes.GetLastDayOfYear(YearBegin-1));
 					ChartTitle += "de " + YearBegin.ToString() + " à " + YearEnd.ToString();
 					Double DebitSum = 0;
 					Double CreditSum = 0;
@@ -327,7 +327,7 @@ namespace ObneTec
 			}
 			else if (AMonth > 0)
 			{
-				Double SumInit = (Double)BankAccount.Balance.Amount(ABankId, DatesTimes.GetLastDayOfMonth(AMonth, AYear));
+				Double SumInit = (Double)BankAccount.Balance.Amount(ABankId, DatesTimes.GetLastDayOfMonth(AMonth > 1 ? AMonth - 1 : 12, AMonth > 1 ? AYear : AYear - 1));
 				ChartTitle += "en " + DatesTimes.GetMonthStr(AMonth, DatesTimes.MonthFormat.Full) + " " + AYear.ToString();
 				Double DebitSum = 0;
 				Double CreditSum = 0;
