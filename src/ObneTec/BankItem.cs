@@ -369,14 +369,14 @@ namespace ObneTec
 			}
 
 			/// <summary>
-			/// The Year column is converted to a DateTime and only its year part is returned, or -1
+			/// The Year column is returned as an integer year, or -1
 			/// when no budget row that is not deleted is found.
 			/// </summary>
 			public static int GetYear(int _Id)
 			{
 				int result = -1;
 				object objTest = DB.Command.ExeScalar("[BANKITEMBUDGET].[Year]", "[BANKITEMBUDGET]", "[BANKITEMBUDGET].[Deleted]=0 AND [BANKITEMBUDGET].[Id]=" + _Id.ToString(), "");
-				if (objTest != DBNull.Value && objTest != null) { result = Convert.ToDateTime(objTest).Year; }
+				if (objTest != DBNull.Value && objTest != null) { result = Convert.ToInt32(objTest); }
 				return result;
 			}
 
@@ -481,11 +481,11 @@ namespace ObneTec
 							if (dataReader["Id"] != DBNull.Value)
 							{
 								bankItemId = Convert.ToInt32(dataReader["Id"]);
-								ObneTec.BankItem.Type.Item type = (ObneTec.BankItem.Type.Item)Convert.ToInt32(DB.Tools.GetObject(dataReader["ItemType"], ""));
+								ObneTec.BankItem.Type.Item type = (ObneTec.BankItem.Type.Item)Convert.ToInt32(DB.Tools.GetObject(dataReader["ItemType"], 0));
 								string title = DB.Tools.GetObject(dataReader["BankWritingTitle"], "").ToString();
 								string reference = DB.Tools.GetObject(dataReader["BankWritingReference"], "").ToString();
 								string _type = DB.Tools.GetObject(dataReader["BankWritingType"], "").ToString();
-								decimal amount = Convert.ToDecimal(DB.Tools.GetObject(dataReader["BankWritingAmount"],""));
+								decimal amount = Convert.ToDecimal(DB.Tools.GetObject(dataReader["BankWritingAmount"], 0));
 								Add(bankItemId, type, title, reference, _type, amount);
 							}
 						}
