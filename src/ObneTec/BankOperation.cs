@@ -316,7 +316,7 @@ namespace ObneTec
             }
             else
             {
-                _Expression = "WHERE [BANKOPERATION].[Id_Bank]=" + ABankId.ToString();
+                _Expression = "WHERE [BANKOPERATION].[Deleted]=0 AND [BANKOPERATION].[Id_Bank]=" + ABankId.ToString();
             }
             if (ADay != -1)
             {
@@ -336,7 +336,7 @@ namespace ObneTec
             }
             //
             DataBaseLib.DB.QueryDataSet _Query = new DataBaseLib.DB.QueryDataSet();
-            _Query.Sql.Lines.Add("SELECT [BANKOPERATION].[OperationTitle] as OperationTitle, [BANKOPERATION].[OperationAmount] as OperationAmount, [BANKOPERATIONITEM].[Amount] as ItemAmount, [BANKOPERATIONITEM].[Id_Item] as ItemId, COALESCE((SELECT COUNT([BANKOPERATIONITEM].[Id]) FROM [BANKOPERATIONITEM] WHERE [Id_Operation] = [BANKOPERATION].[Id]), 0) as ItemCount");
+            _Query.Sql.Lines.Add("SELECT [BANKOPERATION].[OperationTitle] as OperationTitle, [BANKOPERATION].[OperationAmount] as OperationAmount, [BANKOPERATIONITEM].[Amount] as ItemAmount, [BANKOPERATIONITEM].[Id_Item] as ItemId, COALESCE((SELECT COUNT([BANKOPERATIONITEM].[Id]) FROM [BANKOPERATIONITEM] WHERE [Id_Operation] = [BANKOPERATION].[Id] AND [BANKOPERATIONITEM].[Deleted]=0), 0) as ItemCount");
             _Query.Sql.Lines.Add("FROM [BANKOPERATION] LEFT JOIN [BANKOPERATIONITEM] ON [BANKOPERATION].[Id] = [BANKOPERATIONITEM].[Id_Operation] AND [BANKOPERATIONITEM].[Deleted]=0 " +
                 " LEFT JOIN [BANKITEM] ON [BANKOPERATIONITEM].[Id_Item] = [BANKITEM].[Id] AND [BANKITEM].[Deleted]=0");
             _Query.Sql.Lines.Add(_Expression);
@@ -1473,7 +1473,7 @@ namespace ObneTec
                                                         int _LastPos = BankItem.GetLastPos(_ItemType);
                                                         _MainId = DataBaseLib.DB.Tools.AddNewEmptyRecord("BANKITEM");
                                                         DataBaseLib.DB.Direct.SetField("BANKITEM", "Id_File", _MainId, AppLib.AppData.Id_File.ToString());
-                                                        DataBaseLib.DB.Direct.SetField("BANKITEM", "Id_Item", _MainId, _MainId);
+                                                        DataBaseLib.DB.Direct.SetField("BANKITEM", "Id_Item", _MainId, -1);
                                                         DataBaseLib.DB.Direct.SetField("BANKITEM", "Add_Date", _MainId, DateTime.Now);
                                                         DataBaseLib.DB.Direct.SetField("BANKITEM", "Mod_Date", _MainId, DateTime.Now);
                                                         DataBaseLib.DB.Direct.SetField("BANKITEM", "Deleted", _MainId, false);
