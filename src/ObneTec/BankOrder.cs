@@ -153,7 +153,7 @@ namespace ObneTec
 					_OperationDate,
 					DataBaseLib.DB.Direct.GetField("BANKORDER", "Title", _Id),
 					DataBaseLib.DB.Direct.GetField("BANKORDER", "OrderReference", _Id),
-					DataBaseLib.DB.Direct.GetField("BANKORDER", "OrderType", _Id),
+					DataBaseLib.DB.Direct.GetField("BANKORDER", "OperationType", _Id),
 					_Amount,
 					DataBaseLib.DB.Direct.GetField("BANKORDER", "OperationChecked", _Id),
 					o_Date,
@@ -277,7 +277,7 @@ namespace ObneTec
 				{
 					// Orders without an amount, or with a TermDay of 0 or less, are skipped.
 					if (_ItemReader["Amount"] != System.DBNull.Value && _ItemReader["Amount"] != null
-							&& _ItemReader["TermDay"] != null
+							&& _ItemReader["TermDay"] != System.DBNull.Value && _ItemReader["TermDay"] != null
 							&& Convert.ToInt32(_ItemReader["TermDay"]) > 0)
 					{
 						int IdOrder = Convert.ToInt32(DataBaseLib.DB.Tools.GetObject(_ItemReader["Id"], -1));
