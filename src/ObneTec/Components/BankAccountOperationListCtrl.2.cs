@@ -368,7 +368,8 @@ namespace ObneTec.Components
                     for (int i=0; i< Query_List.DataSet.Tables[0].Rows.Count;i++)
                     {
                         decimal lastBalanceAmount = tmpBalanceAmount;
-                        tmpBalanceAmount = System.Convert.ToDecimal(Query_List.DataSet.Tables[0].Rows[i]["BalanceAmount"]);
+                        if (Query_List.DataSet.Tables[0].Rows[i]["BalanceAmount"] != System.DBNull.Value)
+                            tmpBalanceAmount = System.Convert.ToDecimal(Query_List.DataSet.Tables[0].Rows[i]["BalanceAmount"]);
                         BalanceState = 0;
                         
                         if (tmpBalanceAmount > lastBalanceAmount)
