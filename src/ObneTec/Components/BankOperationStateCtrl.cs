@@ -32,8 +32,8 @@ namespace ObneTec.Components
             SetStyle(ControlStyles.UserPaint, true);
             TabStop = true;
 
-            // The list is built only here, with the default NoneVisible of true. Setting
-            // NoneVisible later changes only the index offset, not the entries.
+            // The list is built here with the default NoneVisible of true, and rebuilt
+            // whenever NoneVisible is set.
             RefreshComboBox();
         }
 
@@ -70,7 +70,7 @@ namespace ObneTec.Components
         public Boolean NoneVisible
         {
             get { return _NoneVisible; }
-            set { _NoneVisible = value; }
+            set { _NoneVisible = value; RefreshComboBox(); }
         }
 
         public string Title
