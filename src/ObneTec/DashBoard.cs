@@ -417,11 +417,11 @@ namespace ObneTec {
         int _TotalChildCount = 0;
         decimal _TotalBudgetY = decimal.Zero;
         string _Str = "";
-        // With _Title set, the title row is placed first in the buffer. Because it has level -1,
-        // it is flushed on its own by the branch below before any group is written.
+        // With _Title set, the title row is written straight to the output before any group is
+        // written.
         DashBoard.Rows.Collection _ExpenseItems = Rows.GetBankItems(_Year, BankItem.Type.Item.Expense);
         if (_Title) {
-          _Str += Row.Get("Expense", _ExpenseItems.GetTitleRow(BankItem.Type.Item.Expense));
+          _XML += Row.Get("Expense", _ExpenseItems.GetTitleRow(BankItem.Type.Item.Expense));
         }
         foreach (DashBoard.Rows.Object _Row in _ExpenseItems) {
           // Rows named "NotAssigned" are skipped unless _NotAssigned is true. A non-short-circuit
@@ -477,7 +477,7 @@ namespace ObneTec {
         _Str = "";
         DashBoard.Rows.Collection _Items = Rows.GetBankItems(_Year, BankItem.Type.Item.Receipt);
         if (_Title) {
-          _Str += Row.Get("Receipt", _Items.GetTitleRow(BankItem.Type.Item.Receipt));
+          _XML += Row.Get("Receipt", _Items.GetTitleRow(BankItem.Type.Item.Receipt));
         }
         foreach (DashBoard.Rows.Object _Row in _Items) {
           if (_Row.Name != "NotAssigned" || (_Row.Name == "NotAssigned" & _NotAssigned)) {
