@@ -83,6 +83,12 @@ namespace ObneTec
         {
             // Runs on every path that closes the form: timeout, disconnect, or the user.
             webSocketServer.StopListening();
+            WebSocketThread.ConnectionEvent -= OnConnect;
+            WebSocketThread.DisConnectionEvent -= OnDisConnect;
+            WebSocketThread.ProgressEvent -= OnProgess;
+            WebSocketThread.DirectionEvent -= OnDirection;
+            WebSocketThread.SendDataEvent -= OnSendData;
+            WebSocketThread.ReceiveDataEvent -= OnReceiveData;
         }
 
         private void Btn_Cancel_Click(object sender, EventArgs e)
