@@ -180,7 +180,7 @@ namespace ObneTec
                             // The wrapped part and the OR branch both end up inside the subquery's
                             // WHERE, so rows with Balance=1 for the account are summed even when
                             // the checked, debit/credit or exclude filters would drop them.
-                            result = "(" + result + ") OR ([BANKOPERATION].[Id_Bank]=[BANKACCOUNT].[Id] AND [BANKOPERATION].[Balance]=1)";
+                            result = result.Replace(" WHERE ", " WHERE (") + ") OR ([BANKOPERATION].[Id_Bank]=[BANKACCOUNT].[Id] AND [BANKOPERATION].[Balance]=1)";
                         }
 
                         // A leading "AND" is added only when the caller's expression does not
@@ -218,7 +218,7 @@ namespace ObneTec
                             // The alias is built here and passed as the alias name, so the outer
                             // call does not add its default " as Balance"; Sql.Alias leaves a name
                             // that already holds " as " untouched.
-                            return Sql.Expression.BankAccount.Balance.ToString(true, Sql.Alias.ToString(_Alias, _AliasName, "RealBalance"), Types.BankBalance.Checked);
+                            return Sql.Expression.BankAccount.Balance.ToString(_Alias, Sql.Alias.ToString(_Alias, _AliasName, "RealBalance"), Types.BankBalance.Checked);
 
                         }
                     }
@@ -240,7 +240,7 @@ namespace ObneTec
                         {
                             // Same pattern as Real: the finished " as NotChecked" alias is passed
                             // through as the alias name.
-                            return Sql.Expression.BankAccount.Balance.ToString(true, Sql.Alias.ToString(_Alias, _AliasName, "NotChecked"), Types.BankBalance.NoCheked);
+                            return Sql.Expression.BankAccount.Balance.ToString(_Alias, Sql.Alias.ToString(_Alias, _AliasName, "NotChecked"), Types.BankBalance.NoCheked);
                         }
                     }
                 }
