@@ -252,17 +252,29 @@ namespace PdfLib
                                 double H = (double)myPdfPage.Height;
 
                                 // A tall image fills the page height and its width is height times
-                                // Ratio. A wide image fills the width instead. For example, a
+                                // Ratio, unless that is wider than the page, in which case it fills
+                                // the width. A wide image fills the width instead, or the height if
+                                // it would be too tall. For example, a
                                 // 1000x1500 image on a 595x842 page gets W = 561 and X = 17.
                                 if (myInfos.ImageSize.Height >= myInfos.ImageSize.Width)
                                 {
                                     H = (double)myPdfPage.Height;
                                     W = (double)myPdfPage.Height * myInfos.Ratio;
+                                    if (W > (double)myPdfPage.Width)
+                                    {
+                                        W = (double)myPdfPage.Width;
+                                        H = (double)myPdfPage.Width / myInfos.Ratio;
+                                    }
                                 }
                                 else
                                 {
                                     W = (double)myPdfPage.Width;
                                     H = (double)myPdfPage.Width * myInfos.Ratio;
+                                    if (H > (double)myPdfPage.Height)
+                                    {
+                                        H = (double)myPdfPage.Height;
+                                        W = (double)myPdfPage.Height / myInfos.Ratio;
+                                    }
                                 }
                                 // Centres the image, so any unused space is split equally on both
                                 // sides.
@@ -438,10 +450,11 @@ namespace PdfLib
                     // Set up a parameters object to pass to Save and give it the encoder and quality to use when saving the image.
                     EncoderParameters myE = new EncoderParameters(1);
                     // Quality 100 is the highest JPEG quality setting.
-                    EncoderParameter pE = new EncoderParameter(encoder, (Byte)100);
+                    EncoderParameter pE = new EncoderParameter(encoder, (long)100);
                     myE.Param[0] = pE;
                     MemoryStream ms = new MemoryStream();
                     vBm.Save(ms, myI, myE);
+                    ms.Position = 0;
                     vBm.Dispose();
 
                     // Get an XImage object
@@ -510,11 +523,13 @@ namespace PdfLib
             myEncoderParameters.Param[0] = new EncoderParameter(myEncoder, (long)(ScannerLib.Config.AppScannerSettings.JpegQuality < 80 ? ScannerLib.Config.AppScannerSettings.JpegQuality : 80));
 
             // Save the bitmap as JPEG into a stream with quality level.
-            using (Bitmap testR = new Bitmap(System.Drawing.Image.FromFile(_ImageFileName), new Size(W, H)))
+            using (System.Drawing.Image srcImage = System.Drawing.Image.FromFile(_ImageFileName))
+            using (Bitmap testR = new Bitmap(srcImage, new Size(W, H)))
             {
                 using (MemoryStream test = new MemoryStream())
                 {
                     testR.Save(test, myImageCodecInfo, myEncoderParameters);
+                    test.Position = 0;
 
                     // Create a new PDF document
                     PdfSharp.Pdf.PdfDocument myPdfDocument = new PdfSharp.Pdf.PdfDocument();
@@ -550,11 +565,21 @@ namespace PdfLib
                             {
                                 H2 = (double)myPdfPage.Height;
                                 W2 = (double)myPdfPage.Height * ((double)W / (double)H);
+                                if (W2 > (double)myPdfPage.Width)
+                                {
+                                    W2 = (double)myPdfPage.Width;
+                                    H2 = (double)myPdfPage.Width * ((double)H / (double)W);
+                                }
                             }
                             else
                             {
                                 W2 = (double)myPdfPage.Width;
                                 H2 = (double)myPdfPage.Width * ((double)H / (double)W);
+                                if (H2 > (double)myPdfPage.Height)
+                                {
+                                    H2 = (double)myPdfPage.Height;
+                                    W2 = (double)myPdfPage.Height * ((double)W / (double)H);
+                                }
                             }
                             X = ((double)myPdfPage.Width - W2) / 2;
                             Y = ((double)myPdfPage.Height - H2) / 2;
