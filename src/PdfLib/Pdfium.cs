@@ -29,7 +29,7 @@ namespace PdfLib
 
                 try
                 {
-                    myFs = new System.IO.FileStream(_FileName, System.IO.FileMode.Open);
+                    myFs = new System.IO.FileStream(_FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                     pv.Document = PdfiumViewer.PdfDocument.Load(myFs);
                     // The page is rendered at _Width by _Width and then fitted into the target
                     // rectangle by ResizeInRect.
