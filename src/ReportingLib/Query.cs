@@ -96,16 +96,21 @@ namespace ReportingLib
               // starting with abc.
               if ((__OperatorStr == " like ") && (__Data.IndexOf("%") == -1)) { __Data += "%"; }
               Type __DataType = DataBaseLib.Common.StrTypeToDataType(XmlLib.DataBaseModel.GetData(aXmlFieldsList, "Name", "DataType", __FieldName));
-              if (__Result != "") { __Result += " " + __Condition + " "; }
-              if (__DataType == typeof(string)) { __Result += __Sql + __OperatorStr + "'" + __Data + "'"; }
+              string __Part = "";
+              if (__DataType == typeof(string)) { __Part = __Sql + __OperatorStr + "'" + __Data + "'"; }
               else if ((__DataType == typeof(int)) || (__DataType == typeof(decimal)))
               {
                 decimal __Number;
                 // A comma is read as the decimal point, so "3,5" becomes 3.5. Unparsable text
                 // becomes NULL, which no comparison matches.
-                __Result += __Sql + __OperatorStr + (decimal.TryParse(__Data.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out __Number) ? __Number.ToString(CultureInfo.InvariantCulture) : "NULL");
+                __Part = __Sql + __OperatorStr + (decimal.TryParse(__Data.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out __Number) ? __Number.ToString(CultureInfo.InvariantCulture) : "NULL");
               }
-              else if ((__DataType == typeof(DateTime)) && (CommonLib.DatesTimes.TestDateStr(__Data))) { __Result += DataBaseLib.Sql.SQLite.Date.CompareExpression(__Sql, __OperatorStr, Convert.ToDateTime(__Data)); }
+              else if ((__DataType == typeof(DateTime)) && (CommonLib.DatesTimes.TestDateStr(__Data))) { __Part = DataBaseLib.Sql.SQLite.Date.CompareExpression(__Sql, __OperatorStr, Convert.ToDateTime(__Data)); }
+              if (__Part != "")
+              {
+                if (__Result != "") { __Result += " " + __Condition + " "; }
+                __Result += __Part;
+              }
             }
           }
         }
