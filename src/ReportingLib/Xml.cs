@@ -18,7 +18,7 @@ namespace ReportingLib
       DataSet __dsXml = new DataSet();
       // DTDs are ignored while parsing the field list.
       __dsXml.ReadXml(new XmlTextReader(new StringReader(aXmlFieldsList)) { DtdProcessing = DtdProcessing.Ignore });
-      for (int __i = 0; __i <= (__dsXml.Tables["DATAFIELDS"].Rows.Count - 1); __i++)
+      for (int __i = 0; __dsXml.Tables["DATAFIELDS"] != null && __i <= (__dsXml.Tables["DATAFIELDS"].Rows.Count - 1); __i++)
       {
         // Once a value is found, the remaining rows are skipped, so the first match in document
         // order wins.
