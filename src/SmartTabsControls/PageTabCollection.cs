@@ -59,7 +59,7 @@ namespace SmartTabsControls
         {
             if (Index != NewIndex)
             {
-                List.Insert(NewIndex, List[Index]);
+                List.Insert(NewIndex < Index ? NewIndex : NewIndex + 1, List[Index]);
                 // Inserting before the old slot shifts it up by one, so the original is removed at
                 // Index + 1; otherwise it is still at Index. Example: moving 3 to 1 inserts at 1
                 // and removes at 4.
