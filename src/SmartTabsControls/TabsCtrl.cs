@@ -696,7 +696,7 @@ namespace SmartTabsControls
         int _TextOrientation = 0;
         public int TextOrientation
         {
-            get { return GfxLib.Screen.Scale.Factor.ToInt(_TextOrientation); }
+            get { return _TextOrientation; }
             set
             {
                 _TextOrientation = value;
@@ -1895,6 +1895,7 @@ namespace SmartTabsControls
         /// </summary>
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
         {
+            base.OnMouseUp(e);
             LeftArrowState = ScrollingArrowState.Default;
             RightArrowState = ScrollingArrowState.Default;
             this.Invalidate();
@@ -1905,6 +1906,7 @@ namespace SmartTabsControls
         /// </summary>
         protected override void OnMouseMove(System.Windows.Forms.MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             MouseXPos = e.X;
             MouseYPos = e.Y;
 
@@ -1937,6 +1939,7 @@ namespace SmartTabsControls
         /// </summary>
         protected override void OnMouseEnter(System.EventArgs e)
         {
+            base.OnMouseEnter(e);
             LeftArrowState = ScrollingArrowState.Default;
             RightArrowState = ScrollingArrowState.Default;
             MousePosition = new Point(0, 0);
@@ -1946,6 +1949,7 @@ namespace SmartTabsControls
         }
         protected override void OnMouseLeave(System.EventArgs e)
         {
+            base.OnMouseLeave(e);
             LeftArrowState = ScrollingArrowState.Default;
             RightArrowState = ScrollingArrowState.Default;
             MousePosition = new Point(0, 0);
