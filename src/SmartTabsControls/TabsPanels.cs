@@ -844,7 +844,7 @@ namespace SmartTabsControls
             {
                 if (!DesignMode)
                 {
-                    if (AnimatedPagestransition == TransitionAnimation.Slide)
+                    if (AnimatedPagestransition == TransitionAnimation.Slide && PageIndex < _PagesTabs.Count && PageIndex >= 0)
                     {
                         // At run time in Slide mode, the incoming page is parked just past the
                         // right edge (Left = Width) and the slide timer moves it in. The other
@@ -877,6 +877,7 @@ namespace SmartTabsControls
                 // The timer starts whenever Slide is selected, in the designer too.
                 if (AnimatedPagestransition == TransitionAnimation.Slide)
                 {
+                    AnimSpeed = 50;
                     SlideTransitionTimer.Start();
                 }
             }
@@ -1685,6 +1686,11 @@ namespace SmartTabsControls
 
         private void SlideTransitionTimer_Tick(object sender, EventArgs e)
         {
+            if (PageIndex < 0 || PageIndex >= _PagesTabs.Count)
+            {
+                SlideTransitionTimer.Stop();
+                return;
+            }
             // The step starts at 50 px per tick. Once the page is within 50 px of its resting
             // place, the step drops by 1 per tick, never below 1, which slows the final stretch.
             if (_PagesTabs[PageIndex].Left < 50 && AnimSpeed > 1)
@@ -1733,6 +1739,7 @@ namespace SmartTabsControls
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             MouseXPos = e.X;
             MouseYPos = e.Y;
             MousePosition = new Point(e.X, e.Y);
@@ -1743,6 +1750,7 @@ namespace SmartTabsControls
 
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             // Entering and leaving both clear the hover, so no hover line is drawn until the next
             // move.
             MousePosition = new Point(0, 0);
@@ -1752,6 +1760,7 @@ namespace SmartTabsControls
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             MousePosition = new Point(0, 0);
             MouseIndex = -1;
             Invalidate();
