@@ -17,16 +17,18 @@ namespace XmlLib
         public static string[] GetList(string aXmlStrucFileName, string aPath, string aAttributeName)
         {
             string _Result = string.Empty;
+            bool _First = true;
             System.Xml.XmlDocument ObjXmlDocument = new System.Xml.XmlDocument();
             ObjXmlDocument.Load(aXmlStrucFileName);
             // GetNodeNameList returns null when aPath matches nothing, and foreach over null
             // throws, so aPath must match at least one node.
             foreach (string Name in Struc.GetNodeNameList(ObjXmlDocument, aPath))
             {
-                if (_Result != string.Empty)
+                if (!_First)
                 {
                     _Result += "\n";
                 }
+                _First = false;
 
                 // Each name is placed inside single quotes in the XPath, so names must not contain
                 // an apostrophe. Content with a newline yields extra entries and shifts the
