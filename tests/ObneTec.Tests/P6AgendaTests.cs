@@ -559,5 +559,47 @@ namespace ObneTec.Tests
             Assert.Equal(CommonLib.DatesTimes.GetMonthStr(8), shown);
             Assert.Null(Enter("15", (m, text) => m.Value = 8));
         }
+
+        [Fact]
+        public void PressOnTheCornerWithoutMoving_ThenDraggingTheEventsMiddle_ScrollsWithoutMovingIt()
+        {
+            DateTime today = DateTime.Now.Date;
+            int id = AddEvent(today, 10, 11, "Dentiste");
+            var form = OpenWeek();
+            var col = Column(form, today);
+            col.FirstVisibleTimeSlot = new Time(8, 0);
+            var r = (System.Drawing.Rectangle)Call(col, "GetEventRect", 0);
+            // Un clic sur la poignée sans bouger, puis un glisser depuis le milieu de l'évènement.
+            Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.None, 0, r.Left + 3, r.Top + 3, 0));
+            Call(col, "OnMouseDown", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 3, r.Top + 3, 0));
+            Call(col, "OnMouseUp", col, new MouseEventArgs(MouseButtons.Left, 1, r.Left + 3, r.Top + 3, 0));
+            int x = r.Left + r.Width / 2, y = r.Top + r.Height / 2;
+            Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
+            Call(col, "OnMouseDown", col, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            for (int k = 1; k <= 10; k++) Call(col, "OnMouseMove", col, new MouseEventArgs(MouseButtons.Left, 0, x, y + k * 8, 0));
+            WhileModal(() => Call(col, "OnMouseUp", col, new MouseEventArgs(MouseButtons.Left, 1, x, y + 80, 0)), f => f.DialogResult = DialogResult.No);
+            form.Dispose();
+            Assert.Equal(new TimeSpan(10, 0, 0), Agenda.Event.GetStartDate(id).TimeOfDay);
+        }
+
+        [Fact]
+        public void EditingTheParentOfARepeat_FromAnotherDay_SavesWithoutError()
+        {
+            DateTime today = DateTime.Now.Date;
+            int parent = AddEvent(today.AddDays(-7), 10, 11, "Cours");
+            int child = AddEvent(today, 10, 11, "Cours");
+            DB.Direct.SetField("AGENDA", "Id_Event", child, parent);
+            var form = OpenWeek();
+            var col = Column(form, today);
+            col.SelectEvent(child);
+            WhileModal(() => Call(col, "Menu_Edit_Click", null, EventArgs.Empty), f =>
+            {
+                if (f is CommonForm.MultiChoiceMsg) Find<RadioButton>(f, "RadioButton_2").Checked = true;
+                else Find<TextBox>(f, "Ed_Title").Text = "Cours de piano";
+                Find<Button>(f, "Btn_Ok").PerformClick();
+            });
+            form.Dispose();
+            Assert.Equal("Cours de piano", DB.Direct.GetField("AGENDA", "Title", parent).ToString());
+        }
     }
 }
