@@ -255,6 +255,27 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void GedPdf_KeepsTheFileIconOfTheAddedDocument()
+        {
+            string pdf = TempFile(".pdf");
+            File.WriteAllText(pdf, "%PDF-1.4\n%%EOF\n");
+            int id = DataBaseLib.GED.PDF.Save(File_, 0, "0", pdf, "Facture", new Size(32, 32));
+            Assert.NotEmpty((byte[])DB.Direct.GetField("DOCUMENTPDF", "FileIcon", id));
+        }
+
+        [Fact]
+        public void QueryWhere_SkipsAnUnreadableDateWithoutLeavingItsCondition()
+        {
+            string model = File.ReadAllText(Path.Combine(Bin, "Ressources", "DataModel", "BankOperationFields.xml"));
+            string query = "<Query>"
+                + "<Line name='1'><FieldName>BankOperationTitle</FieldName><Condition>AND</Condition><Operator>=</Operator><Data>Loyer</Data></Line>"
+                + "<Line name='2'><FieldName>BankOperationDate</FieldName><Condition>AND</Condition><Operator>=</Operator><Data>31/02/2024</Data></Line>"
+                + "</Query>";
+            Assert.Equal("WHERE [BANKOPERATION].[OperationTitle]='Loyer'", CommonLib.DataList.Sql.GetWhereString(model, query, true));
+            Assert.Equal("WHERE [BANKOPERATION].[OperationTitle]='Loyer'", ReportingLib.Query.Sql.GetWhereString(model, query));
+        }
+
+        [Fact]
         public void DocumentManager_ShowsTheImagesOfTheCurrentFile()
         {
             var thumb = new MemoryStream();
