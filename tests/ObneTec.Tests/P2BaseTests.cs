@@ -294,6 +294,23 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void NullStringDefaultIsStoredThenSet()
+        {
+            BDObject.GetStringValue(1, "P2Tests", "Absent", null);
+            BDObject.SetStringValue(1, "P2Tests", "Absent", "Valeur");
+            Assert.Equal("Valeur", BDObject.GetStringValue(1, "P2Tests", "Absent", null));
+        }
+
+        [Fact]
+        public void UpdateScriptSkipsATableExistBlockWhenTheTableIsMissing()
+        {
+            string script = System.IO.Path.Combine(AppData.DataDirectory, "script");
+            File.WriteAllLines(script, new[] { "TABLEEXIST(P2_ABSENTE)", "SqlExe{CREATE TABLE [P2_GARDEE] ([Id] INTEGER)}", "END" });
+            UpDate.LaunchScript(script);
+            Assert.False(DB.Tools.TableExistInDataBase("P2_GARDEE"));
+        }
+
+        [Fact]
         public void VersionTableResetsTheLaunchCountOnAnUpgrade()
         {
             SoftwareDesc.Initialize("100050", "ObneTec", "", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Shareware, "", "");
