@@ -163,6 +163,39 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void Images_ResizeInRectKeepsTheAspectRatio()
+        {
+            using (var wide = new Bitmap(400, 200))
+            using (var tall = new Bitmap(200, 400))
+            using (var a = GfxLib.Images.ResizeInRect(wide, 100, 50))
+            using (var b = GfxLib.Images.ResizeInRectangle(tall, 50, 100))
+            {
+                Assert.Equal(new Size(100, 50), a.Size);
+                Assert.Equal(new Size(50, 100), b.Size);
+            }
+        }
+
+        [Fact]
+        public void PdfImages_SquarePageImageFitsInsideThePage()
+        {
+            string jpg = Path.Combine(_Dir, "page.jpg"), pdf = Path.Combine(_Dir, "page.pdf");
+            using (var bmp = new Bitmap(300, 300))
+            {
+                using (var g = Graphics.FromImage(bmp)) g.Clear(Color.Gray);
+                bmp.Save(jpg, ImageFormat.Jpeg);
+            }
+            var pages = new PdfLib.Images.JpgFile.List();
+            pages.Add(jpg, new Size(300, 300));
+            PdfLib.Images.ToPdf(pages, pdf);
+            string cm = "";
+            using (var doc = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+                foreach (var op in PdfSharp.Pdf.Content.ContentReader.ReadContent(doc.Pages[0]))
+                    if (op.ToString() == "cm") cm = string.Join(" ", ((PdfSharp.Pdf.Content.Objects.COperator)op).Operands);
+            // Image carrée sur une page portrait de 595x842 : pleine largeur, centrée en hauteur.
+            Assert.Equal("595 0 0 595 0 123.5", cm);
+        }
+
+        [Fact]
         public void FontAwesomeImage_PaintsTheGlyphInItsColour()
         {
             using (var ctl = new FontAwesomeCtrl.FontAwesomeImage { Size = new Size(48, 48), BackColor = Color.White })
