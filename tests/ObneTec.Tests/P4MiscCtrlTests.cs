@@ -246,6 +246,20 @@ namespace ObneTec.Tests
             }
         }
 
+        [Fact]
+        public void CurvePage_PaintsABorderStripWithoutCornerImages()
+        {
+            var p = new MiscCtrl.CurvePage { Size = new Size(200, 150), BorderMargin = 0 };
+            var Strip = new Bitmap(4, 4);
+            using (var g = Graphics.FromImage(Strip)) g.Clear(Color.Red);
+            p.ImageTopBorder = Strip;
+            using (var bmp = new Bitmap(200, 150))
+            {
+                p.DrawToBitmap(bmp, new Rectangle(0, 0, 200, 150));
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(100, 1).ToArgb());
+            }
+        }
+
         private class Num : MiscCtrl.NumericTextBox
         {
             public void Key(Keys k) { OnKeyDown(new KeyEventArgs(k)); }

@@ -83,6 +83,20 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void Ged_Pdf_CopyGivesTheDuplicateItsOwnPdf()
+        {
+            string Src = Path.Combine(Dir, "releve.pdf");
+            var Doc = new PdfSharp.Pdf.PdfDocument();
+            Doc.AddPage();
+            Doc.Save(Src);
+            int Id = GED.PDF.Save(1, 8, "2", Src, "Relevé", new Size(50, 50));
+            MiscCtrl.Ged_Pdf.Copy(8, 9, 2);
+            int CopyId = DB.Command.GetLastId("DOCUMENTPDF", "Id_Ref=9");
+            Assert.NotEqual(Id, CopyId);
+            Assert.Equal(File.ReadAllBytes(Src), File.ReadAllBytes(Location.DataPdfFilesPath() + CopyId + ".pdf"));
+        }
+
+        [Fact]
         public void Ged_Pdf_ScanBuildsOnePdfPagePerAcquiredPage()
         {
             using (var f = new Form())
