@@ -111,6 +111,17 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void FileListGivesTheTitleOfTheSelectedFile()
+        {
+            NewFile("Personnel");
+            int b = NewFile("Association");
+            var img = new System.Drawing.Bitmap(8, 8);
+            var list = new MiscCtrl.UserFileListCtrl { DefaultImage = img, DefaultSelectedImage = img, DefaultProtectImage = img, DefaultSelectedProtectImage = img };
+            list.RefreshData(b);
+            Assert.Equal("Association", list.GetTitle());
+        }
+
+        [Fact]
         public void RegistrationKeyScreenRefusesTheKey()
         {
             SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Shareware, "", "");

@@ -306,6 +306,16 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void NumericMaskedTextBox_ReadsBackTheDecimalsOfItsMaskAndTheGroupedAmounts()
+        {
+            var t = new MiscCtrl.NumericMaskedTextBox { Mask = "0.000" };
+            t.Value = 1.234m;
+            Assert.Equal(1.234m, t.Value);
+            t.Text = "1.234,50";
+            Assert.Equal(1234.5m, t.Value);
+        }
+
+        [Fact]
         public void KeywordSearchCtrl_SettingListsTheFieldsOfTheModelNamedByFileName()
         {
             // fMain ne donne que le nom du modèle (BankOperation.Data.XmlDataBaseFieldsModelFileName).
