@@ -124,6 +124,35 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void ItemTotalLeavesOutDeletedOperationsAndDeletedSplits()
+        {
+            int item = NewItem("Loisirs"), other = NewItem("Maison");
+            DateTime day = new DateTime(2024, 5, 10);
+            BankOperation.ItemLink.Update(-1, AddOperation(Bank, day, "Cinéma", "", -30m), item, -30m);
+            int deleted = AddOperation(Bank, day, "Concert", "", -50m);
+            BankOperation.ItemLink.Update(-1, deleted, item, -50m);
+            BankOperation.DeleteByTag(deleted);
+            int split = AddOperation(Bank, day, "Bazar", "", -20m);
+            BankOperation.ItemLink.Update(-1, split, item, -5m);
+            BankOperation.ItemLink.Update(-1, split, other, -15m);
+            DB.Command.DeleteTag("BANKOPERATIONITEM", "[Id_Item]=" + other);
+
+            Assert.Equal(50m, BankOperation.GetTotal(Bank, item, 5, 2024));
+        }
+
+        [Fact]
+        public void StandingOrderWithoutTermDayLeavesTheOthersPosted()
+        {
+            DateTime begin = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            int order = BankOrder.Add(Bank, -1, -1, "Assurance", "", begin, begin.AddYears(1), 40m, 1, 1, "", false, (int)BankOrder.Type.Debit);
+            DB.Command.UpdateRecord("BANKORDER", "[TermDay]=NULL", "[Id]=" + order);
+            BankOrder.Add(Bank, -1, -1, "Loyer", "LOY", begin, begin.AddYears(1), 500m, 1, 1, "", false, (int)BankOrder.Type.Debit);
+
+            Assert.Equal(1, BankOrder.AutomaticTasks(File_, BankOrder.Type.Debit));
+            Assert.Equal(-500m, Balance(Bank));
+        }
+
+        [Fact]
         public void ChequeNumberIsIncremented()
         {
             BankAccount.IncCheckNumber(Bank);
