@@ -430,11 +430,16 @@ namespace MiscCtrl
 					ImageWidth = ImageWidth - Shadow.TopRightImage.Width - 1;
 				}
 				if (Shadow.TopImage != null)
+				{
+					Image topAdjusted = Shadow.TopIntensity != 0 ? GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity) : null;
 					for (int i = DrawPositionX; i <= ImageWidth; i++)
-						if (Shadow.TopIntensity != 0)
-							g.DrawImage(GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity), new Rectangle(i, DrawPositionY, Shadow.TopImage.Width, Shadow.TopImage.Height));
+						if (topAdjusted != null)
+							g.DrawImage(topAdjusted, new Rectangle(i, DrawPositionY, Shadow.TopImage.Width, Shadow.TopImage.Height));
 						else
 							g.DrawImage(Shadow.TopImage, new Rectangle(i, DrawPositionY, Shadow.TopImage.Width, Shadow.TopImage.Height));
+					if (topAdjusted != null)
+						topAdjusted.Dispose();
+				}
 
 			}
 			#endregion
@@ -467,11 +472,14 @@ namespace MiscCtrl
 				if (Shadow.BottomImage != null)
 				{
 					DrawPositionY = this.Height - Shadow.BottomImage.Height;
+					Image bottomAdjusted = Shadow.BottomIntensity != 0 ? GfxLib.Images.IntensityChange(Shadow.BottomImage, Shadow.BottomIntensity) : null;
 					for (int i = DrawPositionX; i <= ImageWidth; i++)
-						if (Shadow.BottomIntensity != 0)
-							g.DrawImage(GfxLib.Images.IntensityChange(Shadow.BottomImage, Shadow.BottomIntensity), new Rectangle(i, DrawPositionY, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
+						if (bottomAdjusted != null)
+							g.DrawImage(bottomAdjusted, new Rectangle(i, DrawPositionY, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
 						else
 							g.DrawImage(Shadow.BottomImage, new Rectangle(i, DrawPositionY, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
+					if (bottomAdjusted != null)
+						bottomAdjusted.Dispose();
 				}
 			}
 			#endregion
