@@ -1264,15 +1264,20 @@ namespace SmartTabsControls
                 }
 
                 // Copies are placed one pixel apart, so a wider image overlaps itself. When
-                // TopIntensity is non-zero, the intensity change is computed again for every copy.
+                // TopIntensity is non-zero, the intensity change is computed once before the loop.
                 if (Shadow.TopImage != null)
+                {
+                    Image topAdjusted = Shadow.TopIntensity != 0 ? GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity) : null;
                     for (int x = _StartX; x <= _EndX; x++)
                     {
-                        if (Shadow.TopIntensity != 0)
-                            g.DrawImage(GfxLib.Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity), new Rectangle(x, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
+                        if (topAdjusted != null)
+                            g.DrawImage(topAdjusted, new Rectangle(x, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                         else
                             g.DrawImage(Shadow.TopImage, new Rectangle(x, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                     }
+                    if (topAdjusted != null)
+                        topAdjusted.Dispose();
+                }
             }
 
             #endregion
@@ -1316,13 +1321,16 @@ namespace SmartTabsControls
                 if (Shadow.BottomImage != null)
                 {
                     _Y = TabsBound.Height - Shadow.BottomImage.Height;
+                    Image bottomAdjusted = Shadow.BottomIntensity != 0 ? GfxLib.Images.IntensityChange(Shadow.BottomImage, Shadow.BottomIntensity) : null;
                     for (int x = _StartX; x <= _EndX; x++)
                     {
-                        if (Shadow.BottomIntensity != 0)
-                            g.DrawImage(GfxLib.Images.IntensityChange(Shadow.BottomImage, Shadow.BottomIntensity), new Rectangle(x, _Y, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
+                        if (bottomAdjusted != null)
+                            g.DrawImage(bottomAdjusted, new Rectangle(x, _Y, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
                         else
                             g.DrawImage(Shadow.BottomImage, new Rectangle(x, _Y, Shadow.BottomImage.Width, Shadow.BottomImage.Height));
                     }
+                    if (bottomAdjusted != null)
+                        bottomAdjusted.Dispose();
                 }
             }
 
