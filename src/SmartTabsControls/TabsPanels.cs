@@ -1154,17 +1154,20 @@ namespace SmartTabsControls
 
                 if (Shadow.TopImage != null)
                 {
+                    Image topAdjusted = Shadow.TopIntensity != 0 ? Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity) : null;
                     for (int Cpt = CurrWidth; Cpt <= MaxWidth; Cpt++)
                     {
-                        if (Shadow.TopIntensity != 0)
+                        if (topAdjusted != null)
                         {
-                            g.DrawImage(Images.IntensityChange(Shadow.TopImage, Shadow.TopIntensity), new Rectangle(Cpt, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
+                            g.DrawImage(topAdjusted, new Rectangle(Cpt, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                         }
                         else
                         {
                             g.DrawImage(Shadow.TopImage, new Rectangle(Cpt, TabsBound.Top, Shadow.TopImage.Width, Shadow.TopImage.Height));
                         }
                     }
+                    if (topAdjusted != null)
+                        topAdjusted.Dispose();
                 }
             }
 
