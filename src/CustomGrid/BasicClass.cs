@@ -368,17 +368,20 @@ namespace CustomGrid
                 {
                     // The loop steps one pixel at a time, so the middle image is drawn once per
                     // column whatever its width.
+                    Image topAdjusted = _DataGridView.Shadow.TopIntensity != 0 ? GfxLib.Images.IntensityChange(_DataGridView.Shadow.TopImage, _DataGridView.Shadow.TopIntensity) : null;
                     for (int x = startpos; x <= endpos; x++)
                     {
-                        if (_DataGridView.Shadow.TopIntensity != 0)
+                        if (topAdjusted != null)
                         {
-                            g.DrawImage(GfxLib.Images.IntensityChange(_DataGridView.Shadow.TopImage, _DataGridView.Shadow.TopIntensity), new Rectangle(x, ypos, _DataGridView.Shadow.TopImage.Width, _DataGridView.Shadow.TopImage.Height));
+                            g.DrawImage(topAdjusted, new Rectangle(x, ypos, _DataGridView.Shadow.TopImage.Width, _DataGridView.Shadow.TopImage.Height));
                         }
                         else
                         {
                             g.DrawImage(_DataGridView.Shadow.TopImage, new Rectangle(x, ypos, _DataGridView.Shadow.TopImage.Width, _DataGridView.Shadow.TopImage.Height));
                         }
                     }
+                    if (topAdjusted != null)
+                        topAdjusted.Dispose();
                 }
 
             }
@@ -428,17 +431,20 @@ namespace CustomGrid
                 {
                     ypos = _DataGridView.Height - _DataGridView.Shadow.BottomImage.Height;
 
+                    Image bottomAdjusted = _DataGridView.Shadow.BottomIntensity != 0 ? GfxLib.Images.IntensityChange(_DataGridView.Shadow.BottomImage, _DataGridView.Shadow.BottomIntensity) : null;
                     for (int x = startpos; x <= endpos; x++)
                     {
-                        if (_DataGridView.Shadow.BottomIntensity != 0)
+                        if (bottomAdjusted != null)
                         {
-                            g.DrawImage(GfxLib.Images.IntensityChange(_DataGridView.Shadow.BottomImage, _DataGridView.Shadow.BottomIntensity), new Rectangle(x, ypos, _DataGridView.Shadow.BottomImage.Width, _DataGridView.Shadow.BottomImage.Height));
+                            g.DrawImage(bottomAdjusted, new Rectangle(x, ypos, _DataGridView.Shadow.BottomImage.Width, _DataGridView.Shadow.BottomImage.Height));
                         }
                         else
                         {
                             g.DrawImage(_DataGridView.Shadow.BottomImage, new Rectangle(x, ypos, _DataGridView.Shadow.BottomImage.Width, _DataGridView.Shadow.BottomImage.Height));
                         }
                     }
+                    if (bottomAdjusted != null)
+                        bottomAdjusted.Dispose();
                 }
             }
 
