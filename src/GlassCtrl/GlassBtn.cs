@@ -957,10 +957,6 @@ namespace GlassCtrl
         }
 
 
-        /// <summary>
-        /// The base mouse handlers are not called here, so the MouseDown and MouseUp events are not
-        /// raised for subscribers. The same holds for MouseMove, MouseEnter and MouseLeave below.
-        /// </summary>
         protected override void OnMouseDown(System.Windows.Forms.MouseEventArgs e)
         {
             // A press cancels any running fade and resets FadeAlpha to -1, so a timer tick cannot
@@ -970,6 +966,7 @@ namespace GlassCtrl
             FadeOut.Stop();
             FadeAlpha = -1;
             Invalidate();
+            base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(System.Windows.Forms.MouseEventArgs e)
@@ -981,6 +978,7 @@ namespace GlassCtrl
             FadeOut.Stop();
             FadeAlpha = -1;
             Invalidate();
+            base.OnMouseUp(e);
         }
 
         protected override void OnMouseMove(System.Windows.Forms.MouseEventArgs e)
@@ -990,6 +988,7 @@ namespace GlassCtrl
             Draw.MouseXPos = e.X;
             Draw.MouseYPos = e.Y;
             Invalidate();
+            base.OnMouseMove(e);
         }
 
         protected override void OnMouseEnter(EventArgs e)
@@ -1000,6 +999,7 @@ namespace GlassCtrl
             State = TState.Over;
             FadeOut.Stop();
             FadeIn.Start();
+            base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
@@ -1009,6 +1009,7 @@ namespace GlassCtrl
             State = TState.Default;
             FadeIn.Stop();
             FadeOut.Start();
+            base.OnMouseLeave(e);
         }
 
         protected override void OnLeave(EventArgs e)
