@@ -681,6 +681,7 @@ namespace SmartTabsControls {
         }
 
         protected override void OnMouseMove(MouseEventArgs e) {
+            base.OnMouseMove(e);
             this.MouseMove(e.X , e.Y);
         }
 
