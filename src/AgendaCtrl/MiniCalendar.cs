@@ -554,10 +554,12 @@ namespace AgendaCtrl
 			}
 			// Repaints on every move so the hover outline follows the pointer.
 			Invalidate();
+			base.OnMouseMove(e);
 		}
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			Invalidate();
+			base.OnMouseDown(e);
 		}
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
@@ -572,16 +574,19 @@ namespace AgendaCtrl
 					Convert.ToDateTime(Date).Year,
 					Convert.ToDateTime(Date).Month, OverDay)));
 			}
+			base.OnMouseUp(e);
 		}
 		protected override void OnMouseEnter(EventArgs e)
 		{
 			Invalidate();
+			base.OnMouseEnter(e);
 		}
 		protected override void OnMouseLeave(EventArgs e)
 		{
 			// Clears the hover state so no outline remains once the pointer leaves the control.
 			OverDay = -1;
 			Invalidate();
+			base.OnMouseLeave(e);
 		}
 
 		// Class for returned events
