@@ -229,23 +229,28 @@ namespace AgendaCtrl
                 toolTip.SetToolTip(this, ToolTipString);
             }
             Invalidate();
+            base.OnMouseMove(e);
         }
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
             Invalidate();
+            base.OnMouseDown(e);
         }
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
             Invalidate();
+            base.OnMouseUp(e);
         }
 		protected override void OnMouseEnter(EventArgs e)
 		{
             Invalidate();
+            base.OnMouseEnter(e);
         }
 		protected override void OnMouseLeave(EventArgs e)
 		{
             Invalidate();
+            base.OnMouseLeave(e);
         }
     }
 }
