@@ -678,6 +678,7 @@ namespace MiscCtrl
 
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             MousePosition = new Point(0, 0);
             MouseIndex = -1;
             MouseOver = true;
@@ -692,6 +693,7 @@ namespace MiscCtrl
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             MousePosition = new Point(0, 0);
             MouseIndex = -1;
             MouseOver = false;
