@@ -146,12 +146,14 @@ namespace MiscCtrl
 		{
 			this.IsMouseOver = true;
 			this.Invalidate();
+			base.OnMouseEnter(e);
 		}
 
 		protected override void OnMouseLeave(System.EventArgs e)
 		{
 			this.IsMouseOver = false;
 			this.Invalidate();
+			base.OnMouseLeave(e);
 		}
 	}
 }
