@@ -104,7 +104,7 @@ namespace DataBaseLib
                 // Création miniature depuis le PDF
                 MemoryStream mem_thumb = new MemoryStream();
                 PdfLib.Pdfium.GetThumbnail(Color.White, _ThumbsSize.Width, _ThumbsSize.Height, _FileName).Save(mem_thumb, ImageFormat.Bmp);
-                byte[] thumb_img = mem_thumb.GetBuffer();
+                byte[] thumb_img = mem_thumb.ToArray();
                 // Création icone depuis le programme de lecture
                 MemoryStream mem_icon = new MemoryStream();
                 try
@@ -116,7 +116,7 @@ namespace DataBaseLib
                 catch (Exception)
                 {
                 }
-                byte[] icon_img = mem_icon.GetBuffer();
+                byte[] icon_img = mem_icon.ToArray();
                 string TypeFichier = CommonLib.Files.Infos.Type.Get(_FileName);
                 string FileSize_Str = CommonLib.Files.Infos.Size.Get(_FileName);
 
