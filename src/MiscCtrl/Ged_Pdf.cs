@@ -993,14 +993,14 @@ namespace MiscCtrl
                                 Pdfium.GetThumbnail(Color.White, ThumbsSize.Width, ThumbsSize.Height, RefPath).Save(ThumbFile, System.Drawing.Imaging.ImageFormat.Bmp);
 
                                 //Tableau d echar de la vignette avec les params
-                                byte[] byteToSave1 = ThumbFile.GetBuffer();
+                                byte[] byteToSave1 = ThumbFile.ToArray();
 
                                 //Create l'icone
                                 MemoryStream FileIcon = new MemoryStream();
                                 CommonLib.Files.Infos.Icon.Get(RefPath).Save(FileIcon, System.Drawing.Imaging.ImageFormat.Bmp);
 
                                 //Tableau d echar de l'icone avec les params
-                                byte[] byteToSave2 = FileIcon.GetBuffer();
+                                byte[] byteToSave2 = FileIcon.ToArray();
 
                                 //Récup le type
                                 string _FileType = CommonLib.Files.Infos.Type.Get(RefPath);
