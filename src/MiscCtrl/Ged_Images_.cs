@@ -699,7 +699,7 @@ namespace MiscCtrl
                 ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
                 ResizedImage.Dispose();
                 NewImage.Dispose();
-                byte[] Buffer = Flux.GetBuffer();
+                byte[] Buffer = Flux.ToArray();
                 Flux1.Dispose();
 
                 //  Requête pour la mise à jour d'une photo
@@ -750,7 +750,7 @@ namespace MiscCtrl
                     MemoryStream Flux = new MemoryStream();
                     FormatImage.InRectImage(Color.White,
                         this.ThumbsSize.Width, this.ThumbsSize.Height, GfxLib.Misc.GetTempImageFileName(), null).Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
-                    byte[] Buffer = Flux.GetBuffer();
+                    byte[] Buffer = Flux.ToArray();
 
                     //  Requête pour la mise à jour d'une photo
                     SQLiteCommand q = new SQLiteCommand(
@@ -797,7 +797,7 @@ namespace MiscCtrl
                             ResizedImage.Save(Flux, System.Drawing.Imaging.ImageFormat.Bmp);
                             ResizedImage.Dispose();
                             NewImage.Dispose();
-                            byte[] Buffer = Flux.GetBuffer();
+                            byte[] Buffer = Flux.ToArray();
                             string Sql = "";
 
                             // Without a new image only Title is updated and the stored file is
