@@ -2245,7 +2245,7 @@ namespace BradaTra
 
         l_QDS.SetField("Alarm_Date",
           Agenda.Alarm.GetAlarmDate(l_StartDate,
-          Convert.ToBoolean(l_QDS.GetField("Alarm_AtTime")),
+          l_QDS.GetField("Alarm_AtTime") == DBNull.Value || Convert.ToBoolean(l_QDS.GetField("Alarm_AtTime")),
           Convert.ToInt32(l_QDS.GetField("Alarm_Value")),
           Convert.ToInt32(l_QDS.GetField("Alarm_Unit"))));
 
