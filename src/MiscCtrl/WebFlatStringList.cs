@@ -423,7 +423,7 @@ namespace MiscCtrl
                 bool _AsScroll = false;
                 if (_FullHeight > Height) _AsScroll = true;
 
-                // SelectFromPosition can store -1 here; it is clamped to 0 at paint time.
+                // FirstIndexVisible is clamped to 0 before it indexes Items.
                 if (FirstIndexVisible < 0)
                 {
                     FirstIndexVisible = 0;
@@ -697,6 +697,7 @@ namespace MiscCtrl
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             MouseDownPosition = new Point(e.X, e.Y);
             MouseDownFirstIndexVisible = FirstIndexVisible;
 
@@ -724,10 +725,12 @@ namespace MiscCtrl
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
+            base.OnMouseUp(e);
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
         {
+            base.OnMouseMove(e);
             bool _Invalidate = false;
             int _MouseIndex = CheckIndex(IndexFromPixel(new Point(e.X, e.Y)));
             // Any item under the pointer becomes MouseIndex, selectable or not; the hover fill is
@@ -797,12 +800,14 @@ namespace MiscCtrl
         /// </summary>
         protected override void OnMouseEnter(EventArgs e)
         {
+            base.OnMouseEnter(e);
             Focus();
             Invalidate();
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
+            base.OnMouseLeave(e);
             MouseIndex = -1;
             ScrollMouseIndex = -1;
             Invalidate();
@@ -894,7 +899,7 @@ namespace MiscCtrl
 
         /// <summary>
         /// Hit test for callers outside the control. Left button on an unselected item selects it.
-        /// Otherwise FirstIndexVisible takes ScrollMouseIndex, which may be -1.
+        /// Otherwise FirstIndexVisible takes ScrollMouseIndex when the scroll bar is hovered.
         /// </summary>
         public void SelectFromPosition(MouseButtons _MouseButton, Point _MouseLocation)
         {
@@ -910,7 +915,7 @@ namespace MiscCtrl
                 {
                     SelectedIndex = MouseIndex;
                 }
-                else
+                else if (ScrollMouseIndex != -1)
                 {
                     FirstIndexVisible = ScrollMouseIndex;
                 }
