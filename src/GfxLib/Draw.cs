@@ -14,7 +14,7 @@ namespace GfxLib
     {
         public static void Rectangle(Graphics g, Rectangle aRect, System.Drawing.Color aColor, System.Drawing.Color aBorderColor, int aBorderWidth = 1)
         {
-            Draw.Rectangle(g, aRect, new System.Drawing.SolidBrush(aColor), aBorderColor, aBorderWidth);
+            using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(aColor)) Draw.Rectangle(g, aRect, brush, aBorderColor, aBorderWidth);
         }
 
         /// <summary>
@@ -25,7 +25,7 @@ namespace GfxLib
         {
             if (aBorderWidth > 0)
             {
-                g.DrawRectangle(new System.Drawing.Pen(aBorderColor, aBorderWidth), aRect);
+                using (System.Drawing.Pen pen = new System.Drawing.Pen(aBorderColor, aBorderWidth)) g.DrawRectangle(pen, aRect);
             }
 
             // When smoothing is on, the fill uses the rectangle as given, because anti-aliased
