@@ -399,7 +399,7 @@ namespace GfxLib
                     GFX.CompositingQuality = CompositingQuality.HighQuality;
                     Point dpoint = new Point(0, 0);
                     Size dsize = new Size(AW, AH);
-                    GFX.DrawImage(_Image.GetThumbnailImage(AW, AH, null, System.IntPtr.Zero), dpoint.X, dpoint.Y, dsize.Width, dsize.Height);
+                    using (System.Drawing.Image aThumb = _Image.GetThumbnailImage(AW, AH, null, System.IntPtr.Zero)) GFX.DrawImage(aThumb, dpoint.X, dpoint.Y, dsize.Width, dsize.Height);
                 }
                 return ABMP;
             }
