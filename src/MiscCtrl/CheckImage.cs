@@ -270,7 +270,12 @@ namespace MiscCtrl
                     }
                     else
                     {
+                        System.Drawing.Image prevImg = img;
                         img = GfxLib.Images.GrayScale(img, GreyScaleContrast);
+                        if (prevImg != Image && prevImg != UnChekedImage)
+                        {
+                            prevImg.Dispose();
+                        }
                     }
                 }
 
@@ -296,6 +301,10 @@ namespace MiscCtrl
                 }
 
                 e.Graphics.DrawImage(img, r);
+                if (img != Image && img != UnChekedImage && img != DisableImage)
+                {
+                    img.Dispose();
+                }
             }
             ResumeLayout(true);
         }
