@@ -679,7 +679,7 @@ public static bool Show(ref int _Id)
     return Result;
 }
 }
-public class Synchronization1
+public class DataSynchronization
 {
 public static void Show()
 {

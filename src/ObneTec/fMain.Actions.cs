@@ -971,7 +971,7 @@ namespace ObneTec
                 // Data is backed up before synchronising, because the sync can change or delete
                 // files.
                 ObneTec.Synchronization.Utils.Backup();
-                ObneTec.Dialog.Synchronization1.Show();
+                ObneTec.Dialog.DataSynchronization.Show();
                 // The sync may have deleted the open file, so it is closed to avoid showing a file
                 // that no longer exists.
                 if (AppData.Id_File != -1 && UserFile.IsDeleted(AppData.Id_File))
