@@ -331,7 +331,7 @@ namespace CommonForm
             this.Text = "Prévisualisation du rapport";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FastReportPreview_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FastReportPreview_Load);
             this.Shown += new System.EventHandler(this.FastReportPreview_Shown);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

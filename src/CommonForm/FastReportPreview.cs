@@ -133,7 +133,7 @@ namespace CommonForm
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FastReportPreview_Load(object sender, EventArgs e)
         {
             try
             {
