@@ -13,7 +13,7 @@ using Guid = System.Guid;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Comptes et liste des opérations de la fenêtre principale (issue 16) : chaque test ouvre
+    /// Comptes et liste des opérations de la fenêtre principale : chaque test ouvre
     /// fMain sur une base neuve (un dossier, un compte) et passe par ses contrôles.
     /// </summary>
     [Collection("Database")]
@@ -69,7 +69,7 @@ namespace ObneTec.Tests
             DB.Connection.DBClose();
             var f = new fMain();
             // Le démarrage (Timer_Start) va à son terme avant l'ouverture du dossier ; ses boîtes sont fermées
-            P5bCommonFormTests.WhileModal(() =>
+            CommonFormTests.WhileModal(() =>
             {
                 f.Show();
                 for (int i = 0; i < 500 && (Field<Timer>(f, "Timer_Start").Enabled || Field<bool>(f, "Start")); i++)
@@ -90,7 +90,7 @@ namespace ObneTec.Tests
             using (var f = OpenMain())
             {
                 var accounts = Field<BankAccountListCtrl>(f, "BankAccountListCtrl");
-                P5bCommonFormTests.WhileModal(() => Call(accounts, "Menu_Add_Click"), m =>
+                CommonFormTests.WhileModal(() => Call(accounts, "Menu_Add_Click"), m =>
                 {
                     Find<ComboBox>(m, "Cb_BankTitle").Text = "Livret A";
                     Find<Button>(m, "Btn_Ok").PerformClick();
@@ -148,14 +148,14 @@ namespace ObneTec.Tests
         public void KeywordFieldsTickedByTheDotsButtonSteerTheSearch()
         {
             // fMain et les réglages de la recherche lisent le modèle des champs dans AppLib.Path.DataModel()
-            P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
+            DataControlsTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
             AddOperation(new DateTime(Year, 1, 5), "Boulangerie", "Carte bancaire", -3m);
             AddOperation(new DateTime(Year, 1, 6), "Loyer", "Virement", -600m);
             using (var f = OpenMain())
             {
                 var search = Field<MiscCtrl.KeywordSearchCtrl>(f, "KeywordSearchCtrl");
                 search.Text = "Carte";
-                P5bCommonFormTests.WhileModal(() => Call(search, "Btn_Setting_Click"), m =>
+                CommonFormTests.WhileModal(() => Call(search, "Btn_Setting_Click"), m =>
                 {
                     var fields = Find<CheckedListBox>(m, "Lb_FieldsList");
                     for (int i = 0; i < fields.Items.Count; i++)
@@ -190,7 +190,7 @@ namespace ObneTec.Tests
             using (var f = OpenMain())
             {
                 var list = Field<BankAccountOperationListCtrl>(f, "BankOperationListCtrl");
-                P5bCommonFormTests.WhileModal(() => Call(list, "Menu_MultiAdd_Click"), m =>
+                CommonFormTests.WhileModal(() => Call(list, "Menu_MultiAdd_Click"), m =>
                 {
                     Find<DataGridView>(m, "Grid_List").Rows.Add(DateTime.Today.ToShortDateString(), "Loyer", null, "", "650", null, false);
                     Find<Button>(m, "Btn_Ok").PerformClick();

@@ -97,11 +97,11 @@ namespace ObneTec.Tests
             Run(new EnterBankOperation { Id_BankOperation = op }, x =>
             {
                 var credit = Ctl<NumericUpDown>(x, "Ed_Credit");
-                P5bCommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.No);
+                CommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.No);
                 Assert.Equal(0m, credit.Value);
                 Assert.Equal(75.5m, Ctl<NumericUpDown>(x, "Ed_Debit").Value);
                 Assert.Equal(3, BankOperation.ItemLink.Count(op));
-                P5bCommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.Yes);
+                CommonFormTests.WhileModal(() => credit.Value = 75.5m, f => f.DialogResult = DialogResult.Yes);
                 Assert.Equal(BankItem.Type.Item.Receipt, Ctl<Components.SelectItemCtrl>(x, "SelectItemCtrl").ItemType);
             });
 

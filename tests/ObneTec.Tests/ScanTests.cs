@@ -16,7 +16,7 @@ namespace ObneTec.Tests
 {
     /// <summary>
     /// Numérisation (remplaçant stubs/ScannerDevice) depuis la gestion documentaire : image et PDF.
-    /// Chaque test part d'une base neuve dans un dossier temporaire, comme P4DataCtrlTests.
+    /// Chaque test part d'une base neuve dans un dossier temporaire, comme DataControlsTests.
     /// </summary>
     [Collection("Database")]
     public class ScanTests

@@ -8,11 +8,11 @@ using Xunit;
 
 namespace ObneTec.Tests
 {
-    public class P1GfxTests : IDisposable
+    public class GfxControlsTests : IDisposable
     {
         private readonly string _Dir = Path.Combine(Path.GetTempPath(), "p1gfx_" + Guid.NewGuid().ToString("N"));
 
-        public P1GfxTests() { Directory.CreateDirectory(_Dir); }
+        public GfxControlsTests() { Directory.CreateDirectory(_Dir); }
         public void Dispose() { try { Directory.Delete(_Dir, true); } catch { } }
 
         private static bool Near(Color a, Color b, int tol = 45)

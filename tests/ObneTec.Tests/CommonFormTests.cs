@@ -14,15 +14,15 @@ using Timer = System.Windows.Forms.Timer;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Dialogues communs (P5b) : corbeille, listes, arbres, scanner, colonnes, export et import texte,
+    /// Dialogues communs : corbeille, listes, arbres, scanner, colonnes, export et import texte,
     /// filtre, images, aperçu des rapports. Chaque test part d'une base SQLite neuve.
     /// </summary>
     [Collection("Database")]
-    public class P5bCommonFormTests : IDisposable
+    public class CommonFormTests : IDisposable
     {
         static readonly string Script = IOPath.Combine(IOPath.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
 
-        public P5bCommonFormTests()
+        public CommonFormTests()
         {
             string dir = IOPath.Combine(IOPath.GetTempPath(), "p5b-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -13,18 +13,18 @@ using Guid = System.Guid;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Fenêtre principale et ses composants (P8a). Chaque test part d'une base neuve dans un
+    /// Fenêtre principale et ses composants. Chaque test part d'une base neuve dans un
     /// dossier temporaire ; la clé de registre propre aux tests (SoftName "ObneTecP8aTests")
     /// porte l'emplacement des données que fMain relit au chargement.
     /// </summary>
     [Collection("Database")]
-    public class P8aMainTests
+    public class MainFormTests
     {
         readonly string Dir;
         int File_, Bank;
         readonly int Year = DateTime.Today.Year;
 
-        public P8aMainTests()
+        public MainFormTests()
         {
             Dir = Path.Combine(Path.GetTempPath(), "p8a-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
@@ -89,7 +89,7 @@ namespace ObneTec.Tests
             {
                 // Une boîte modale au chargement (erreur d'une étape) est fermée et fait échouer le test au lieu de le bloquer
                 string modal = null;
-                P5bCommonFormTests.WhileModal(() => f.Show(), m => modal = m.GetType().Name + " " + m.Text);
+                CommonFormTests.WhileModal(() => f.Show(), m => modal = m.GetType().Name + " " + m.Text);
                 Assert.Null(modal);
                 Assert.True(DB.Connection.DBIsOpen());
                 // La base est créée dans le dossier de données lu par fMain (clé de registre)
@@ -151,7 +151,7 @@ namespace ObneTec.Tests
         public void KeywordSearchKeepsOnlyMatchingOperations()
         {
             OpenDataBase();
-            P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
+            DataControlsTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
             AddOperation(new DateTime(Year, 1, 5), "Boulangerie", -3m);
             int op = AddOperation(new DateTime(Year, 1, 6), "Pharmacie", -12m);
             using (var host = new Form())
@@ -254,14 +254,14 @@ namespace ObneTec.Tests
             var wrong = new System.Collections.Generic.List<string>();
             using (var f = new fMain())
             {
-                P5bCommonFormTests.WhileModal(() => f.Show(), m => wrong.Add("chargement : " + m.GetType().Name));
+                CommonFormTests.WhileModal(() => f.Show(), m => wrong.Add("chargement : " + m.GetType().Name));
                 foreach (var (entry, form) in entries)
                 {
                     object o = typeof(fMain).GetField(entry, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                     var reached = new System.Collections.Generic.List<string>();
                     try
                     {
-                        P5bCommonFormTests.WhileModal(() =>
+                        CommonFormTests.WhileModal(() =>
                         {
                             if (o is ToolStripItem item) item.PerformClick();
                             else typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { EventArgs.Empty });

@@ -8,24 +8,24 @@ using CommonForm;
 using DataBaseLib;
 using Xunit;
 using System.Drawing;
-using static ObneTec.Tests.P5bCommonFormTests;
+using static ObneTec.Tests.CommonFormTests;
 
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Dialogues communs (P5a) : dossiers, emplacement des données, journal des sauvegardes, à
-    /// propos, somme en lettres, emprunt, démarrage, attente et progression ; et (P5b) PDF, GED,
+    /// Dialogues communs : dossiers, emplacement des données, journal des sauvegardes, à
+    /// propos, somme en lettres, emprunt, démarrage, attente et progression ; et PDF, GED,
     /// imprimante, filtre d'une grille, import texte. Chaque
     /// test part d'une base neuve dans un dossier temporaire ; les réglages vont sous une clé de
     /// test (SoftName "ObneTecP5aTests").
     /// </summary>
     [Collection("Database")]
-    public class P5aCommonFormTests
+    public class CommonDialogsTests
     {
         readonly string Dir;
         readonly int File_;
 
-        public P5aCommonFormTests()
+        public CommonDialogsTests()
         {
             Dir = Path.Combine(Path.GetTempPath(), "p5a-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);

@@ -9,7 +9,7 @@ using Xunit;
 namespace ObneTec.Tests
 {
     [Collection("Database")]   // WinForms de Mono : pas en parallèle des autres fenêtres
-    public class P4MiscCtrlTests
+    public class MiscControlsTests
     {
         private static T Child<T>(Control aParent) where T : Control
         {

@@ -17,10 +17,10 @@ using BradaTra.Components;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Agenda (P6) : chaque test part d'une base SQLite neuve dans un dossier temporaire.
+    /// Agenda : chaque test part d'une base SQLite neuve dans un dossier temporaire.
     /// </summary>
     [Collection("Database")]
-    public class P6AgendaTests : IDisposable
+    public class AgendaTests : IDisposable
     {
         static readonly string SeedDir = Path.Combine(AppLib.Path.Software().Replace('\\', '/'), "Ressources", "DataDefault");
         static readonly string[] Seeds = { "AgendaSaintsDays.xml", "AgendaInfosDays.xml", "AgendaPublicHolidays.xml", "AgendaCategoriesList.xml" };
@@ -29,7 +29,7 @@ namespace ObneTec.Tests
         static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
         static readonly DateTime Monday = new DateTime(2024, 3, 18);
 
-        public P6AgendaTests()
+        public AgendaTests()
         {
             string dir = Path.Combine(Path.GetTempPath(), "p6-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);

@@ -14,17 +14,17 @@ using Path = System.IO.Path;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Couche de données des comptes (P7) : chaque test part d'une base SQLite neuve dans un
+    /// Couche de données des comptes : chaque test part d'une base SQLite neuve dans un
     /// dossier temporaire, créée par le script Update/dbUpdateScript livré avec le programme.
     /// </summary>
     [Collection("Database")]
-    public class P7DataTests : IDisposable
+    public class AccountDataTests : IDisposable
     {
         int File_, Bank;
         // Le modèle des champs est lu à côté de l'exe (AppLib.Path.DataModel), ici le lanceur de tests.
         readonly string CopiedModel;
 
-        public P7DataTests()
+        public AccountDataTests()
         {
             string dir = Path.Combine(Path.GetTempPath(), "p7-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -38,7 +38,7 @@ namespace ObneTec.Tests
             AppData.Id_File = File_;
             Bank = NewAccount("Compte courant");
 
-            CopiedModel = P4DataCtrlTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
+            CopiedModel = DataControlsTests.CopyDataModel(BankOperation.Data.XmlDataBaseFieldsModelFileName);
         }
 
         public void Dispose()

@@ -13,16 +13,16 @@ using Application = System.Windows.Forms.Application;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Contrôles de MiscCtrl liés à la base (P4) : chaque test part d'une base neuve dans un dossier
-    /// temporaire, comme P3DataTests.
+    /// Contrôles de MiscCtrl liés à la base : chaque test part d'une base neuve dans un dossier
+    /// temporaire, comme DataBaseLayerTests.
     /// </summary>
     [Collection("Database")]
-    public class P4DataCtrlTests
+    public class DataControlsTests
     {
         static readonly string ExeDir = Path.GetDirectoryName(typeof(DB).Assembly.Location);
         readonly string Dir;
 
-        public P4DataCtrlTests()
+        public DataControlsTests()
         {
             Dir = Path.Combine(Path.GetTempPath(), "p4-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);

@@ -12,10 +12,10 @@ using Time = CommonLib.DatesTimes.Time;
 
 namespace ObneTec.Tests
 {
-    /// <summary>Bibliothèques de base (P2) : dates, réglages, dossiers, zip, HTML, requêtes, journal, écran de démarrage.</summary>
+    /// <summary>Bibliothèques de base : dates, réglages, dossiers, zip, HTML, requêtes, journal, écran de démarrage.</summary>
     // Même collection que les tests qui changent SoftwareDesc, AppData et RegistryLib.Source.
     [Collection("Database")]
-    public class P2BaseTests
+    public class BaseLibsTests
     {
         static string TempDir()
         {
@@ -213,10 +213,11 @@ namespace ObneTec.Tests
             Describe();
             var data = new AppLib.Update.Data();
             string shown = "";
+            var before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().Except(before).ToList())
                 {
                     shown += f.Text;
                     f.Close();
@@ -255,9 +256,9 @@ namespace ObneTec.Tests
     }
 
     [Collection("Database")]
-    public class P2DataBaseTests
+    public class DataBaseLibTests
     {
-        public P2DataBaseTests()
+        public DataBaseLibTests()
         {
             SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2db-" + System.Guid.NewGuid().ToString("N"));
@@ -305,9 +306,9 @@ namespace ObneTec.Tests
         public void UpdateScriptSkipsATableExistBlockWhenTheTableIsMissing()
         {
             string script = System.IO.Path.Combine(AppData.DataDirectory, "script");
-            File.WriteAllLines(script, new[] { "TABLEEXIST(P2_ABSENTE)", "SqlExe{CREATE TABLE [P2_GARDEE] ([Id] INTEGER)}", "END" });
+            File.WriteAllLines(script, new[] { "TABLEEXIST(TEST_ABSENTE)", "SqlExe{CREATE TABLE [TEST_GARDEE] ([Id] INTEGER)}", "END" });
             UpDate.LaunchScript(script);
-            Assert.False(DB.Tools.TableExistInDataBase("P2_GARDEE"));
+            Assert.False(DB.Tools.TableExistInDataBase("TEST_GARDEE"));
         }
 
         [Fact]

@@ -12,11 +12,11 @@ using Application = System.Windows.Forms.Application;
 
 namespace ObneTec.Tests
 {
-    /// <summary>Dossiers de l'utilisateur (table USERFILE, P2), sur une base neuve ; saisies secrètes (mot de passe, clé).</summary>
+    /// <summary>Dossiers de l'utilisateur (table USERFILE), sur une base neuve ; saisies secrètes (mot de passe, clé).</summary>
     [Collection("Database")]
-    public class P2UserFileTests
+    public class UserFileTests
     {
-        public P2UserFileTests()
+        public UserFileTests()
         {
             SoftwareDesc.Initialize("100050", "ObneTec", "Gestion de comptes personnels", "obnetec.exe", "obnetec.db", "", "1.0", "0,00", "", "", TLicence.Freeware, "", "");
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p2uf-" + System.Guid.NewGuid().ToString("N"));

@@ -10,15 +10,15 @@ using Xunit;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Dialogues du programme (P8b) : chaque test ouvre un formulaire sur une base SQLite neuve,
+    /// Dialogues du programme : chaque test ouvre un formulaire sur une base SQLite neuve,
     /// y saisit des valeurs comme l'utilisateur et vérifie les lignes écrites.
     /// </summary>
     [Collection("Database")]
-    public class P8bDialogTests
+    public class ProgramDialogsTests
     {
         int File_, Bank;
 
-        public P8bDialogTests()
+        public ProgramDialogsTests()
         {
             string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "p8b-" + System.Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -177,7 +177,7 @@ namespace ObneTec.Tests
                 var cell = grid.GetCellDisplayRectangle(grid.Columns["OperationTitle"].Index, grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["Id"].Value) == id).Index, false);
                 var at = new MouseEventArgs(MouseButtons.Left, 1, cell.Right - 10, cell.Top + 24, 0);
                 string shown = "";
-                P5bCommonFormTests.WhileModal(() => { foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at }); },
+                CommonFormTests.WhileModal(() => { foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) typeof(DataGridView).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { at }); },
                     d => shown = ((ShowBankOperationApportionment)d).Id_BankOperation + ": " + string.Join(", ", Ctl<ChartCtrl.PieChartControl>(d, "PieChartControl").PieData.Select(v => v.Text + " " + v.Value.ToString("0"))));
                 return shown;
             };

@@ -12,17 +12,17 @@ using Xunit;
 namespace ObneTec.Tests
 {
     /// <summary>
-    /// Couche base de données (P3) : chaque test part d'une base SQLite neuve dans un dossier
+    /// Couche base de données : chaque test part d'une base SQLite neuve dans un dossier
     /// temporaire, créée par DB.Initialization et le script Update/dbUpdateScript.
     /// </summary>
     [Collection("Database")]
-    public class P3DataTests : IDisposable
+    public class DataBaseLayerTests : IDisposable
     {
         readonly string Dir;
         readonly System.Collections.Generic.List<string> Copied = new System.Collections.Generic.List<string>();
         static readonly string Script = Path.Combine(Path.GetDirectoryName(typeof(DB).Assembly.Location), "Update", "dbUpdateScript");
 
-        public P3DataTests()
+        public DataBaseLayerTests()
         {
             Dir = Path.Combine(Path.GetTempPath(), "p3-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Dir);
