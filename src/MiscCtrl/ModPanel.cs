@@ -538,7 +538,7 @@ namespace MiscCtrl
                         g.DrawImage(ShadowTopImage, new Rectangle(i, 0, ShadowTopImage.Width, ShadowTopImage.Height));
                     }
                 }
-                if (topAdjusted != null && !ReferenceEquals(topAdjusted, ShadowTopImage))
+                if (topAdjusted != null)
                     topAdjusted.Dispose();
             }
 
