@@ -2351,7 +2351,7 @@ namespace ObneTec
                         {
                             DataBaseLib.DB.QueryDataSet _Query = new DataBaseLib.DB.QueryDataSet();
                             _Query.Sql.Lines.Add("SELECT " +
-                                "Id, Id_File, Id_Bank, Add_Date, Mod_Date, FilterYear, OperationDate, OperationDateBegin, OperationDateEnd, OperationCheckedDate, OperationCheckedDateBegin, " +
+                                "Id, IdKey, Id_File, Id_Bank, Add_Date, Mod_Date, FilterYear, OperationDate, OperationDateBegin, OperationDateEnd, OperationCheckedDate, OperationCheckedDateBegin, " +
                                 "OperationCheckedDateEnd, OperationTitle, OperationReference, OperationType, OperationItemId, OperationAmount, OperationMinAmount, OperationMaxAmount, " +
                                 "OperationState " +
                                 "FROM [BANKOPERATIONFILTER] WHERE [BANKOPERATIONFILTER].[Id_Bank]=" + aBankId.ToString());
@@ -2359,6 +2359,7 @@ namespace ObneTec
                             if (_Query.IsEmpty())
                             {
                                 _Query.Insert();
+                                _Query.SetField("IdKey", Guid.NewGuid().ToString());
                                 _Query.SetField("Id_File", AppLib.AppData.Id_File.ToString());
                                 _Query.SetField("Id_Bank", aBankId);
                                 _Query.SetField("Add_Date", DateTime.Now);

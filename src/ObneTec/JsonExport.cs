@@ -769,6 +769,9 @@ namespace ObneTec
                             DateFieldAdd = "AddDate";
                             DateFieldMod = "ModDate";
                             break;
+                        case TablesName.BankAccountingEntryfilter:
+                            TableName = "BANKOPERATIONFILTER";
+                            break;
                         case TablesName.ComboDatas:
                             TableName = "COMBOITEMS";
                             break;

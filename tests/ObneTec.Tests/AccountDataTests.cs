@@ -223,6 +223,7 @@ namespace ObneTec.Tests
         public void JsonBackupHoldsTheRows()
         {
             AddOperation(Bank, DateTime.Today, "Pharmacie", "", -12m);
+            BankOperation.Filter.Data.Save(Bank);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
 
             JsonExport.start(file);
@@ -231,6 +232,7 @@ namespace ObneTec.Tests
             Assert.Equal(DB.Infos.GUID(), (string)backup["backup"]["guid"]);
             Assert.Single((JArray)backup["bankaccount"]);
             Assert.Equal("Pharmacie", (string)backup["bankaccountingentry"][0]["Title"]);
+            Assert.Single((JArray)backup["bankaccountingentryfilter"]);
         }
 
         [Fact]
