@@ -73,17 +73,17 @@ namespace MiscCtrl
         }
 
         /// <summary>
-        /// Btn_Select is enabled only while the field holds text.
+        /// Btn_Delete is enabled only while there is a value to clear.
         /// </summary>
         private void ControlsState()
         {
             if (Ed_Text.Text == string.Empty)
             {
-                Btn_Select.Enabled = false;
+                Btn_Delete.Enabled = false;
             }
             else
             {
-                Btn_Select.Enabled = true;
+                Btn_Delete.Enabled = true;
             }
         }
 

@@ -231,6 +231,12 @@ namespace ObneTec.Tests
             t.Text = "01 23 45 67 89";
             Assert.Equal("01 23 45 67 89", t.Text);
             Assert.Equal(1, n);
+            // Effacer ne sert que s'il y a un numéro ; Sélectionner reste toujours possible.
+            Control delete = t.Controls.Find("Btn_Delete", true)[0];
+            Assert.True(delete.Enabled);
+            t.Text = "";
+            Assert.False(delete.Enabled);
+            Assert.True(t.Controls.Find("Btn_Select", true)[0].Enabled);
         }
 
         [Fact]
