@@ -523,7 +523,7 @@ namespace MiscCtrl
 		private void MenuStrip_Img_Save_Click(object sender, System.EventArgs e)
 		{
 			string OriFile = ImgFileName;
-			if (Img_Image.Tag.ToString().Length != 0)
+			if (Img_Image.Tag != null && Img_Image.Tag.ToString().Length != 0)
 			{
 				OriFile = Img_Image.Tag.ToString();
 			}
@@ -535,9 +535,8 @@ namespace MiscCtrl
 				// An empty name means the dialog was cancelled, and nothing is copied.
 				if (FTxt != "")
 				{
-					// File.Copy without overwrite throws IOException when the chosen target
-					// already exists.
-					System.IO.File.Copy(OriFile, FTxt);
+					// The dialog has already asked before replacing an existing file.
+					System.IO.File.Copy(OriFile, FTxt, true);
 					return;
 				}
 			}
@@ -580,7 +579,7 @@ namespace MiscCtrl
 				this.Image.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
 				this.OnBeforeRotation(e);
 				String ImgFile = this.ImgFileName;
-				if (Img_Image.Tag.ToString().Length != 0)
+				if (Img_Image.Tag != null && Img_Image.Tag.ToString().Length != 0)
 				{
 					ImgFile = Img_Image.Tag.ToString();
 				}

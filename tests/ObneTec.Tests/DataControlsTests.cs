@@ -271,6 +271,38 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void Thumbs_SaveCopiesTheFileOverAnExistingOneAndReportsAMissingFile()
+        {
+            // Image donnée sans Tag : le fichier copié est ImgFileName.
+            string file = Path.Combine(Dir, "thumb.jpg");
+            using (var b = new Bitmap(40, 20)) b.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string pictures = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            Directory.CreateDirectory(pictures);
+            string target = Path.Combine(pictures, "photo.JPG");
+            File.WriteAllText(target, "ancienne");
+            var t = new MiscCtrl.Thumbs { ImgFileName = file, ImgText = "photo", Image = new Bitmap(40, 20) };
+            // Enregistrer dans la boîte de fichier, puis OK pour remplacer le fichier existant
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+                Button button = top == null ? null : all(top).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "OK");
+                // Cliqué hors du Tick, pour que la minuterie voie la question qu'ouvre Enregistrer
+                if (button != null) { timer.Stop(); top.BeginInvoke((Action)(() => { timer.Start(); button.PerformClick(); })); }
+            };
+            timer.Start();
+            try { Click(t, "MenuStrip_Img_Save_Click", null); } finally { timer.Dispose(); }
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(target));
+
+            t.ImgFileName = Path.Combine(Dir, "absent.jpg");
+            string caption = null;
+            CommonFormTests.WhileModal(() => Click(t, "MenuStrip_Img_Save_Click", null), f => caption = f.Text);
+            Assert.StartsWith("IMPOSSIBLE", caption);
+        }
+
+        [Fact]
         public void TextBox_Location_SelectButtonTakesThePathChosenInTheTree()
         {
             int root = DB.Tools.AddNewEmptyRecord("TREE_LOCATION");
