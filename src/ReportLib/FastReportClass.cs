@@ -324,7 +324,7 @@ namespace ReportLib
 					DataSource.ReadXml(DataReader);
 					for (int i = 0; i <= DataSource.Tables.Count - 1; i++)
 					{
-						FReport.RegisterData(DataSource.Tables[i], DataSource.Tables[i].TableName);
+						AReport.RegisterData(DataSource.Tables[i], DataSource.Tables[i].TableName);
 					}
 					DataSource.Dispose();
 				}
@@ -726,7 +726,7 @@ namespace ReportLib
 			FileDialog.FilterIndex = 1;
 			FileDialog.RestoreDirectory = true;
 			FileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			if (_SaveDialog == true) { FileDialog.ShowDialog(); }
+			if (_SaveDialog == true && FileDialog.ShowDialog() != DialogResult.OK) { f1.Dispose(); return; }
 			if (FileDialog.FileName != string.Empty && Directory.Exists(System.IO.Path.GetDirectoryName(FileDialog.FileName)) == true)
 			{
 				f1.Report(_XmlReportName, _XmlDataExchangeString, FileDialog.FileName, _XmlDataString, _Format, false, "");

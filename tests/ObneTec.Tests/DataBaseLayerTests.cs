@@ -324,6 +324,27 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void ReportFile_CancelledSaveDialogWritesNothing_AndPrepareGivesTheXmlDataToTheReportItFills()
+        {
+            CopyReports();
+            var m = new ReportLib.MemoryDataExchange();
+            m.AddReport("AgendaList");
+            m.AddInReport("AgendaList", "DataSet", "dsAGENDA");
+            string xml = m.XmlToString();
+            string file = Path.Combine(Dir, "agenda.xlsx");
+            CommonFormTests.WhileModal(() => ReportLib.FastReportCtrl.ToFile("AgendaList", xml, file, ReportLib.Export.Format.Excel, true), f => { });
+            Assert.False(File.Exists(file));
+
+            var report = new FastReport.Report();
+            using (var r = new ReportLib.FastReportCtrl.Report { XmlDataString = "<NewDataSet><dsAGENDA><Title>Dentiste</Title></dsAGENDA></NewDataSet>" })
+                r.Prepare(report, "AgendaList", xml);
+            report.Prepare();
+            report.Export(new FastReport.Export.OoXML.Excel2007Export(), file);
+            using (var book = DocumentFormat.OpenXml.Packaging.SpreadsheetDocument.Open(file, false))
+                Assert.Contains("Dentiste", book.WorkbookPart.WorksheetParts.First().Worksheet.InnerText);
+        }
+
+        [Fact]
         public void AccountStatement_OnTheFirstYear_ListsOnlyTheRowsTheListFilterShows()
         {
             CopyReports();
