@@ -282,12 +282,12 @@ namespace ObneTec.Tests
             File.WriteAllText(target, "ancienne");
             var t = new MiscCtrl.Thumbs { ImgFileName = file, ImgText = "photo", Image = new Bitmap(40, 20) };
             // Enregistrer dans la boîte de fichier, puis OK pour remplacer le fichier existant
+            Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                Func<Control, System.Collections.Generic.IEnumerable<Control>> all = null;
-                all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
                 Button button = top == null ? null : all(top).OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "OK");
                 // Cliqué hors du Tick, pour que la minuterie voie la question qu'ouvre Enregistrer
                 if (button != null) { timer.Stop(); top.BeginInvoke((Action)(() => { timer.Start(); button.PerformClick(); })); }
@@ -295,6 +295,7 @@ namespace ObneTec.Tests
             timer.Start();
             try { Click(t, "MenuStrip_Img_Save_Click", null); } finally { timer.Dispose(); }
             Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(target));
+            File.Delete(target);
 
             t.ImgFileName = Path.Combine(Dir, "absent.jpg");
             string caption = null;
