@@ -2668,12 +2668,12 @@ namespace ObneTec
                             string Result = "";
 
                             Data.Models.BankOrder Order = Tables.BankOrder.Find(_IdKey);
-                            // An order is left out of the export only when Id_Order held an id
-                            // that no longer resolves, which FromPrimaryKey reports as "unknow".
-                            // An Id_Order of -1 gives an empty IdOrder, and that order is still
-                            // exported. The returned empty string makes getJsonString skip the row
-                            // without adding a separator.
-                            if (Order.IdOrder != "unknow")
+                            // An order is left out of the export when no row has this key, or
+                            // when Id_Order held an id that no longer resolves, which
+                            // FromPrimaryKey reports as "unknow". An Id_Order of -1 gives an empty
+                            // IdOrder, and that order is still exported. The returned empty string
+                            // makes getJsonString skip the row without adding a separator.
+                            if (Order != null && Order.IdOrder != "unknow")
                             {
                                 Result = Utils.Json.Encode(Order);
                             }

@@ -224,6 +224,7 @@ namespace ObneTec.Tests
         {
             AddOperation(Bank, DateTime.Today, "Pharmacie", "", -12m);
             BankOperation.Filter.Data.Save(Bank);
+            DB.Tools.AddNewEmptyRecord("BANKORDER"); // ordre sans IdKey : laissé de côté, la suite est exportée
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
 
             JsonExport.start(file);
@@ -233,6 +234,7 @@ namespace ObneTec.Tests
             Assert.Single((JArray)backup["bankaccount"]);
             Assert.Equal("Pharmacie", (string)backup["bankaccountingentry"][0]["Title"]);
             Assert.Single((JArray)backup["bankaccountingentryfilter"]);
+            Assert.Empty((JArray)backup["bankorder"]);
         }
 
         [Fact]
