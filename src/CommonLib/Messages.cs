@@ -78,7 +78,7 @@ namespace CommonLib
 
 			/// <summary>
 			/// Uses the active form as parent. If none is active, the previous static ParentForm is
-			/// kept, and Show throws when that is null.
+			/// kept, and Show leaves the form where it is when that is null.
 			/// </summary>
 			public Wait(string _Msg)
 			{
@@ -110,9 +110,12 @@ namespace CommonLib
 			{
 				WaitMsg.Message = MessageInfo;			
 				// Centres on the parent. Example: parent at 100, width 800, wait width 300 gives
-				// 100+250 = 350.
-				WaitMsg.Left = ParentForm.Left + (ParentForm.Width - WaitMsg.Width)/2;
-				WaitMsg.Top = ParentForm.Top + (ParentForm.Height - WaitMsg.Height)/2;
+				// 100+250 = 350. With no parent at all, the form keeps its own position.
+				if (ParentForm != null)
+				{
+					WaitMsg.Left = ParentForm.Left + (ParentForm.Width - WaitMsg.Width)/2;
+					WaitMsg.Top = ParentForm.Top + (ParentForm.Height - WaitMsg.Height)/2;
+				}
 				WaitMsg.Show();
 			}
 			//-------------------------------------------------------------------------------

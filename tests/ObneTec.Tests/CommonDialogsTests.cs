@@ -232,6 +232,18 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void MessageWait_ShowsWithNoParentForm()
+        {
+            typeof(CommonLib.Messages.Wait).GetField("ParentForm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Func<CommonForm.Wait> popup = () => Application.OpenForms.OfType<CommonForm.Wait>().FirstOrDefault(w => w.Visible);
+            using (new CommonLib.Messages.Wait("Quelques instants"))
+            {
+                Assert.True(WaitFor(() => popup() != null && popup().Message == "Quelques instants"));
+            }
+            Assert.True(WaitFor(() => popup() == null));
+        }
+
+        [Fact]
         public void GaugeFollowsAZipCompressionAndIsDisposed()
         {
             string src = Path.Combine(Dir, "data.txt");
