@@ -296,15 +296,19 @@ namespace ChartCtrl
 			}
 			if (_Legend.Visible)
 			{
-				// A left or right legend narrows only the width and a top or bottom legend reduces
-				// only the height. X and Y are not moved here.
+				// A left or right legend narrows the width and a top or bottom legend reduces the
+				// height. A left or top legend also moves X or Y past it.
 				if (_Legend.Position == TPosition.Left || _Legend.Position == TPosition.Right)
 				{
 					mGraphRect.Width = mGraphRect.Width - LegendSize.Width - (_Legend.GraphMargin * AZoom);
+					if (_Legend.Position == TPosition.Left)
+						mGraphRect.X = mGraphRect.X + LegendSize.Width + (_Legend.GraphMargin * AZoom);
 				}
 				else
 				{
 					mGraphRect.Height = mGraphRect.Height - LegendSize.Height - (_Legend.GraphMargin * AZoom);
+					if (_Legend.Position == TPosition.Top)
+						mGraphRect.Y = mGraphRect.Y + LegendSize.Height + (_Legend.GraphMargin * AZoom);
 				}
 			}
 

@@ -120,6 +120,30 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void LineChart_PlotStaysOffTheLegendOnEverySide()
+        {
+            // Le fond bleu de la légende reste entier de quelque côté qu'elle soit placée.
+            var sides = new[] { ChartCtrl.TPosition.Right, ChartCtrl.TPosition.Left, ChartCtrl.TPosition.Bottom, ChartCtrl.TPosition.Top };
+            var blue = new int[sides.Length];
+            for (int i = 0; i < sides.Length; i++)
+                using (var chart = new ChartCtrl.GraphChartControl { Size = new Size(400, 300), ChartType = ChartCtrl.TChartType.LineShadow })
+                {
+                    var points = new ChartCtrl.Data.PointSerieList();
+                    points.AddValues(1, 10, "janv.");
+                    points.AddValues(2, 40, "févr.");
+                    chart.AddSerie("Solde", points, Color.Lime);
+                    chart.Title.Visible = false;
+                    chart.Legend.Position = sides[i];
+                    chart.Legend.BackgroundColor1 = chart.Legend.BackgroundColor2 = Color.Blue;
+                    string file = Path.Combine(_Dir, sides[i] + ".jpg");
+                    chart.SaveToFile(file);
+                    using (Bitmap b = Load(file)) blue[i] = Count(b, Color.Blue, new Rectangle(0, 0, b.Width, b.Height), 30);
+                }
+            Assert.True(blue[1] > blue[0] * 0.95, "légende à gauche recouverte : " + blue[1] + " / " + blue[0]);
+            Assert.True(blue[3] > blue[2] * 0.95, "légende en haut recouverte : " + blue[3] + " / " + blue[2]);
+        }
+
+        [Fact]
         public void Colors_ArgbStringRoundTripsInTheStoredForm()
         {
             var c = Color.FromArgb(128, 10, 200, 30);
