@@ -392,6 +392,10 @@ namespace MiscCtrl
 				case Style.RightLine:
 					using (SolidBrush brush = new SolidBrush(_Color)) GfxLib.Draw.Rectangle(g, new Rectangle(_Bound.X + _Bound.Width - SelectionLineWidth, _Bound.Y, SelectionLineWidth, _Bound.Height), brush, _Color);
 					break;
+				case Style.LeftRightLines:
+					DrawSelection(g, Style.LeftLine, _Color, _Bound);
+					DrawSelection(g, Style.RightLine, _Color, _Bound);
+					break;
 			}
 			g.SmoothingMode = Drawing2D.SmoothingMode.HighQuality;
 		}

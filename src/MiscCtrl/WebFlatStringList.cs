@@ -358,7 +358,7 @@ namespace MiscCtrl
 
         /// <summary>
         /// Smoothing is turned off so fills land on whole pixels, then set back to the HighQuality
-        /// that OnPaint uses. Styles without a case here draw nothing.
+        /// that OnPaint uses. None has no case here and draws nothing.
         /// </summary>
         private void DrawSelection(Graphics g,Style _Style, Color _Color, Rectangle _Bound)
         {
@@ -398,6 +398,10 @@ namespace MiscCtrl
                         new SolidBrush(_Color),
                         _Color
                     );
+                    break;
+                case Style.LeftRightLines:
+                    DrawSelection(g, Style.LeftLine, _Color, _Bound);
+                    DrawSelection(g, Style.RightLine, _Color, _Bound);
                     break;
             }
             g.SmoothingMode = SmoothingMode.HighQuality;

@@ -222,6 +222,28 @@ namespace ObneTec.Tests
         }
 
         [Fact]
+        public void StringList_LeftRightLinesMarksBothEdgesOfTheSelection()
+        {
+            using (var f = new Form { Size = new Size(300, 200) })
+            {
+                var l = new MiscCtrl.WebFlatStringList { Size = new Size(200, 100), SelectionStyle = MiscCtrl.WebFlatStringList.Style.LeftRightLines, SelectionLineWidth = 4 };
+                l.ItemDefaultStyle.SelectionColor = Color.Red;
+                l.Add(1, 0, "loyer", "Loyer");
+                l.Add(2, 0, "edf", "EDF");
+                f.Controls.Add(l);
+                f.Show();
+                l.SelectedIndex = 0;
+                using (var bmp = new Bitmap(200, 100))
+                {
+                    l.DrawToBitmap(bmp, new Rectangle(0, 0, 200, 100));
+                    Func<int, bool> red = x => { Color c = bmp.GetPixel(x, l.ItemsHeight / 2); return c.R > 200 && c.G < 60 && c.B < 60; };
+                    Assert.True(red(1) && red(196));
+                    Assert.False(red(100));
+                }
+            }
+        }
+
+        [Fact]
         public void TextBox_Fax_LoadsItsImagesAndReportsTextChanges()
         {
             // Le concepteur lit ses images dans MiscCtrl.TextBox_Fax.resources.
